@@ -1,0 +1,51 @@
+namespace Interpreter
+{
+	/// <summary>
+	/// Jumps on null, false or numeric zero. Any other non-null value moves on to the next
+	/// instruction.
+	/// </summary>
+	public class BranchIfFalse : InstructionHandler
+	{
+		public override string GetHandlerName()
+		{
+			return GetType().Name;
+		}
+		public override void Execute(VmContext vmContext, Instruction instruction, out ExecutionState state)
+		{
+			StackItem item = vmContext.Stack.Pop();
+			object raw_value = item.GetValue();
+			bool doJump = false;
+			if (raw_value == null)
+			{
+				doJump = true;
+			}
+			else
+			{
+				if (item.IsBoolean())
+				{
+					doJump = !System.Convert.ToBoolean(raw_value);
+				}
+				else
+				{
+					if (item.IsNumeric())
+					{
+						// Convert.ToInt32 rounds, so 0.4 becomes 0 and jumps, while a value beyond
+						// the Int32 range throws.
+						doJump = (System.Convert.ToInt32(raw_value) == 0);
+					}
+				}
+			}
+			if (!doJump)
+			{
+				vmContext.ProgramCounter += 1;
+			}
+			else
+			{
+				int num2 = (int)instruction.Operand.GetValue();
+				int counterToJump = vmContext.ResolveJumpTarget(num2);
+				vmContext.ProgramCounter = counterToJump;
+			}
+			state = ExecutionState.Continue;
+		}
+	}
+}

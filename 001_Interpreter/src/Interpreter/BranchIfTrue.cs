@@ -1,0 +1,49 @@
+namespace Interpreter
+{
+	/// <summary>
+	/// Jumps on true, on a nonzero number and on any other non-null value. Null and false move on.
+	/// </summary>
+	public class BranchIfTrue : InstructionHandler
+	{
+		public override string GetHandlerName()
+		{
+			return GetType().Name;
+		}
+		public override void Execute(VmContext vmContext, Instruction instruction, out ExecutionState state)
+		{
+			StackItem val = vmContext.Stack.Pop();
+			object raw_value = val.GetValue();
+			bool doJump = false;
+			if (val.IsBoolean())
+			{
+				doJump = System.Convert.ToBoolean(raw_value);
+			}
+			else
+			{
+				if (val.IsNumeric())
+				{
+					// Convert.ToInt32 rounds, so 0.4 becomes 0 and does not jump.
+					doJump = (System.Convert.ToInt32(raw_value) != 0);
+				}
+				else
+				{
+					if (raw_value != null)
+					{
+						doJump = true;
+					}
+				}
+			}
+			if (doJump)
+			{
+				int num = (int)instruction.Operand.GetValue();
+				int counterToJump = vmContext.ResolveJumpTarget(num);
+				vmContext.ProgramCounter = counterToJump;
+			}
+			else
+			{
+				vmContext.ProgramCounter++;
+			}
+			state = ExecutionState.Continue;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace Interpreter
+{
+	/// <summary>
+	/// Declares only its name; execution comes from the base class Execute.
+	/// </summary>
+	public class Pop : InstructionHandler
+	{
+		public override string GetHandlerName()
+		{
+			return GetType().Name;
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using System;
+
+namespace App.Vm
+{
+    public class IsInstance : InstructionHandler
+    {
+        public override string GetTypeName()
+        {
+            return base.GetType().Name;
+        }
+
+        /// <summary>
+        /// Pushes the object itself when its runtime type is assignable to the token's type,
+        /// otherwise a null StackValue.
+        /// </summary>
+        public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
+        {
+            int typeToken = (int)instruction.Operand.atl();
+            object obj = frame.stack.atg().atl();
+            // A null object yields null without resolving the type token.
+            if (obj != null)
+            {
+                Type type = obj.GetType();
+                Type targetType = aon(typeToken);
+                // IsAssignableFrom also accepts subclasses and implemented interfaces.
+                if (targetType.IsAssignableFrom(type))
+                {
+                    if (targetType.IsByRef)
+                    {
+                        frame.stack.atd(obj);
+                    }
+                    else
+                    {
+                        frame.stack.atd(obj);
+                    }
+                }
+                else
+                {
+                    frame.stack.atd(new StackValue(null));
+                }
+            }
+            else
+            {
+                frame.stack.atd(new StackValue(null));
+            }
+            state = ExecutionState.Next;
+            frame.programCounter++;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+
+namespace App.Vm
+{
+    public class Switch : InstructionHandler
+    {
+        public override string GetTypeName()
+        {
+            return base.GetType().Name;
+        }
+
+        public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
+        {
+            Dictionary<int, StackValue> table = (Dictionary<int, StackValue>)instruction.Operand.atl();
+            EvalStack stack = frame.stack;
+            // Convert.ToInt32 rounds halves to even, so 2.5 selects entry 2.
+            int index = Convert.ToInt32(stack.atg().atl());
+            // Out-of-range indexes fall through to the next instruction. Keys must cover
+            // 0..Count-1, or table[index] throws.
+            if (index >= 0 && index < table.Count)
+            {
+                frame.programCounter = frame.aod((int)table[index].atl());
+                state = ExecutionState.Next;
+                return;
+            }
+            state = ExecutionState.Next;
+            frame.programCounter = frame.programCounter + 1;
+        }
+    }
+}

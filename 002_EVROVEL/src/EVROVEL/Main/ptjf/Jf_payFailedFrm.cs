@@ -1,0 +1,64 @@
+using EVROVEL.Controls;
+using EVROVEL.Framework.Components;
+using EVROVEL.Framework.Invoke;
+using EVROVEL.Framework.Invoke.DAO;
+using EVROVEL.Framework.Invoke.Domain;
+using EVROVEL.Infrastructure;
+using System.Windows.Forms;
+
+namespace EVROVEL.Main.ptjf
+{
+    /// <summary>
+    /// Borderless, so it has no title bar or close box, and its Text shows only on the taskbar.
+    /// Closing has to come from code or the keyboard.
+    /// </summary>
+    public class Jf_payFailedFrm : System.Windows.Forms.Form
+    {
+        public Jf_payFailedFrm()
+        {
+            InitializeComponent();
+        }
+        #region 组件设计器生成的代码
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Designer 支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Jf_payFailedFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 18F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1335, 659);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "Jf_payFailedFrm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "缴费失败";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
