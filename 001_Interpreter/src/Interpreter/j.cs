@@ -27,18 +27,18 @@ namespace Interpreter
             // The right operand comes off first because it was pushed last. Swapping these two
             // lines reverses the operands, which does not change a sum but does change differences
             // and quotients.
-            var elementRight = vmContext.uo.aak();
-            var elementLeft = vmContext.uo.aak();
+            var elementRight = vmContext.Stack.Pop();
+            var elementLeft = vmContext.Stack.Pop();
 
             // In the checked branch, an integer result that leaves the range of its target type
             // throws OverflowException instead of wrapping. For example, checked((byte)(200 +
             // 100)) throws, while the unchecked branch pushes 44.
-            if ((instruction.aaa & (uint)eo.f) != 0)
+            if ((instruction.Flags & (uint)eo.f) != 0)
             {
                 // With eo.e set, the sum is formed in at least int width and then cast to the
                 // unsigned type of the same width. In this checked branch a negative result
                 // throws, so -1 + 0 in the aba() branch fails instead of yielding 4294967295.
-                if ((instruction.aaa & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)eo.e) != 0)
                 {
                     // Only the left operand's kind picks the branch. The right operand is
                     // converted with System.Convert to the matching type. That conversion throws
@@ -46,30 +46,30 @@ namespace Interpreter
                     // Convert.ToByte(300), and InvalidCastException for pairs it cannot convert,
                     // such as a double into a char. The first true test wins, so the order of
                     // these tests decides the result if more than one could hold.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) + System.Convert.ToInt16(elementRight.aap()))));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah(checked((uint)(((int)elementLeft.aap()) + System.Convert.ToInt32(elementRight.aap()))));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah(checked((ulong)(((long)elementLeft.aap()) + System.Convert.ToInt64(elementRight.aap()))));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) + System.Convert.ToUInt16(elementRight.aap()))));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah(checked((uint)(((uint)elementLeft.aap()) + System.Convert.ToUInt32(elementRight.aap()))));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah(checked((ulong)(((ulong)elementLeft.aap()) + System.Convert.ToUInt64(elementRight.aap()))));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) + System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah(checked((byte)(((byte)elementLeft.aap()) + System.Convert.ToByte(elementRight.aap()))));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah(checked((decimal)(((decimal)elementLeft.aap()) + System.Convert.ToDecimal(elementRight.aap()))));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah(checked((byte)(((sbyte)elementLeft.aap()) + System.Convert.ToSByte(elementRight.aap()))));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) + System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah(checked((char)(((char)elementLeft.aap()) + System.Convert.ToChar(elementRight.aap()))));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((int)elementLeft.GetValue()) + System.Convert.ToInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((long)elementLeft.GetValue()) + System.Convert.ToInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToUInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((uint)elementLeft.GetValue()) + System.Convert.ToUInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((ulong)elementLeft.GetValue()) + System.Convert.ToUInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) + System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((byte)elementLeft.GetValue()) + System.Convert.ToByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push(checked((decimal)(((decimal)elementLeft.GetValue()) + System.Convert.ToDecimal(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((sbyte)elementLeft.GetValue()) + System.Convert.ToSByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) + System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push(checked((char)(((char)elementLeft.GetValue()) + System.Convert.ToChar(elementRight.GetValue()))));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -80,30 +80,30 @@ namespace Interpreter
                     // checked((sbyte)(100 + 100)) throws. Int and long overflow in the addition
                     // itself. Float and double never throw here; they go to Infinity. Decimal
                     // throws OverflowException in every branch, checked or not.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah(checked((short)(((short)elementLeft.aap()) + System.Convert.ToInt16(elementRight.aap()))));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah(checked((int)(((int)elementLeft.aap()) + System.Convert.ToInt32(elementRight.aap()))));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah(checked((long)(((long)elementLeft.aap()) + System.Convert.ToInt64(elementRight.aap()))));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) + System.Convert.ToUInt16(elementRight.aap()))));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah(checked((uint)(((uint)elementLeft.aap()) + System.Convert.ToUInt32(elementRight.aap()))));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah(checked((ulong)(((ulong)elementLeft.aap()) + System.Convert.ToUInt64(elementRight.aap()))));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) + System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah(checked((byte)(((byte)elementLeft.aap()) + System.Convert.ToByte(elementRight.aap()))));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) + System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah(checked((sbyte)(((sbyte)elementLeft.aap()) + System.Convert.ToSByte(elementRight.aap()))));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) + System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah(checked((char)(((char)elementLeft.aap()) + System.Convert.ToChar(elementRight.aap()))));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push(checked((short)(((short)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push(checked((int)(((int)elementLeft.GetValue()) + System.Convert.ToInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push(checked((long)(((long)elementLeft.GetValue()) + System.Convert.ToInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToUInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((uint)elementLeft.GetValue()) + System.Convert.ToUInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((ulong)elementLeft.GetValue()) + System.Convert.ToUInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) + System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((byte)elementLeft.GetValue()) + System.Convert.ToByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) + System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push(checked((sbyte)(((sbyte)elementLeft.GetValue()) + System.Convert.ToSByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) + System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push(checked((char)(((char)elementLeft.GetValue()) + System.Convert.ToChar(elementRight.GetValue()))));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -112,34 +112,34 @@ namespace Interpreter
             {
                 // In the unchecked branches integer results wrap silently, reduced modulo the
                 // width of the target type.
-                if ((instruction.aaa & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)eo.e) != 0)
                 {
                     // A left value of -1 in the aba() branch plus 0 is pushed as uint 4294967295.
                     // A left value of -1 in the aau() branch plus 0 is pushed as byte 255.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) + System.Convert.ToInt16(elementRight.aap())));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah((uint)(((int)elementLeft.aap()) + System.Convert.ToInt32(elementRight.aap())));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah((ulong)(((long)elementLeft.aap()) + System.Convert.ToInt64(elementRight.aap())));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) + System.Convert.ToUInt16(elementRight.aap())));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah((uint)(((uint)elementLeft.aap()) + System.Convert.ToUInt32(elementRight.aap())));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah((ulong)(((ulong)elementLeft.aap()) + System.Convert.ToUInt64(elementRight.aap())));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) + System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah((byte)(((byte)elementLeft.aap()) + System.Convert.ToByte(elementRight.aap())));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) + System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah((byte)(((sbyte)elementLeft.aap()) + System.Convert.ToSByte(elementRight.aap())));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) + System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah((char)(((char)elementLeft.aap()) + System.Convert.ToChar(elementRight.aap())));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push((uint)(((int)elementLeft.GetValue()) + System.Convert.ToInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((long)elementLeft.GetValue()) + System.Convert.ToInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToUInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push((uint)(((uint)elementLeft.GetValue()) + System.Convert.ToUInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((ulong)elementLeft.GetValue()) + System.Convert.ToUInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) + System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push((byte)(((byte)elementLeft.GetValue()) + System.Convert.ToByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) + System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push((byte)(((sbyte)elementLeft.GetValue()) + System.Convert.ToSByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) + System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push((char)(((char)elementLeft.GetValue()) + System.Convert.ToChar(elementRight.GetValue())));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -148,30 +148,30 @@ namespace Interpreter
                     // Results wrap in the target type, so int.MaxValue + 1 gives int.MinValue and
                     // byte 200 + 100 gives 44. Char arithmetic works on UTF-16 code units, so 'A'
                     // + 1 yields 'B'.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah((short)(((short)elementLeft.aap()) + System.Convert.ToInt16(elementRight.aap())));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah((int)(((int)elementLeft.aap()) + System.Convert.ToInt32(elementRight.aap())));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah((long)(((long)elementLeft.aap()) + System.Convert.ToInt64(elementRight.aap())));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) + System.Convert.ToUInt16(elementRight.aap())));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah((uint)(((uint)elementLeft.aap()) + System.Convert.ToUInt32(elementRight.aap())));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah((ulong)(((ulong)elementLeft.aap()) + System.Convert.ToUInt64(elementRight.aap())));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) + System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah((byte)(((byte)elementLeft.aap()) + System.Convert.ToByte(elementRight.aap())));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) + System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah((sbyte)(((sbyte)elementLeft.aap()) + System.Convert.ToSByte(elementRight.aap())));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) + System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah((char)(((char)elementLeft.aap()) + System.Convert.ToChar(elementRight.aap())));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push((short)(((short)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push((int)(((int)elementLeft.GetValue()) + System.Convert.ToInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push((long)(((long)elementLeft.GetValue()) + System.Convert.ToInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToUInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push((uint)(((uint)elementLeft.GetValue()) + System.Convert.ToUInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((ulong)elementLeft.GetValue()) + System.Convert.ToUInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) + System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push((byte)(((byte)elementLeft.GetValue()) + System.Convert.ToByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) + System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push((sbyte)(((sbyte)elementLeft.GetValue()) + System.Convert.ToSByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) + System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push((char)(((char)elementLeft.GetValue()) + System.Convert.ToChar(elementRight.GetValue())));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -180,10 +180,10 @@ namespace Interpreter
             {
                 // This point is reached only after a result has been pushed, so every throwing
                 // path above leaves ut untouched.
-                state = ExecutionState.cb;
+                state = ExecutionState.Continue;
                 // ut is incremented exactly once per successful execution; this handler never
                 // changes it by any other amount.
-                vmContext.ut++;
+                vmContext.ProgramCounter++;
                 return;
             }
         }
@@ -208,42 +208,42 @@ namespace Interpreter
         {
             // The right operand is the divisor. If 7 and then 2 are pushed, the result is 3;
             // swapping the two lines would compute 2 / 7 = 0.
-            var elementRight = vmContext.uo.aak();
-            var elementLeft = vmContext.uo.aak();
+            var elementRight = vmContext.Stack.Pop();
+            var elementLeft = vmContext.Stack.Pop();
 
             // As with addition, eo.f only affects integer results. Float and double behave the
             // same either way, and decimal throws on overflow in both branches.
-            if ((instruction.aaa & (uint)eo.f) != 0)
+            if ((instruction.Flags & (uint)eo.f) != 0)
             {
-                if ((instruction.aaa & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)eo.e) != 0)
                 {
                     // Integer division truncates toward zero, so -7 / 2 gives -3. With eo.e that
                     // -3 is then cast to the unsigned type of the same width, which throws
                     // OverflowException in this checked branch.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) / System.Convert.ToInt16(elementRight.aap()))));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah(checked((uint)(((int)elementLeft.aap()) / System.Convert.ToInt32(elementRight.aap()))));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah(checked((ulong)(((long)elementLeft.aap()) / System.Convert.ToInt64(elementRight.aap()))));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) / System.Convert.ToUInt16(elementRight.aap()))));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah(checked((uint)(((uint)elementLeft.aap()) / System.Convert.ToUInt32(elementRight.aap()))));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah(checked((ulong)(((ulong)elementLeft.aap()) / System.Convert.ToUInt64(elementRight.aap()))));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) / System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah(checked((byte)(((byte)elementLeft.aap()) / System.Convert.ToByte(elementRight.aap()))));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah(checked((decimal)(((decimal)elementLeft.aap()) / System.Convert.ToDecimal(elementRight.aap()))));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah(checked((byte)(((sbyte)elementLeft.aap()) / System.Convert.ToSByte(elementRight.aap()))));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) / System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah(checked((char)(((char)elementLeft.aap()) / System.Convert.ToChar(elementRight.aap()))));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((int)elementLeft.GetValue()) / System.Convert.ToInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((long)elementLeft.GetValue()) / System.Convert.ToInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToUInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((uint)elementLeft.GetValue()) / System.Convert.ToUInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((ulong)elementLeft.GetValue()) / System.Convert.ToUInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) / System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((byte)elementLeft.GetValue()) / System.Convert.ToByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push(checked((decimal)(((decimal)elementLeft.GetValue()) / System.Convert.ToDecimal(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((sbyte)elementLeft.GetValue()) / System.Convert.ToSByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) / System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push(checked((char)(((char)elementLeft.GetValue()) / System.Convert.ToChar(elementRight.GetValue()))));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -252,64 +252,64 @@ namespace Interpreter
                     // Small integer types are divided as int and cast back. A quotient can leave
                     // the operand range only when the most negative value is divided by -1. Here
                     // checked((sbyte)(-128 / -1)) throws OverflowException.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah(checked((short)(((short)elementLeft.aap()) / System.Convert.ToInt16(elementRight.aap()))));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah(checked((int)(((int)elementLeft.aap()) / System.Convert.ToInt32(elementRight.aap()))));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah(checked((long)(((long)elementLeft.aap()) / System.Convert.ToInt64(elementRight.aap()))));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) / System.Convert.ToUInt16(elementRight.aap()))));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah(checked((uint)(((uint)elementLeft.aap()) / System.Convert.ToUInt32(elementRight.aap()))));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah(checked((ulong)(((ulong)elementLeft.aap()) / System.Convert.ToUInt64(elementRight.aap()))));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) / System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah(checked((byte)(((byte)elementLeft.aap()) / System.Convert.ToByte(elementRight.aap()))));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) / System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah(checked((sbyte)(((sbyte)elementLeft.aap()) / System.Convert.ToSByte(elementRight.aap()))));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) / System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah(checked((char)(((char)elementLeft.aap()) / System.Convert.ToChar(elementRight.aap()))));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push(checked((short)(((short)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push(checked((int)(((int)elementLeft.GetValue()) / System.Convert.ToInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push(checked((long)(((long)elementLeft.GetValue()) / System.Convert.ToInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToUInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((uint)elementLeft.GetValue()) / System.Convert.ToUInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((ulong)elementLeft.GetValue()) / System.Convert.ToUInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) / System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((byte)elementLeft.GetValue()) / System.Convert.ToByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) / System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push(checked((sbyte)(((sbyte)elementLeft.GetValue()) / System.Convert.ToSByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) / System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push(checked((char)(((char)elementLeft.GetValue()) / System.Convert.ToChar(elementRight.GetValue()))));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
             }
             else
             {
-                if ((instruction.aaa & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)eo.e) != 0)
                 {
                     // Without checking, a negative quotient wraps, so -7 / 2 in the aba() branch
                     // pushes uint 4294967293.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) / System.Convert.ToInt16(elementRight.aap())));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah((uint)(((int)elementLeft.aap()) / System.Convert.ToInt32(elementRight.aap())));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah((ulong)(((long)elementLeft.aap()) / System.Convert.ToInt64(elementRight.aap())));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) / System.Convert.ToUInt16(elementRight.aap())));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah((uint)(((uint)elementLeft.aap()) / System.Convert.ToUInt32(elementRight.aap())));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah((ulong)(((ulong)elementLeft.aap()) / System.Convert.ToUInt64(elementRight.aap())));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) / System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah((byte)(((byte)elementLeft.aap()) / System.Convert.ToByte(elementRight.aap())));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) / System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah((byte)(((sbyte)elementLeft.aap()) / System.Convert.ToSByte(elementRight.aap())));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) / System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah((char)(((char)elementLeft.aap()) / System.Convert.ToChar(elementRight.aap())));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push((uint)(((int)elementLeft.GetValue()) / System.Convert.ToInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((long)elementLeft.GetValue()) / System.Convert.ToInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToUInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push((uint)(((uint)elementLeft.GetValue()) / System.Convert.ToUInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((ulong)elementLeft.GetValue()) / System.Convert.ToUInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) / System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push((byte)(((byte)elementLeft.GetValue()) / System.Convert.ToByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) / System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push((byte)(((sbyte)elementLeft.GetValue()) / System.Convert.ToSByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) / System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push((char)(((char)elementLeft.GetValue()) / System.Convert.ToChar(elementRight.GetValue())));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -317,38 +317,38 @@ namespace Interpreter
                 {
                     // sbyte -128 / -1 gives 128 as int, and the unchecked cast wraps it back to
                     // -128.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah((short)(((short)elementLeft.aap()) / System.Convert.ToInt16(elementRight.aap())));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah((int)(((int)elementLeft.aap()) / System.Convert.ToInt32(elementRight.aap())));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah((long)(((long)elementLeft.aap()) / System.Convert.ToInt64(elementRight.aap())));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) / System.Convert.ToUInt16(elementRight.aap())));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah((uint)(((uint)elementLeft.aap()) / System.Convert.ToUInt32(elementRight.aap())));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah((ulong)(((ulong)elementLeft.aap()) / System.Convert.ToUInt64(elementRight.aap())));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) / System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah((byte)(((byte)elementLeft.aap()) / System.Convert.ToByte(elementRight.aap())));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) / System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah((sbyte)(((sbyte)elementLeft.aap()) / System.Convert.ToSByte(elementRight.aap())));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) / System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah((char)(((char)elementLeft.aap()) / System.Convert.ToChar(elementRight.aap())));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push((short)(((short)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push((int)(((int)elementLeft.GetValue()) / System.Convert.ToInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push((long)(((long)elementLeft.GetValue()) / System.Convert.ToInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToUInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push((uint)(((uint)elementLeft.GetValue()) / System.Convert.ToUInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((ulong)elementLeft.GetValue()) / System.Convert.ToUInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) / System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push((byte)(((byte)elementLeft.GetValue()) / System.Convert.ToByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) / System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push((sbyte)(((sbyte)elementLeft.GetValue()) / System.Convert.ToSByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) / System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push((char)(((char)elementLeft.GetValue()) / System.Convert.ToChar(elementRight.GetValue())));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
             }
 
             {
-                state = ExecutionState.cb;
-                vmContext.ut++;
+                state = ExecutionState.Continue;
+                vmContext.ProgramCounter++;
                 return;
             }
         }
@@ -400,40 +400,40 @@ namespace Interpreter
         {
             // The right operand is taken first because it was pushed last. If 10 and then 3 are
             // pushed, the result is 7; swapping the two lines would give -7.
-            var elementRight = vmContext.uo.aak();
-            var elementLeft = vmContext.uo.aak();
+            var elementRight = vmContext.Stack.Pop();
+            var elementLeft = vmContext.Stack.Pop();
 
-            if ((instruction.aaa & (uint)eo.f) != 0)
+            if ((instruction.Flags & (uint)eo.f) != 0)
             {
-                if ((instruction.aaa & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)eo.e) != 0)
                 {
                     // With eo.e a negative difference cannot be represented, so this checked
                     // branch throws. For example, 3 - 10 in the aba() branch throws
                     // OverflowException.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) - System.Convert.ToInt16(elementRight.aap()))));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah(checked((uint)(((int)elementLeft.aap()) - System.Convert.ToInt32(elementRight.aap()))));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah(checked((ulong)(((long)elementLeft.aap()) - System.Convert.ToInt64(elementRight.aap()))));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) - System.Convert.ToUInt16(elementRight.aap()))));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah(checked((uint)(((uint)elementLeft.aap()) - System.Convert.ToUInt32(elementRight.aap()))));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah(checked((ulong)(((ulong)elementLeft.aap()) - System.Convert.ToUInt64(elementRight.aap()))));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) - System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah(checked((byte)(((byte)elementLeft.aap()) - System.Convert.ToByte(elementRight.aap()))));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah(checked((decimal)(((decimal)elementLeft.aap()) - System.Convert.ToDecimal(elementRight.aap()))));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah(checked((byte)(((sbyte)elementLeft.aap()) - System.Convert.ToSByte(elementRight.aap()))));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) - System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah(checked((char)(((char)elementLeft.aap()) - System.Convert.ToChar(elementRight.aap()))));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((int)elementLeft.GetValue()) - System.Convert.ToInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((long)elementLeft.GetValue()) - System.Convert.ToInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToUInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((uint)elementLeft.GetValue()) - System.Convert.ToUInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((ulong)elementLeft.GetValue()) - System.Convert.ToUInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) - System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((byte)elementLeft.GetValue()) - System.Convert.ToByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push(checked((decimal)(((decimal)elementLeft.GetValue()) - System.Convert.ToDecimal(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((sbyte)elementLeft.GetValue()) - System.Convert.ToSByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) - System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push(checked((char)(((char)elementLeft.GetValue()) - System.Convert.ToChar(elementRight.GetValue()))));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -441,64 +441,64 @@ namespace Interpreter
                 {
                     // For unsigned operands any result below zero throws here. For example, byte 3
                     // - 10 in the aat() branch throws; without eo.f it wraps to 249.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah(checked((short)(((short)elementLeft.aap()) - System.Convert.ToInt16(elementRight.aap()))));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah(checked((int)(((int)elementLeft.aap()) - System.Convert.ToInt32(elementRight.aap()))));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah(checked((long)(((long)elementLeft.aap()) - System.Convert.ToInt64(elementRight.aap()))));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah(checked((ushort)(((ushort)elementLeft.aap()) - System.Convert.ToUInt16(elementRight.aap()))));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah(checked((uint)(((uint)elementLeft.aap()) - System.Convert.ToUInt32(elementRight.aap()))));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah(checked((ulong)(((ulong)elementLeft.aap()) - System.Convert.ToUInt64(elementRight.aap()))));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) - System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah(checked((byte)(((byte)elementLeft.aap()) - System.Convert.ToByte(elementRight.aap()))));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) - System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah(checked((sbyte)(((sbyte)elementLeft.aap()) - System.Convert.ToSByte(elementRight.aap()))));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) - System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah(checked((char)(((char)elementLeft.aap()) - System.Convert.ToChar(elementRight.aap()))));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push(checked((short)(((short)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push(checked((int)(((int)elementLeft.GetValue()) - System.Convert.ToInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push(checked((long)(((long)elementLeft.GetValue()) - System.Convert.ToInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToUInt16(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push(checked((uint)(((uint)elementLeft.GetValue()) - System.Convert.ToUInt32(elementRight.GetValue()))));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push(checked((ulong)(((ulong)elementLeft.GetValue()) - System.Convert.ToUInt64(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) - System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push(checked((byte)(((byte)elementLeft.GetValue()) - System.Convert.ToByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) - System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push(checked((sbyte)(((sbyte)elementLeft.GetValue()) - System.Convert.ToSByte(elementRight.GetValue()))));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) - System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push(checked((char)(((char)elementLeft.GetValue()) - System.Convert.ToChar(elementRight.GetValue()))));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
             }
             else
             {
-                if ((instruction.aaa & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)eo.e) != 0)
                 {
                     // Without checking, the same 3 - 10 in the aba() branch wraps to uint
                     // 4294967289.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) - System.Convert.ToInt16(elementRight.aap())));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah((uint)(((int)elementLeft.aap()) - System.Convert.ToInt32(elementRight.aap())));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah((ulong)(((long)elementLeft.aap()) - System.Convert.ToInt64(elementRight.aap())));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) - System.Convert.ToUInt16(elementRight.aap())));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah((uint)(((uint)elementLeft.aap()) - System.Convert.ToUInt32(elementRight.aap())));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah((ulong)(((ulong)elementLeft.aap()) - System.Convert.ToUInt64(elementRight.aap())));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) - System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah((byte)(((byte)elementLeft.aap()) - System.Convert.ToByte(elementRight.aap())));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) - System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah((byte)(((sbyte)elementLeft.aap()) - System.Convert.ToSByte(elementRight.aap())));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) - System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah((char)(((char)elementLeft.aap()) - System.Convert.ToChar(elementRight.aap())));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push((uint)(((int)elementLeft.GetValue()) - System.Convert.ToInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((long)elementLeft.GetValue()) - System.Convert.ToInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToUInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push((uint)(((uint)elementLeft.GetValue()) - System.Convert.ToUInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((ulong)elementLeft.GetValue()) - System.Convert.ToUInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) - System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push((byte)(((byte)elementLeft.GetValue()) - System.Convert.ToByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) - System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push((byte)(((sbyte)elementLeft.GetValue()) - System.Convert.ToSByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) - System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push((char)(((char)elementLeft.GetValue()) - System.Convert.ToChar(elementRight.GetValue())));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -506,30 +506,30 @@ namespace Interpreter
                 {
                     // Results wrap, so int.MinValue - 1 gives int.MaxValue and char 'A' - 1 yields
                     // '@'.
-                    if ((elementLeft.aay()) == true)
-                        vmContext.uo.aah((short)(((short)elementLeft.aap()) - System.Convert.ToInt16(elementRight.aap())));
-                    else if ((elementLeft.aba()) == true)
-                        vmContext.uo.aah((int)(((int)elementLeft.aap()) - System.Convert.ToInt32(elementRight.aap())));
-                    else if ((elementLeft.abb()) == true)
-                        vmContext.uo.aah((long)(((long)elementLeft.aap()) - System.Convert.ToInt64(elementRight.aap())));
-                    else if ((elementLeft.aav()) == true)
-                        vmContext.uo.aah((ushort)(((ushort)elementLeft.aap()) - System.Convert.ToUInt16(elementRight.aap())));
-                    else if ((elementLeft.aaw()) == true)
-                        vmContext.uo.aah((uint)(((uint)elementLeft.aap()) - System.Convert.ToUInt32(elementRight.aap())));
-                    else if ((elementLeft.aax()) == true)
-                        vmContext.uo.aah((ulong)(((ulong)elementLeft.aap()) - System.Convert.ToUInt64(elementRight.aap())));
-                    else if ((elementLeft.abd()) == true)
-                        vmContext.uo.aah((double)(((double)elementLeft.aap()) - System.Convert.ToDouble(elementRight.aap())));
-                    else if ((elementLeft.aat()) == true)
-                        vmContext.uo.aah((byte)(((byte)elementLeft.aap()) - System.Convert.ToByte(elementRight.aap())));
-                    else if ((elementLeft.abc()) == true)
-                        vmContext.uo.aah((decimal)(((decimal)elementLeft.aap()) - System.Convert.ToDecimal(elementRight.aap())));
-                    else if ((elementLeft.aau()) == true)
-                        vmContext.uo.aah((sbyte)(((sbyte)elementLeft.aap()) - System.Convert.ToSByte(elementRight.aap())));
-                    else if ((elementLeft.abi()) == true)
-                        vmContext.uo.aah((float)(((float)elementLeft.aap()) - System.Convert.ToSingle(elementRight.aap())));
-                    else if ((elementLeft.abe()) == true)
-                        vmContext.uo.aah((char)(((char)elementLeft.aap()) - System.Convert.ToChar(elementRight.aap())));
+                    if ((elementLeft.IsInt16()) == true)
+                        vmContext.Stack.Push((short)(((short)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt32()) == true)
+                        vmContext.Stack.Push((int)(((int)elementLeft.GetValue()) - System.Convert.ToInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsInt64()) == true)
+                        vmContext.Stack.Push((long)(((long)elementLeft.GetValue()) - System.Convert.ToInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt16()) == true)
+                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToUInt16(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt32()) == true)
+                        vmContext.Stack.Push((uint)(((uint)elementLeft.GetValue()) - System.Convert.ToUInt32(elementRight.GetValue())));
+                    else if ((elementLeft.IsUInt64()) == true)
+                        vmContext.Stack.Push((ulong)(((ulong)elementLeft.GetValue()) - System.Convert.ToUInt64(elementRight.GetValue())));
+                    else if ((elementLeft.IsDouble()) == true)
+                        vmContext.Stack.Push((double)(((double)elementLeft.GetValue()) - System.Convert.ToDouble(elementRight.GetValue())));
+                    else if ((elementLeft.IsByte()) == true)
+                        vmContext.Stack.Push((byte)(((byte)elementLeft.GetValue()) - System.Convert.ToByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsDecimal()) == true)
+                        vmContext.Stack.Push((decimal)(((decimal)elementLeft.GetValue()) - System.Convert.ToDecimal(elementRight.GetValue())));
+                    else if ((elementLeft.IsSByte()) == true)
+                        vmContext.Stack.Push((sbyte)(((sbyte)elementLeft.GetValue()) - System.Convert.ToSByte(elementRight.GetValue())));
+                    else if ((elementLeft.IsSingle()) == true)
+                        vmContext.Stack.Push((float)(((float)elementLeft.GetValue()) - System.Convert.ToSingle(elementRight.GetValue())));
+                    else if ((elementLeft.IsChar()) == true)
+                        vmContext.Stack.Push((char)(((char)elementLeft.GetValue()) - System.Convert.ToChar(elementRight.GetValue())));
                     else
                         throw new System.InvalidOperationException("unsupport operation!");
                 }
@@ -538,8 +538,8 @@ namespace Interpreter
             {
                 // This point is reached only after a result has been pushed, so a throwing
                 // subtraction leaves ut unchanged.
-                state = ExecutionState.cb;
-                vmContext.ut++;
+                state = ExecutionState.Continue;
+                vmContext.ProgramCounter++;
                 return;
             }
         }
