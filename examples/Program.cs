@@ -1,11 +1,12 @@
 using System;
+using App.Vm;
 using BriveLin.Universal.Kits;
 using Interpreter;
 
 namespace Example
 {
 	/// <summary>
-	/// Runs a short program on the Interpreter VM and reads and sets the updater's versions.
+	/// Runs a short program on each VM (Interpreter, App.Vm) and reads and sets the updater's versions.
 	/// </summary>
 	public static class Program
 	{
@@ -29,6 +30,19 @@ namespace Example
 			});
 			object result = vm.Stack.Pop().GetValue();
 			Console.WriteLine("Interpreter: {0} ({1})", result, result.GetType().Name);
+
+			// Is 300 greater than 2.7 cut to an int? Convert the answer to a double.
+			InterpreterFrame frame = new InterpreterFrame();
+			frame.stack.Push(300);
+			frame.stack.Push(2.7);
+			frame.Run(new[]
+			{
+				new Instruction2 { Handler = new ConstantLoadHandler(), Operand = new StackValue(3) },
+				new Instruction2 { Handler = new CompareGreater() },
+				new Instruction2 { Handler = new ConstantLoadHandler(), Operand = new StackValue(9) },
+			});
+			result = frame.stack.Pop().GetValue();
+			Console.WriteLine("App.Vm: {0} ({1})", result, result.GetType().Name);
 
 			Console.WriteLine("updater url: {0}, version: {1}", LocalVersionHelper.GetServiceUrl(), LocalVersionHelper.GetVer());
 			LocalVersionHelper.SetModuleVer("main", "1.0.1");

@@ -16,103 +16,103 @@ namespace App.Vm
         {
             // The first atg() result is taken as the right operand. Swapping these two lines swaps
             // the operands in every typed branch below.
-            StackValue right = frame.stack.atg();
-            StackValue left = frame.stack.atg();
+            StackValue right = frame.stack.Pop();
+            StackValue left = frame.stack.Pop();
             // If either side passes neither auf() nor aub(), only a pair of nulls counts as equal.
             // Any pair with a non-null value gives 0.
-            if ((!left.auf() && !left.aub()) || (!right.auf() && !right.aub()))
+            if ((!left.IsNumeric() && !left.IsBoolean()) || (!right.IsNumeric() && !right.IsBoolean()))
             {
-                if (left.atl() == null && right.atl() == null)
+                if (left.GetValue() == null && right.GetValue() == null)
                 {
-                    frame.stack.atd(1);
+                    frame.stack.Push(1);
                 }
                 else
                 {
-                    frame.stack.atd(0);
+                    frame.stack.Push(0);
                 }
             }
-            else if (left.atu())
+            else if (left.IsInt16())
             {
                 // The right operand goes through Convert, so its width may differ from the left's.
                 // An out-of-range value throws OverflowException, e.g. 40000 for Int16.
-                frame.stack.atd((short)left.atl() == Convert.ToInt16(right.atl()) ? 1 : 0);
+                frame.stack.Push((short)left.GetValue() == Convert.ToInt16(right.GetValue()) ? 1 : 0);
             }
-            else if (left.atw() && right.atw())
+            else if (left.IsInt32() && right.IsInt32())
             {
                 // Unboxing casts need the exact boxed type, so both sides must pass atw().
-                frame.stack.atd((int)left.atl() == (int)right.atl() ? 1 : 0);
+                frame.stack.Push((int)left.GetValue() == (int)right.GetValue() ? 1 : 0);
             }
-            else if (left.atx() && right.atx())
+            else if (left.IsInt64() && right.IsInt64())
             {
-                frame.stack.atd((long)left.atl() == (long)right.atl() ? 1 : 0);
+                frame.stack.Push((long)left.GetValue() == (long)right.GetValue() ? 1 : 0);
             }
-            else if (left.atr())
+            else if (left.IsUInt16())
             {
-                frame.stack.atd((ushort)left.atl() == Convert.ToUInt16(right.atl()) ? 1 : 0);
+                frame.stack.Push((ushort)left.GetValue() == Convert.ToUInt16(right.GetValue()) ? 1 : 0);
             }
-            else if (left.ats())
+            else if (left.IsUInt32())
             {
-                frame.stack.atd((uint)left.atl() == Convert.ToUInt32(right.atl()) ? 1 : 0);
+                frame.stack.Push((uint)left.GetValue() == Convert.ToUInt32(right.GetValue()) ? 1 : 0);
             }
-            else if (left.att())
+            else if (left.IsUInt64())
             {
-                frame.stack.atd((ulong)left.atl() == Convert.ToUInt64(right.atl()) ? 1 : 0);
+                frame.stack.Push((ulong)left.GetValue() == Convert.ToUInt64(right.GetValue()) ? 1 : 0);
             }
-            else if (left.atz())
+            else if (left.IsDouble())
             {
                 // NaN is unequal to everything, including itself. Flags is not read here, unlike
                 // in the ordered compares.
-                if (!double.IsNaN((double)left.atl()) && !double.IsNaN(Convert.ToDouble(right.atl())))
+                if (!double.IsNaN((double)left.GetValue()) && !double.IsNaN(Convert.ToDouble(right.GetValue())))
                 {
-                    frame.stack.atd((double)left.atl() == Convert.ToDouble(right.atl()) ? 1 : 0);
+                    frame.stack.Push((double)left.GetValue() == Convert.ToDouble(right.GetValue()) ? 1 : 0);
                 }
                 else
                 {
-                    frame.stack.atd(0);
+                    frame.stack.Push(0);
                 }
             }
-            else if (left.atp())
+            else if (left.IsByte())
             {
-                frame.stack.atd((byte)left.atl() == Convert.ToByte(right.atl()) ? 1 : 0);
+                frame.stack.Push((byte)left.GetValue() == Convert.ToByte(right.GetValue()) ? 1 : 0);
             }
-            else if (left.aty())
+            else if (left.IsDecimal())
             {
-                frame.stack.atd((decimal)left.atl() == Convert.ToDecimal(right.atl()) ? 1 : 0);
+                frame.stack.Push((decimal)left.GetValue() == Convert.ToDecimal(right.GetValue()) ? 1 : 0);
             }
-            else if (left.atq())
+            else if (left.IsSByte())
             {
-                frame.stack.atd((sbyte)left.atl() == Convert.ToSByte(right.atl()) ? 1 : 0);
+                frame.stack.Push((sbyte)left.GetValue() == Convert.ToSByte(right.GetValue()) ? 1 : 0);
             }
-            else if (left.aue())
+            else if (left.IsSingle())
             {
-                if (!float.IsNaN((float)left.atl()) && !float.IsNaN(Convert.ToSingle(right.atl())))
+                if (!float.IsNaN((float)left.GetValue()) && !float.IsNaN(Convert.ToSingle(right.GetValue())))
                 {
-                    frame.stack.atd((float)left.atl() == Convert.ToSingle(right.atl()) ? 1 : 0);
+                    frame.stack.Push((float)left.GetValue() == Convert.ToSingle(right.GetValue()) ? 1 : 0);
                 }
                 else
                 {
-                    frame.stack.atd(0);
+                    frame.stack.Push(0);
                 }
             }
-            else if (left.aua())
+            else if (left.IsChar())
             {
-                frame.stack.atd((char)left.atl() == Convert.ToChar(right.atl()) ? 1 : 0);
+                frame.stack.Push((char)left.GetValue() == Convert.ToChar(right.GetValue()) ? 1 : 0);
             }
-            else if (left.aub())
+            else if (left.IsBoolean())
             {
-                frame.stack.atd(Convert.ToByte(left.atl()) == Convert.ToByte(right.atl()) ? 1 : 0);
+                frame.stack.Push(Convert.ToByte(left.GetValue()) == Convert.ToByte(right.GetValue()) ? 1 : 0);
             }
             else
             {
                 // Both sides are object here, so == tests reference identity. Two separately boxed
                 // equal values give 0.
-                if (left.atl() == right.atl())
+                if (left.GetValue() == right.GetValue())
                 {
-                    frame.stack.atd(1);
+                    frame.stack.Push(1);
                 }
                 else
                 {
-                    frame.stack.atd(0);
+                    frame.stack.Push(0);
                 }
             }
             state = ExecutionState.Next;

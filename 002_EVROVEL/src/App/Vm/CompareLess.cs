@@ -16,103 +16,103 @@ namespace App.Vm
         {
             // The first atg() result is taken as right. Swapping these lines would turn this into
             // a greater-than test.
-            StackValue right = frame.stack.atg();
-            StackValue left = frame.stack.atg();
+            StackValue right = frame.stack.Pop();
+            StackValue left = frame.stack.Pop();
             // This guard is the logical inverse of the one in CompareEqual and CompareGreater.
             // Here the typed branches sit inside it, and null handling comes after.
-            if ((left.auf() || left.aub()) && (right.auf() || right.aub()))
+            if ((left.IsNumeric() || left.IsBoolean()) && (right.IsNumeric() || right.IsBoolean()))
             {
-                if (left.atu())
+                if (left.IsInt16())
                 {
                     // The right operand is converted to the left's type. An out-of-range value
                     // throws OverflowException, e.g. 70000 for Int16.
-                    frame.stack.atd((short)left.atl() < Convert.ToInt16(right.atl()) ? 1 : 0);
+                    frame.stack.Push((short)left.GetValue() < Convert.ToInt16(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.atw() && right.atw())
+                else if (left.IsInt32() && right.IsInt32())
                 {
                     // Unboxing casts need the exact boxed type on both sides, so mixed int/long
                     // pairs skip this branch.
-                    frame.stack.atd((int)left.atl() < (int)right.atl() ? 1 : 0);
+                    frame.stack.Push((int)left.GetValue() < (int)right.GetValue() ? 1 : 0);
                 }
-                else if (left.atx() && right.atx())
+                else if (left.IsInt64() && right.IsInt64())
                 {
-                    frame.stack.atd((long)left.atl() < (long)right.atl() ? 1 : 0);
+                    frame.stack.Push((long)left.GetValue() < (long)right.GetValue() ? 1 : 0);
                 }
-                else if (left.atr())
+                else if (left.IsUInt16())
                 {
-                    frame.stack.atd((ushort)left.atl() < Convert.ToUInt16(right.atl()) ? 1 : 0);
+                    frame.stack.Push((ushort)left.GetValue() < Convert.ToUInt16(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.ats())
+                else if (left.IsUInt32())
                 {
-                    frame.stack.atd((uint)left.atl() < Convert.ToUInt32(right.atl()) ? 1 : 0);
+                    frame.stack.Push((uint)left.GetValue() < Convert.ToUInt32(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.att())
+                else if (left.IsUInt64())
                 {
-                    frame.stack.atd((ulong)left.atl() < Convert.ToUInt64(right.atl()) ? 1 : 0);
+                    frame.stack.Push((ulong)left.GetValue() < Convert.ToUInt64(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.atz())
+                else if (left.IsDouble())
                 {
-                    if (!double.IsNaN((double)left.atl()) && !double.IsNaN(Convert.ToDouble(right.atl())))
+                    if (!double.IsNaN((double)left.GetValue()) && !double.IsNaN(Convert.ToDouble(right.GetValue())))
                     {
-                        frame.stack.atd((double)left.atl() < Convert.ToDouble(right.atl()) ? 1 : 0);
+                        frame.stack.Push((double)left.GetValue() < Convert.ToDouble(right.GetValue()) ? 1 : 0);
                     }
                     else if ((instruction.Flags & 4u) != 0u)
                     {
-                        frame.stack.atd(1);
+                        frame.stack.Push(1);
                     }
                     else
                     {
-                        frame.stack.atd(0);
+                        frame.stack.Push(0);
                     }
                 }
-                else if (left.atp())
+                else if (left.IsByte())
                 {
-                    frame.stack.atd((byte)left.atl() < Convert.ToByte(right.atl()) ? 1 : 0);
+                    frame.stack.Push((byte)left.GetValue() < Convert.ToByte(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.aty())
+                else if (left.IsDecimal())
                 {
-                    frame.stack.atd((decimal)left.atl() < Convert.ToDecimal(right.atl()) ? 1 : 0);
+                    frame.stack.Push((decimal)left.GetValue() < Convert.ToDecimal(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.atq())
+                else if (left.IsSByte())
                 {
-                    frame.stack.atd((sbyte)left.atl() < Convert.ToSByte(right.atl()) ? 1 : 0);
+                    frame.stack.Push((sbyte)left.GetValue() < Convert.ToSByte(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.aue())
+                else if (left.IsSingle())
                 {
-                    if (!float.IsNaN((float)left.atl()) && !float.IsNaN(Convert.ToSingle(right.atl())))
+                    if (!float.IsNaN((float)left.GetValue()) && !float.IsNaN(Convert.ToSingle(right.GetValue())))
                     {
-                        frame.stack.atd((float)left.atl() < Convert.ToSingle(right.atl()) ? 1 : 0);
+                        frame.stack.Push((float)left.GetValue() < Convert.ToSingle(right.GetValue()) ? 1 : 0);
                     }
                     else if ((instruction.Flags & 4u) != 0u)
                     {
-                        frame.stack.atd(1);
+                        frame.stack.Push(1);
                     }
                     else
                     {
-                        frame.stack.atd(0);
+                        frame.stack.Push(0);
                     }
                 }
-                else if (left.aua())
+                else if (left.IsChar())
                 {
-                    frame.stack.atd((char)left.atl() < Convert.ToChar(right.atl()) ? 1 : 0);
+                    frame.stack.Push((char)left.GetValue() < Convert.ToChar(right.GetValue()) ? 1 : 0);
                 }
-                else if (left.aub())
+                else if (left.IsBoolean())
                 {
-                    frame.stack.atd(Convert.ToByte(left.atl()) < Convert.ToByte(right.atl()) ? 1 : 0);
+                    frame.stack.Push(Convert.ToByte(left.GetValue()) < Convert.ToByte(right.GetValue()) ? 1 : 0);
                 }
                 else
                 {
                     // Pairs that pass the guard but match no typed branch give 0.
-                    frame.stack.atd(0);
+                    frame.stack.Push(0);
                 }
             }
-            else if (left.atl() == null && right.atl() != null)
+            else if (left.GetValue() == null && right.GetValue() != null)
             {
-                frame.stack.atd(1);
+                frame.stack.Push(1);
             }
             else
             {
-                frame.stack.atd(0);
+                frame.stack.Push(0);
             }
             state = ExecutionState.Next;
             frame.programCounter++;

@@ -1102,7 +1102,7 @@ namespace App.Vm
 			}
 			// Reached for every code and source type, including those that pushed nothing. Only an
 			// exception thrown above skips advancing the program counter.
-			state = ExecutionState.Continue;
+			state = ExecutionState.Next;
 			vmContext.programCounter++;
 		}
 	}

@@ -15,33 +15,33 @@ namespace App.Vm
         /// </summary>
         public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
         {
-            int typeToken = (int)instruction.Operand.atl();
-            object obj = frame.stack.atg().atl();
+            int typeToken = (int)instruction.Operand.GetValue();
+            object obj = frame.stack.Pop().GetValue();
             // A null object yields null without resolving the type token.
             if (obj != null)
             {
                 Type type = obj.GetType();
-                Type targetType = aon(typeToken);
+                Type targetType = ResolveType(typeToken);
                 // IsAssignableFrom also accepts subclasses and implemented interfaces.
                 if (targetType.IsAssignableFrom(type))
                 {
                     if (targetType.IsByRef)
                     {
-                        frame.stack.atd(obj);
+                        frame.stack.Push(obj);
                     }
                     else
                     {
-                        frame.stack.atd(obj);
+                        frame.stack.Push(obj);
                     }
                 }
                 else
                 {
-                    frame.stack.atd(new StackValue(null));
+                    frame.stack.Push(new StackValue(null));
                 }
             }
             else
             {
-                frame.stack.atd(new StackValue(null));
+                frame.stack.Push(new StackValue(null));
             }
             state = ExecutionState.Next;
             frame.programCounter++;

@@ -12,15 +12,15 @@ namespace App.Vm
 
         public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
         {
-            Dictionary<int, StackValue> table = (Dictionary<int, StackValue>)instruction.Operand.atl();
+            Dictionary<int, StackValue> table = (Dictionary<int, StackValue>)instruction.Operand.GetValue();
             EvalStack stack = frame.stack;
             // Convert.ToInt32 rounds halves to even, so 2.5 selects entry 2.
-            int index = Convert.ToInt32(stack.atg().atl());
+            int index = Convert.ToInt32(stack.Pop().GetValue());
             // Out-of-range indexes fall through to the next instruction. Keys must cover
             // 0..Count-1, or table[index] throws.
             if (index >= 0 && index < table.Count)
             {
-                frame.programCounter = frame.aod((int)table[index].atl());
+                frame.programCounter = frame.ResolveJumpTarget((int)table[index].GetValue());
                 state = ExecutionState.Next;
                 return;
             }
