@@ -1,11 +1,15 @@
 namespace UninstallTool {
     using System;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.IO;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using Microsoft.Win32;
 
     internal class Program {
+        private const string UninstallKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\";
+
         [STAThread]
         [MethodImpl(MethodImplOptions.@NoInlining)]
         private static void Main(string[] args) {
@@ -36,31 +40,50 @@ namespace UninstallTool {
 
         [MethodImpl(MethodImplOptions.@NoInlining)]
         public static void KillProcess(string processName) {
+            foreach (var process in Process.GetProcessesByName(processName)) {
+                process.Kill();
+                process.WaitForExit();
+            }
         }
 
         [MethodImpl(MethodImplOptions.@NoInlining)]
         public static void DeleteAllFile(string tarDir) {
+            DeleteFlieList(new List<string>(Directory.GetFiles(tarDir, "*", SearchOption.AllDirectories)));
+            DeleteDirList(new List<string>(Directory.GetDirectories(tarDir, "*", SearchOption.AllDirectories)));
         }
 
         [MethodImpl(MethodImplOptions.@NoInlining)]
         private static void DeleteFlieList(List<string> files) {
+            files.ForEach(File.Delete);
         }
 
         [MethodImpl(MethodImplOptions.@NoInlining)]
         private static void DeleteDirList(List<string> dirs) {
+            // Longest path first: a folder comes before the one holding it, so each is empty when its turn comes.
+            dirs.Sort((a, b) => b.Length.CompareTo(a.Length));
+            dirs.ForEach(dir => Directory.Delete(dir));
         }
 
         [MethodImpl(MethodImplOptions.@NoInlining)]
         public static string GetInstallDirectory() {
-            return null;
+            using (var key = Registry.LocalMachine.OpenSubKey(UninstallKey + ResourceTable.ol99ukmDA(96))) {
+                return key?.GetValue("InstallLocation") as string;
+            }
         }
 
         [MethodImpl(MethodImplOptions.@NoInlining)]
         public static void DeleteReg() {
+            Registry.CurrentUser.DeleteSubKeyTree("Software\\示例软件", false);
         }
 
         [MethodImpl(MethodImplOptions.@NoInlining)]
         public static bool DeleteUninstallItem(string itemName) {
+            using (var key = Registry.LocalMachine.OpenSubKey(UninstallKey + itemName)) {
+                if (key == null) {
+                    return false;
+                }
+            }
+            Registry.LocalMachine.DeleteSubKeyTree(UninstallKey + itemName);
             return true;
         }
     }

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests call the uninstall steps directly, behind Main's confirmation.
+[assembly: InternalsVisibleTo("Tests")]
