@@ -63,7 +63,7 @@ namespace EVROVEL.Main.LoginForm
             // 
             this.tbBtn.BackColor = System.Drawing.Color.Transparent;
             this.tbBtn.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(158)))), ((int)(((byte)(255)))));
-            this.tbBtn.ControlState = CCWin.SkinControl.ControlState.Normal;
+            this.tbBtn.ControlState = CCWin.SkinClass.ControlState.Normal;
             this.tbBtn.DownBack = null;
             this.tbBtn.ForeColor = System.Drawing.Color.White;
             this.tbBtn.ForeDisableColor = System.Drawing.Color.White;
@@ -94,7 +94,7 @@ namespace EVROVEL.Main.LoginForm
             // 
             this.btbBtn.BackColor = System.Drawing.Color.Transparent;
             this.btbBtn.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(158)))), ((int)(((byte)(255)))));
-            this.btbBtn.ControlState = CCWin.SkinControl.ControlState.Normal;
+            this.btbBtn.ControlState = CCWin.SkinClass.ControlState.Normal;
             this.btbBtn.DownBack = null;
             this.btbBtn.ForeColor = System.Drawing.Color.White;
             this.btbBtn.ForeDisableColor = System.Drawing.Color.White;

@@ -41,9 +41,9 @@ namespace EVROVEL.Main.LoginForm.Controls
         #endregion
 
         #region 自定义事件
-        public event BGDropDown.DropDownEventHander ProvinceSelectedValueChanged;
-        public event BGDropDown.DropDownEventHander CitySelectedValueChanged;
-        public event BGDropDown.DropDownEventHander TownSelectedValueChanged;
+        public event BGDropDown.DropDownHandler ProvinceSelectedValueChanged;
+        public event BGDropDown.DropDownHandler CitySelectedValueChanged;
+        public event BGDropDown.DropDownHandler TownSelectedValueChanged;
         #endregion
 
         public BGAreaSelection() => InitializeComponent();
