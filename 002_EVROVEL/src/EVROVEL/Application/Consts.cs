@@ -1,0 +1,23 @@
+namespace EVROVEL.Application
+{
+    /// <summary>
+    /// Names of the settings kept in the local configuration.
+    /// </summary>
+    public static class Consts
+    {
+        /// <summary>
+        /// Directory the backup files are written to.
+        /// </summary>
+        public const string PLATFORM_BACKUP_DIR = "PLATFORM_BACKUP_DIR";
+
+        /// <summary>
+        /// Agent code of the current connection.
+        /// </summary>
+        public const string AGENT_CONNECTION = "AGENT_CONNECTION";
+
+        /// <summary>
+        /// Key of the current user.
+        /// </summary>
+        public const string CURRENT_KEY = "CURRENT_KEY";
+    }
+}

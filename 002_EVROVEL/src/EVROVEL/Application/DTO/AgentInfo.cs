@@ -1,0 +1,9 @@
+namespace EVROVEL.Application.DTO
+{
+    /// <summary>
+    /// An agent serving an area.
+    /// </summary>
+    public class AgentInfo
+    {
+    }
+}

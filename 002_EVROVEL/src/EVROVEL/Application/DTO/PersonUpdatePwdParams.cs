@@ -1,0 +1,13 @@
+namespace EVROVEL.Application.DTO
+{
+    /// <summary>
+    /// Request changing the password of a user.
+    /// </summary>
+    public class PersonUpdatePwdParams
+    {
+        public string phone { get; set; }
+        public string uid { get; set; }
+        public string newPwd { get; set; }
+        public string oldPwd { get; set; }
+    }
+}

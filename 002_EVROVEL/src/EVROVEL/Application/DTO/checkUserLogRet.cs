@@ -1,0 +1,9 @@
+namespace EVROVEL.Application.DTO
+{
+    /// <summary>
+    /// Answer of the login check.
+    /// </summary>
+    public class checkUserLogRet
+    {
+    }
+}

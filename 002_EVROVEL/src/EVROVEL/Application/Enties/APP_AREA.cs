@@ -1,0 +1,15 @@
+namespace EVROVEL.Application.Enties
+{
+    /// <summary>
+    /// A region: province, city and county with their ids.
+    /// </summary>
+    public class APP_AREA
+    {
+        public string PROVINCE { get; set; }
+        public long? PROVINCEID { get; set; }
+        public string CITY { get; set; }
+        public long? CITYID { get; set; }
+        public string COUNTRY { get; set; }
+        public long? COUNTRYID { get; set; }
+    }
+}
