@@ -114,7 +114,7 @@ namespace EVROVEL.Main
             this.Hide();
             this.Visible = false;
             SoftCommon.LogMessage(string.Join(",", LoginUser.DST), "隐藏结束");
-            MainForm main = new MainForm();            
+            MainFrm main = new MainFrm();            
             main.StartPosition = FormStartPosition.CenterScreen;
             SoftCommon.LogMessage(string.Join(",", LoginUser.DST),  "启动MainForm");
             main.Show();            

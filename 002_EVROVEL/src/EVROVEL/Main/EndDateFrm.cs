@@ -3,15 +3,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EVROVEL.Infrastructure.DependencyManagement;
-using EVROVEL.Infrastructure.Enties;
-using EVROVEL.Infrastructure.Infrastructure.Persistents;
 using EVROVEL.Application.Enties;
 using EVROVEL.Application.DTO;
 using EVROVEL.Application;
-using EVROVEL.Application.Context;
-using EVROVEL.Infrastructure.Framework.Logger;
-using EVROVEL.Application.Const;
 using Shadow;
 
 namespace EVROVEL.Main

@@ -5,27 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using EVROVEL.Infrastructure.DependencyManagement;
-using EVROVEL.Infrastructure.Enties;
-using EVROVEL.Infrastructure.Infrastructure.Persistents;
-using EVROVEL.Infrastructure.Infrastructure.Service;
-using EVROVEL.Main.Base;
 using EVROVEL.Application.Enties;
-using EVROVEL.Application.Contractor;
-using EVROVEL.Application.DTO.BP;
-using EVROVEL.Application.Implement;
-using EVROVEL.Application.TaxDisk;
 using EVROVEL.Application.DTO;
 using EVROVEL.Application;
-using EVROVEL.Application.Const.InvoiceConst;
-using EVROVEL.Application.Context;
-using EVROVEL.Application.Implement.AppLog;
 using EVROVEL.Framework.CommonHelper;
-using EVROVEL.Infrastructure.Framework.Logger;
-using EVROVEL.Application.Const;
-using EVROVEL.Infrastructure.Log4Net;
-using EVROVEL.Application.Services.UspCommonInvoke;
-using EVROVEL.Main.Utils;
 using System.Diagnostics;
 using System.IO;
 
@@ -50,7 +33,7 @@ namespace EVROVEL.Main
 
             if (ConfigurationManager.AppSettings["DefaultPwd"] == "True")
             {
-                this.skinceb_clear_focus.Select();
+                this.userlistCombox.Select();
             }
             else
             {
@@ -96,7 +79,7 @@ namespace EVROVEL.Main
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                this.skinceb_clear_focus.Select();
+                this.userlistCombox.Select();
             }
         }
 
@@ -106,18 +89,18 @@ namespace EVROVEL.Main
             frm.ShowDialog();
         }
 
-        private void skinComboBox1_SelectedValueChanged(object sender, EventArgs e)
+        private void userlistCombox_SelectedValueChanged(object sender, EventArgs e)
         {
-            this.skintb_pwd.Text = this.skinceb_clear_focus.SelectedIndex !=
+            this.skintb_pwd.Text = this.userlistCombox.SelectedIndex !=
                                    -1
-                                       ? getMcById(this.skinceb_clear_focus.SelectedValue.ToString())
+                                       ? getMcById(this.userlistCombox.SelectedValue.ToString())
                                        : string.Empty;
         }
 
         private void loginBtn_Click(object sender, EventArgs e)
         {
             #region 用户登录
-            string phoneNum = this.skinceb_clear_focus.SelectedValue.ToString();
+            string phoneNum = this.userlistCombox.SelectedValue.ToString();
             try
             {
                 if (ConfigurationManager.AppSettings["DefaultPwd"] == "True")
@@ -127,7 +110,7 @@ namespace EVROVEL.Main
             }
             catch (Exception e1)
             {
-                phoneNum = this.skinceb_clear_focus.SelectedValue.ToString();
+                phoneNum = this.userlistCombox.SelectedValue.ToString();
             }
             string pwd = CheckDataHelper.Md5Encrypt(this.skintb_pwd.Text);
             

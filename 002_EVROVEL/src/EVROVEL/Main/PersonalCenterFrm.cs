@@ -4,25 +4,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using EVROVEL.Main.LoginForm;
-using EVROVEL.Main.Base;
-using EVROVEL.Infrastructure.Enties;
 using EVROVEL.Application.DTO;
 using EVROVEL.Application;
-using EVROVEL.Application.Implement;
-using EVROVEL.Application.Context;
-using EVROVEL.Infrastructure.DependencyManagement;
-using EVROVEL.Infrastructure.Infrastructure.Persistents;
-using EVROVEL.Infrastructure.Log4Net;
 using EVROVEL.Application.Enties;
-using EVROVEL.Application.Const;
-using EVROVEL.Application.SystemConstant;
-using EVROVEL.Application.TaxDisk;
 using System.Windows.Forms.Integration;
 using System.Windows;
 using System.Windows.Controls;
 using Newtonsoft.Json;
-using EVROVEL.Application.Web;
-using EVROVEL.Infrastructure.Cmd;
 
 namespace EVROVEL.Main
 {
@@ -120,7 +108,7 @@ namespace EVROVEL.Main
 
         private void userAreaBtn_Click(object sender, EventArgs e)
         {
-            ChooseAreaFrm chooseAreaFrm = new ChooseAreaFrm();
+            UpdateUserAreaFrm chooseAreaFrm = new UpdateUserAreaFrm(this);
             if (chooseAreaFrm.ShowDialog() == DialogResult.OK)
             {
                 updateUI(new UpdateInfo(chooseAreaFrm.selectArea, true));

@@ -7,22 +7,12 @@ using EVROVEL.Infrastructure;
 using EVROVEL.Application;
 using EVROVEL.Application.Enties;
 using EVROVEL.Application.DTO;
-using EVROVEL.Application.Contractor;
-using EVROVEL.Infrastructure.Infrastructure.Service;
 using System.Threading;
 using System.Threading.Tasks;
 using System.IO;
 using System.Drawing.Imaging;
-using EVROVEL.Main.Base;
-using EVROVEL.Main.TaxSystemService;
 using Newtonsoft.Json;
 using EVROVEL.Framework.CommonHelper;
-using EVROVEL.Application.Implement;
-using EVROVEL.Application.Context;
-using EVROVEL.Application.DTO.Common;
-using EVROVEL.Infrastructure.DependencyManagement;
-using EVROVEL.Infrastructure.Infrastructure.Persistents;
-using EVROVEL.Application.Web;
 
 namespace EVROVEL.Main
 {

@@ -5,13 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using CCWin.SkinControl;
-using EVROVEL.Main.InformationColletion;
 
 namespace EVROVEL.Main.LoginForm
 {
     public partial class PageControl : UserControl
     {
-        public event EventHandler<PageControlEventArgs> BtnSelectedEvent;
+        public event CurrentChangedHandler BtnSelectedEvent;
 
         public event EventHandler<System.EventArgs> changeGroupEvent;
 

@@ -40,7 +40,7 @@ namespace EVROVEL.Main.LoginForm
             // customerInfoControl6
             // 
             this.customerInfoControl6.BackColor = System.Drawing.Color.Transparent;
-            this.customerInfoControl6.cusInfo = null;
+            this.customerInfoControl6.setCustomerInfo(null);
             this.customerInfoControl6.HeaderBarBackColor = System.Drawing.Color.DarkSeaGreen;
             this.customerInfoControl6.HeaderText = "告警信息";
             this.customerInfoControl6.HeaderTextBackColor = System.Drawing.SystemColors.Control;
@@ -53,7 +53,7 @@ namespace EVROVEL.Main.LoginForm
             // customerInfoControl5
             // 
             this.customerInfoControl5.BackColor = System.Drawing.Color.Transparent;
-            this.customerInfoControl5.cusInfo = null;
+            this.customerInfoControl5.setCustomerInfo(null);
             this.customerInfoControl5.HeaderBarBackColor = System.Drawing.Color.DarkSeaGreen;
             this.customerInfoControl5.HeaderText = "平台消息";
             this.customerInfoControl5.HeaderTextBackColor = System.Drawing.SystemColors.Control;
@@ -66,7 +66,7 @@ namespace EVROVEL.Main.LoginForm
             // customerInfoControl4
             // 
             this.customerInfoControl4.BackColor = System.Drawing.Color.Transparent;
-            this.customerInfoControl4.cusInfo = null;
+            this.customerInfoControl4.setCustomerInfo(null);
             this.customerInfoControl4.HeaderText = "收到消息";
             this.customerInfoControl4.HeaderTextBackColor = System.Drawing.SystemColors.Control;
             this.customerInfoControl4.Location = new System.Drawing.Point(0, 406);
@@ -78,7 +78,7 @@ namespace EVROVEL.Main.LoginForm
             // customerInfoControl3
             // 
             this.customerInfoControl3.BackColor = System.Drawing.Color.Transparent;
-            this.customerInfoControl3.cusInfo = null;
+            this.customerInfoControl3.setCustomerInfo(null);
             this.customerInfoControl3.HeaderBarBackColor = System.Drawing.Color.DarkSeaGreen;
             this.customerInfoControl3.HeaderText = "发票风险";
             this.customerInfoControl3.HeaderTextBackColor = System.Drawing.SystemColors.Control;
@@ -91,7 +91,7 @@ namespace EVROVEL.Main.LoginForm
             // customerInfoControl2
             // 
             this.customerInfoControl2.BackColor = System.Drawing.Color.Transparent;
-            this.customerInfoControl2.cusInfo = null;
+            this.customerInfoControl2.setCustomerInfo(null);
             this.customerInfoControl2.HeaderBarBackColor = System.Drawing.Color.DarkSeaGreen;
             this.customerInfoControl2.HeaderText = "疑难业务";
             this.customerInfoControl2.HeaderTextBackColor = System.Drawing.SystemColors.Control;
@@ -104,7 +104,7 @@ namespace EVROVEL.Main.LoginForm
             // customerInfoControl1
             // 
             this.customerInfoControl1.BackColor = System.Drawing.Color.Transparent;
-            this.customerInfoControl1.cusInfo = null;
+            this.customerInfoControl1.setCustomerInfo(null);
             this.customerInfoControl1.HeaderBarBackColor = System.Drawing.Color.DarkSeaGreen;
             this.customerInfoControl1.HeaderText = "税局通知";
             this.customerInfoControl1.HeaderTextBackColor = System.Drawing.SystemColors.Control;
@@ -117,7 +117,7 @@ namespace EVROVEL.Main.LoginForm
             // customerInfoControl7
             // 
             this.customerInfoControl7.BackColor = System.Drawing.Color.Transparent;
-            this.customerInfoControl7.cusInfo = null;
+            this.customerInfoControl7.setCustomerInfo(null);
             this.customerInfoControl7.HeaderBarBackColor = System.Drawing.Color.DarkSeaGreen;
             this.customerInfoControl7.HeaderText = "错误提示告警";
             this.customerInfoControl7.HeaderTextBackColor = System.Drawing.SystemColors.Control;

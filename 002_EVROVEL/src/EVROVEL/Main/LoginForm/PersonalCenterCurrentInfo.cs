@@ -57,7 +57,7 @@ namespace EVROVEL.Main.LoginForm
             int i = 0;
             foreach (var item in userInfos)
             {
-                this.infoControls[i].cusInfo = item;
+                this.infoControls[i].setCustomerInfo(item);
                 i++;
             }
         }

@@ -32,14 +32,14 @@ namespace EVROVEL.Main.LoginForm
 
         private void customerInfoControl1_HandleCusInfo(object sender, CustomerInfoEventArgs e)
         {
-            if (e.CusItem.msg_pt_type == "03")//疑难业务
+            if (e.infoItem.msg_pt_type == "03")//疑难业务
             {
-                ProblemMsgInfo pbmInfo = new ProblemMsgInfo(e.CusItem);
+                ProblemMsgInfo pbmInfo = new ProblemMsgInfo(e.infoItem);
                 pbmInfo.ShowDialog();
             }
             else
             {
-                CustomerInfoDetail cid = new CustomerInfoDetail(e.CusItem);
+                CustomerInfoDetail cid = new CustomerInfoDetail(e.infoItem);
                 cid.ShowDialog();
             }
             
@@ -50,11 +50,11 @@ namespace EVROVEL.Main.LoginForm
         {
             for (int i = 0; i < 6; i++)
             {
-                this.infoControls[i].cusInfo = null;
+                this.infoControls[i].setCustomerInfo(null);
             }
             for (int i = 0; i < items.Count && i < this.infoControls.Count; i++)
             {
-                this.infoControls[i].cusInfo = items[i];
+                this.infoControls[i].setCustomerInfo(items[i]);
             }
         }
 
@@ -69,7 +69,7 @@ namespace EVROVEL.Main.LoginForm
             //非同期代理 获取税局/发票风险/平台的消息
             Func<ReturnType<CusHistoryInfoRet>> asyncMethod = delegate
             {
-                return LoginInterfaceHelper.getCusHistoryInfo(PlatformCommonValues.PlatUserInfo.phone,   PlatformCommonValues.PlatUserTaxNo,e.pgNum.ToString(), "10");
+                return LoginInterfaceHelper.getCusHistoryInfo(PlatformCommonValues.PlatUserInfo.phone,   PlatformCommonValues.PlatUserTaxNo,e.BtnId.ToString(), "10");
             };
             AsyncCallback asyncCallback = delegate (IAsyncResult ir)
             {
@@ -123,7 +123,7 @@ namespace EVROVEL.Main.LoginForm
             {
                 this.Invoke(new System.Windows.Forms.MethodInvoker(delegate
                 {
-                    pageControl1_BtnSelectedEvent(null, new PageControlEventArgs() { pgNum = 1 });
+                    pageControl1_BtnSelectedEvent(null, new PageControlEventArgs() { BtnId = 1 });
                 }));
 
             }

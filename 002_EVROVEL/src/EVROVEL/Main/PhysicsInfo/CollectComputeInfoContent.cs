@@ -1,4 +1,3 @@
-using EVROVEL.Application.ModleObject;
 
 namespace EVROVEL.Main.PhysicsInfo
 {

@@ -1,6 +1,4 @@
 using EVROVEL.Controls;
-using EVROVEL.Framework.Components;
-using EVROVEL.Framework.Invoke;
 using EVROVEL.Infrastructure;
 using System.Windows.Forms;
 

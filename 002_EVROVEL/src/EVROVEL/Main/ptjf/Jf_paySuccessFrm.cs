@@ -1,9 +1,4 @@
 using EVROVEL.Controls;
-using EVROVEL.Framework.Components;
-using EVROVEL.Framework.Invoke;
-using EVROVEL.Framework.Invoke.DAO;
-using EVROVEL.Framework.Invoke.Domain;
-using EVROVEL.Framework.Utils;
 using EVROVEL.Infrastructure;
 using Newtonsoft.Json;
 using System.Windows.Forms;

@@ -1,10 +1,4 @@
-using EVROVEL.DownloadManager;
-using EVROVEL.Framework.Components;
-using EVROVEL.Framework.Invoke;
-using EVROVEL.Framework.Utils;
 using EVROVEL.Infrastructure;
-using EVROVEL.Invoice.dom;
-using EVROVEL.Invoke;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using System.Drawing;

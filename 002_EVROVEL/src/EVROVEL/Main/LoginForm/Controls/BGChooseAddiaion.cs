@@ -1,12 +1,7 @@
 using BriveLinComponents.BGControls;
 using BriveLinComponents.BGControls.DropDown;
-using KG.Application.COMMON;
-using KG.Application.Enties;
-using KG.Framework.EntLib;
-using KG.Infrastructure;
-using KG.Infrastructure.COMMON;
-using KG.Infrastructure.Helper;
-using EVROVEL.Main.DataHelper;
+using EVROVEL.Application.Enties;
+using EVROVEL.Infrastructure;
 using EVROVEL.Main.LoginForm.BusinessLogic;
 using System;
 using System.Collections.Generic;
