@@ -1,5 +1,3 @@
-using System;
-
 namespace EVROVEL.Application
 {
     public static class BaseScheme
@@ -9,7 +7,7 @@ namespace EVROVEL.Application
         /// </summary>
         public static SchemeUserService GetBaseScheme(string include)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            return new SchemeUserService(include);
         }
     }
 }

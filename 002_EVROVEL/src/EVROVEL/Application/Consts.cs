@@ -11,6 +11,11 @@ namespace EVROVEL.Application
         public const string PLATFORM_BACKUP_DIR = "PLATFORM_BACKUP_DIR";
 
         /// <summary>
+        /// How the business data is loaded (MethodConstant.de/et): a backup is due while it is the old way.
+        /// </summary>
+        public const string DATA_LOAD_MODE = "DATA_LOAD_MODE";
+
+        /// <summary>
         /// Agent code of the current connection.
         /// </summary>
         public const string AGENT_CONNECTION = "AGENT_CONNECTION";

@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using EVROVEL.Application;
 
 namespace EVROVEL.Common
 {
@@ -19,19 +22,46 @@ namespace EVROVEL.Common
         }
 
         /// <summary>
-        /// Writes the value to the file.
+        /// Writes the value (a [Serializable] type) to the file.
         /// </summary>
         public void setValue<T>(T value)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            string file = FilePath();
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (FileStream stream = File.Create(file))
+            {
+                new BinaryFormatter().Serialize(stream, value);
+            }
         }
 
         /// <summary>
-        /// Reads the value from the file.
+        /// Reads the value from the file; default(T) when there is no file.
         /// </summary>
         public T getValue<T>()
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            string file = FilePath();
+            if (!File.Exists(file))
+            {
+                return default(T);
+            }
+            using (FileStream stream = File.OpenRead(file))
+            {
+                return (T)new BinaryFormatter().Deserialize(stream);
+            }
+        }
+
+        /// <summary>
+        /// The file in the directory the setting names; when that is not set or does not exist, in the
+        /// program folder plus KFilePath.Txt.
+        /// </summary>
+        private string FilePath()
+        {
+            string dir = new MethodConstant().cz(dirKey);
+            if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
+            {
+                dir = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;
+            }
+            return Path.Combine(dir, fileName);
         }
     }
 }

@@ -1,23 +1,43 @@
 using System;
+using System.Collections.Generic;
 using EVROVEL.Application;
 
 namespace EVROVEL.Common
 {
+    /// <summary>
+    /// Writes the own settings (PLATFORM_CONFIG) and the simple operation log (PLATFORM_LOG).
+    /// </summary>
     public static class by
     {
+        /// <summary>
+        /// Stores the setting's value, over the one stored before.
+        /// </summary>
         public static void SaveConfig(string key, string value)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            DBUtils.GetInstance().ExcuteNonQuery("INSERT OR REPLACE INTO PLATFORM_CONFIG (KEYS, VALUE) VALUES (@KEYS, @VALUE)",
+                new Dictionary<string, object> { { "@KEYS", key }, { "@VALUE", value } });
         }
 
+        /// <summary>
+        /// Logs the text now, with its level as the log type.
+        /// </summary>
         public static void AddIMSimpleLogInfo(string text, int level)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            AddLog(DateTime.Now, level.ToString(), text);
         }
 
+        /// <summary>
+        /// Logs the operation type at the time given.
+        /// </summary>
         public static void AddSimpleLogInfo(DateTime time, LOG_TYPE type)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            AddLog(time, type.ToString(), null);
+        }
+
+        private static void AddLog(DateTime time, string type, string content)
+        {
+            DBUtils.GetInstance().ExcuteNonQuery("INSERT INTO PLATFORM_LOG (LOGTIME, LOGTYPE, CONTENT) VALUES (@LOGTIME, @LOGTYPE, @CONTENT)",
+                new Dictionary<string, object> { { "@LOGTIME", time }, { "@LOGTYPE", type }, { "@CONTENT", content } });
         }
     }
 }

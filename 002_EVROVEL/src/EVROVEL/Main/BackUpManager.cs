@@ -167,6 +167,8 @@ namespace EVROVEL.Main
             entity.COUNTRY = user.COUNTRY;
             entity.COUNTRYID = user.COUNTRYID;
             BackupArea back = PlatfromAreaToBackupArea(entity);
+            back.AGENTID = ((BA_APP_USER)user).AGENTID;
+            back.AGENTNAME = ((BA_APP_USER)user).AGENTNAME;
             EVROVEL.Common.ConfigFile cf = new EVROVEL.Common.ConfigFile(Consts.PLATFORM_BACKUP_DIR, AreaFileName);
             cf.setValue(back);
         }
@@ -233,6 +235,7 @@ namespace EVROVEL.Main
             user.COUNTRYID = back.COUNTRYID;
             user.AGENTID = back.AGENTID;
             user.AGENTNAME = back.AGENTNAME;
+            SendSchemeDefaultService.GetMyServe<ILicenceService>().SaveLicenceUser(user);
             // Deleting after applying makes a backup restore only once.
             if (File.Exists(file)) File.Delete(file);
         }
@@ -438,6 +441,8 @@ namespace EVROVEL.Main
         {
             // Keep in step with backuUserToPlatformUser.
             BackupUser back = new BackupUser();
+            back.INCLUDE = entity.INCLUDE;
+            back.COMBINATIONLABEL = entity.COMBINATIONLABEL;
             back.ARGS = entity.ARGS;
             back.BROADTIME = entity.BROADTIME;
             back.CREATETIME = entity.CREATETIME;

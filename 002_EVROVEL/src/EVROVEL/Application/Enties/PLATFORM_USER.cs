@@ -32,6 +32,11 @@ namespace EVROVEL.Application.Enties
         public string UserId { get; set; }
         public PlatformUserInfo UserInfo { get; set; }
 
+        /// <summary>
+        /// The scheme (INCLUDE) and label of a scheme setting row.
+        /// </summary>
+        public string INCLUDE { get; set; }
+        public string COMBINATIONLABEL { get; set; }
         public string ARGS { get; set; }
         public DateTime? BROADTIME { get; set; }
         public DateTime? CREATETIME { get; set; }

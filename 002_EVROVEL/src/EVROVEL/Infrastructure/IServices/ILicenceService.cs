@@ -11,5 +11,10 @@ namespace EVROVEL.Infrastructure.IServices
         /// 授权用户
         /// </summary>
         APP_USER LicenceUser { get; }
+
+        /// <summary>
+        /// 保存授权用户的区域和代理
+        /// </summary>
+        void SaveLicenceUser(BA_APP_USER user);
     }
 }
