@@ -10,7 +10,14 @@ namespace EVROVEL
         /// </summary>
         public static string GetAreaShortName(string name)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            foreach (string suffix in new[] { "特别行政区", "维吾尔自治区", "壮族自治区", "回族自治区", "自治区", "省", "市", "区", "县" })
+            {
+                if (name.EndsWith(suffix) && name.Length - suffix.Length >= 2)
+                {
+                    return name.Substring(0, name.Length - suffix.Length);
+                }
+            }
+            return name;
         }
 
         /// <summary>

@@ -9,11 +9,12 @@ namespace EVROVEL.Application
     public static class LoginUser
     {
         /// <summary>
-        /// Parts of the user's identity written at the head of each log line.
+        /// Parts of the user's identity written at the head of each log line: the phone number and
+        /// the company.
         /// </summary>
         public static List<string> DST
         {
-            get { throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)"); }
+            get { return new List<string> { PersonSingleton.GetInstance().PhoneNum, SoftCommon.CorpID }; }
         }
     }
 }

@@ -1,18 +1,25 @@
 using System;
+using System.Collections.Generic;
+using EVROVEL.Common;
+using EVROVEL.Main;
 
 namespace EVROVEL.Application
 {
     /// <summary>
-    /// Stores the company and personal areas of the user.
+    /// Stores the company and personal areas of the user (APP_AREA, AREATYPE "0" and "1"): the codes
+    /// chosen, with their names from the area table.
     /// </summary>
     public static class TransferHelper
     {
+        private const string Insert = "INSERT INTO APP_AREA (CORPID, AREATYPE, PROVINCE, PROVINCEID, CITY, CITYID, COUNTRY, COUNTRYID) VALUES (@CORPID, @AREATYPE, (SELECT EXPANDNAME FROM PlATFORM_ALLAREA WHERE ID = @PROVINCEID), @PROVINCEID, (SELECT EXPANDNAME FROM PlATFORM_ALLAREA WHERE ID = @CITYID), @CITYID, (SELECT EXPANDNAME FROM PlATFORM_ALLAREA WHERE ID = @COUNTRYID), @COUNTRYID)";
+        private const string Update = "UPDATE APP_AREA SET PROVINCE = (SELECT EXPANDNAME FROM PlATFORM_ALLAREA WHERE ID = @PROVINCEID), PROVINCEID = @PROVINCEID, CITY = (SELECT EXPANDNAME FROM PlATFORM_ALLAREA WHERE ID = @CITYID), CITYID = @CITYID, COUNTRY = (SELECT EXPANDNAME FROM PlATFORM_ALLAREA WHERE ID = @COUNTRYID), COUNTRYID = @COUNTRYID WHERE CORPID IS @CORPID AND AREATYPE = @AREATYPE";
+
         /// <summary>
-        /// The backed-up data, or null when there is none.
+        /// The backed-up area (BackUpManager's area file), or null when there is none.
         /// </summary>
         public static object GetBackUpData()
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            return new ConfigFile(Consts.PLATFORM_BACKUP_DIR, "BackupArea.dat").getValue<BackupArea>();
         }
 
         /// <summary>
@@ -20,7 +27,7 @@ namespace EVROVEL.Application
         /// </summary>
         public static void SVE_CER_Area(string corpId, string province, string city, string county)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            Save(Update, corpId, "0", province, city, county);
         }
 
         /// <summary>
@@ -28,7 +35,7 @@ namespace EVROVEL.Application
         /// </summary>
         public static void INSERT_CER_Area(string corpId, string province, string city, string county)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            Save(Insert, corpId, "0", province, city, county);
         }
 
         /// <summary>
@@ -36,7 +43,7 @@ namespace EVROVEL.Application
         /// </summary>
         public static void SVE_PER_Area(string province, string city, string county)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            Save(Update, SoftCommon.CorpID, "1", province, city, county);
         }
 
         /// <summary>
@@ -44,7 +51,15 @@ namespace EVROVEL.Application
         /// </summary>
         public static void INSERT_PER_Area(string province, string city, string county)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            Save(Insert, SoftCommon.CorpID, "1", province, city, county);
+        }
+
+        private static void Save(string sql, string corpId, string areaType, string province, string city, string county)
+        {
+            DBUtils.GetInstance().ExcuteNonQuery(sql, new Dictionary<string, object>
+            {
+                { "@CORPID", corpId }, { "@AREATYPE", areaType }, { "@PROVINCEID", province }, { "@CITYID", city }, { "@COUNTRYID", county }
+            });
         }
     }
 }

@@ -71,7 +71,15 @@ namespace EVROVEL.Main
         private void lbPath_Click(object sender, EventArgs e)
         {
             var path = GlobalConstant.LogPath;
-            System.Diagnostics.Process.Start("Explorer.exe", path);
+            // Explorer.exe is Windows' own; elsewhere the desktop's opener, which a machine without
+            // a desktop lacks: then there is nothing to open the folder with.
+            try
+            {
+                System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : "Explorer.exe", path);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
 
         public delegate void SetLabelTextDelegate(Label label, string text);

@@ -5,11 +5,10 @@ namespace EVROVEL.Application.Repository
     public class PlatformGroupRepository
     {
         /// <summary>
-        /// Loads the group info.
+        /// Loads the group info. The local database keeps no groups: nothing to load.
         /// </summary>
         public static void LoadGroupInfo()
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using EVROVEL.Application.Enties;
+using EVROVEL.Application.Repository;
 
 namespace EVROVEL.Main.LoginForm.BusinessLogic
 {
@@ -10,11 +11,11 @@ namespace EVROVEL.Main.LoginForm.BusinessLogic
     public class PlatformAllareaBLL
     {
         /// <summary>
-        /// The areas below the parent id.
+        /// The areas below the parent id (AREA_PARENTID; provinces are below "0").
         /// </summary>
         public List<PlATFORM_ALLAREA> GetAreaByPid(string pid)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            return new PlatformAllAreaRepository().GetModelList(p => p.AREA_PARENTID == pid);
         }
 
         /// <summary>
@@ -22,7 +23,7 @@ namespace EVROVEL.Main.LoginForm.BusinessLogic
         /// </summary>
         public PlATFORM_ALLAREA GetAreaByCode(string code)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            return new PlatformAllAreaRepository().GetModel(code);
         }
     }
 }

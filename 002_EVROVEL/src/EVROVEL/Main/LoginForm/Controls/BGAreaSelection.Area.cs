@@ -1,4 +1,4 @@
-using System;
+using EVROVEL.Application;
 
 namespace EVROVEL.Main.LoginForm.Controls
 {
@@ -15,34 +15,40 @@ namespace EVROVEL.Main.LoginForm.Controls
         public bool isload { get; set; }
 
         /// <summary>
-        /// 所在省份 (code of the chosen province)
+        /// 所在省份 (code of the chosen province; "" when none is chosen)
         /// </summary>
-        public string azsf => ProvinceCtl.SelectValue;
+        public string azsf => ProvinceCtl.SelectValue ?? "";
 
         /// <summary>
-        /// 所在城市 (code of the chosen city)
+        /// 所在城市 (code of the chosen city; "" when none is chosen)
         /// </summary>
-        public string azcs => CityCtl.SelectValue;
+        public string azcs => CityCtl.SelectValue ?? "";
 
         /// <summary>
-        /// 所在区县 (code of the chosen district)
+        /// 所在区县 (code of the chosen district; "" when none is chosen)
         /// </summary>
-        public string azqy => TownCtl.SelectValue;
+        public string azqy => TownCtl.SelectValue ?? "";
 
         /// <summary>
-        /// Selects the area with this id.
+        /// Loads the lists and selects the province with this id and its first city.
         /// </summary>
         public void Getbyid(string id)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            Init(id, null, null);
         }
 
         /// <summary>
-        /// Sets the first province: 1 when backup data exists, otherwise 0.
+        /// With 1 (backup data exists) selects the backed-up area where the lists hold it; with 0
+        /// the selection stays.
         /// </summary>
         public void SetProvinceLocation(int cbj)
         {
-            throw new NotImplementedException("[6] Area choice and the expiry notice work on the local database (002)");
+            if (cbj == 1 && TransferHelper.GetBackUpData() is BackupArea area)
+            {
+                ProvinceCtl.SetSelect(area.PROVINCEID.ToString());
+                CityCtl.SetSelect(area.CITYID.ToString());
+                TownCtl.SetSelect(area.COUNTRYID.ToString());
+            }
         }
     }
 }
