@@ -9,12 +9,9 @@ namespace EVROVEL.Application
     public static class PlatformCommonValues
     {
         /// <summary>
-        /// 平台服务地址
+        /// 平台服务地址(读自 App.config,可改)
         /// </summary>
-        public static string KG_APP_URL
-        {
-            get { return ConfigurationManager.AppSettings["KG_APP_URL"]; }
-        }
+        public static string KG_APP_URL { get; set; } = ConfigurationManager.AppSettings["KG_APP_URL"];
 
         /// <summary>
         /// 产品名称

@@ -10,7 +10,7 @@ namespace EVROVEL.Application
     public class UserService : IUserService
     {
         /// <summary>
-        /// 登录(即 KgAppApi.userLogin);成功时 ReturnValue 含一条登录结果,否则为空
+        /// 登录(即 KgAppApi.userLogin);成功时 ReturnValue 含一条登录结果并填写 client.CurrentUserInfo,否则为空
         /// </summary>
         public DataResult<List<UserLoginRet>> UserLogin(string phone, string pwd)
         {
@@ -19,6 +19,20 @@ namespace EVROVEL.Application
             if (ret.rettypesuccess && ret.retp != null)
             {
                 list.Add(ret.retp);
+                UserLoginRet r = ret.retp;
+                // 所在地级即用户的区划代码 M_KJBM
+                client.CurrentUserInfo = new ClientUser
+                {
+                    USERNAME = phone,
+                    MOBILE = phone,
+                    ID = r.M_YHID,
+                    USER_ID = r.M_YHID,
+                    NAME = r.M_YHMC,
+                    ORG_ID = r.M_QYBM,
+                    ORG_CAPTION = r.M_QYMC,
+                    QYSZDJ = r.M_KJBM,
+                    ACCESS_TOKEN = r.ACCESS_TOKEN
+                };
             }
             return new DataResult<List<UserLoginRet>> { ReturnValue = list };
         }

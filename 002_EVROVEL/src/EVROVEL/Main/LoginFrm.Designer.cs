@@ -76,7 +76,7 @@ namespace EVROVEL.Main
             // 
             // userlistCombox
             // 
-            this.userlistCombox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.userlistCombox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.userlistCombox.Location = new System.Drawing.Point(60, 20);
             this.userlistCombox.Name = "userlistCombox";
             this.userlistCombox.Size = new System.Drawing.Size(280, 24);

@@ -100,7 +100,7 @@ namespace EVROVEL.Main
         private void loginBtn_Click(object sender, EventArgs e)
         {
             #region 用户登录
-            string phoneNum = this.userlistCombox.SelectedValue.ToString();
+            string phoneNum = this.userlistCombox.Text;
             try
             {
                 if (ConfigurationManager.AppSettings["DefaultPwd"] == "True")
@@ -261,12 +261,17 @@ namespace EVROVEL.Main
                         entity.ENDDATE = Convert.ToDateTime(obj.M_YXQZ);
                     }
                 }
+                else
+                {
+                    entity.ENDDATE = Convert.ToDateTime(obj.M_YXQZ);
+                }
                 People.GetInstance().UpdateEntity(entity);
                 // 切换当前账户
                 platformUser.Id = userDto.userId;
                 platformUser.C_XGR = phone;
                 People.GetInstance().UpdateUser(platformUser);
             }
+            Program.gCompanyInfo = entity;
         }
 
         private void updateArea(UserLoginRet obj)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using EVROVEL.Application;
 using EVROVEL.Application.DTO;
 using EVROVEL.Main.LoginForm;
 using EVROVEL.Main.ptjf;
@@ -71,7 +73,12 @@ namespace EVROVEL.Main
 
         private void invitedCodeAreaItem_Click(object sender, EventArgs e)
         {
-            new InvitedCodeAreaSetFrm(new List<QhDataRet>()).ShowDialog(this);
+            // The current user's invitation code (PT_CX_YH), then its areas (query type JMF).
+            UserDto user = NetServiceFactory.Create<IUspCommonInvokeService>().ExecuteStoreReturnList<UserDto>(
+                new SpDataParameterDTO(true, 30, "PT_CX_YH", new dynamic[] { "M_YHID", PartialSystemEnum.StandardizedGoods.YHID() })).query.result.FirstOrDefault();
+            List<QhDataRet> areas = MessageHelper.UspCxJbxx(new dynamic[] { CXType.JMF.Format(), user?.invitedCode,
+                PartialSystemEnum.StandardizedGoods.QYBM(), PartialSystemEnum.StandardizedGoods.YHID() }).ToModel<QhDataRet>().ToList();
+            new InvitedCodeAreaSetFrm(areas).ShowDialog(this);
         }
 
         private void updateAreaLoginItem_Click(object sender, EventArgs e)
@@ -96,7 +103,10 @@ namespace EVROVEL.Main
 
         private void tbCustomerItem_Click(object sender, EventArgs e)
         {
-            new TbCustomerFrm().ShowDialog(this);
+            using (TbCustomerFrm tbCustomer = new TbCustomerFrm())
+            {
+                tbCustomer.ShowDialog(this);
+            }
         }
 
         private void payItem_Click(object sender, EventArgs e)

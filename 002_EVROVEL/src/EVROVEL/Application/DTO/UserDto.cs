@@ -11,5 +11,6 @@ namespace EVROVEL.Application.DTO
         public DateTime? M_XGSJ { get; set; }
         public string M_SpAreaCode { get; set; }
         public string M_SpAreaName { get; set; }
+        public string invitedCode { get; set; }
     }
 }

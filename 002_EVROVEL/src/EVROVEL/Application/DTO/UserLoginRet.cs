@@ -17,5 +17,6 @@ namespace EVROVEL.Application.DTO
         public string M_QHT { get; set; }
         public string M_ZFID { get; set; }
         public DateTime? M_YXQZ { get; set; }
+        public string ACCESS_TOKEN { get; set; }
     }
 }
