@@ -15,7 +15,7 @@ namespace EVROVEL.Main
 	/// invoice type) and the device and key passwords, built as a SunnyUI form hosting CSkin and
 	/// BriveLin controls.
 	/// </summary>
-	public class BaseConfigNew : UIForm
+	public partial class BaseConfigNew : UIForm
 	{
 		private Color SjmmColor;
 
@@ -166,13 +166,18 @@ namespace EVROVEL.Main
 
 		public BaseConfigNew(string from)
 		{
+			InitializeComponent();
+			PointLoginWay = from;
 		}
 
 		/// <summary>
 		/// Takes the same source argument as the one-argument overload, plus an error reason.
 		/// </summary>
 		public BaseConfigNew(string from, string errorReason)
+			: this(from)
 		{
+			errorPrompt = errorReason;
+			errorProviderprompt.SetError(btnOK, errorPrompt);
 		}
 	}
 }

@@ -181,8 +181,8 @@ namespace EVROVEL.Main.ptjf
                         else
                         {
                             // A non-string value goes through an as-cast, and a null result makes
-                            // foreach throw. Values are appended to whatever Command already
-                            // holds.
+                            // foreach throw. The values replace what Command held.
+                            GlobalApp.Command = "";
                             foreach (KeyValuePair<string, object> item in btnItems[j].ItemMsg as Dictionary<string, object>)
                             {
                                 GlobalApp.Command += item.Value + ",";
