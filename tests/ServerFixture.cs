@@ -21,6 +21,8 @@ namespace Tests
 			Server = new StandInServer(port);
 			Server.Start();
 			PlatformCommonValues.KG_APP_URL = Server.Url.TrimEnd('/');
+			AppConfig.HeartbeatUrlAddress = Server.Url;
+			AppConfig.PublicIpUrl = Server.Url + "ip";
 		}
 
 		public StandInServer Server { get; }

@@ -9,12 +9,9 @@ namespace EVROVEL.Application
     public static class AppConfig
     {
         /// <summary>
-        /// 心跳间隔(分钟)
+        /// 心跳间隔(分钟,可改)
         /// </summary>
-        public static int HeartbeatTime
-        {
-            get { return Convert.ToInt32(ConfigurationManager.AppSettings["HeartbeatTime"]); }
-        }
+        public static double HeartbeatTime { get; set; } = Convert.ToDouble(ConfigurationManager.AppSettings["HeartbeatTime"]);
 
         /// <summary>
         /// 心跳时要启动的程序,以分号分隔
@@ -25,11 +22,13 @@ namespace EVROVEL.Application
         }
 
         /// <summary>
-        /// 心跳服务地址
+        /// 心跳服务地址(可改)
         /// </summary>
-        public static string HeartbeatUrlAddress
-        {
-            get { return ConfigurationManager.AppSettings["HeartbeatUrlAddress"]; }
-        }
+        public static string HeartbeatUrlAddress { get; set; } = ConfigurationManager.AppSettings["HeartbeatUrlAddress"];
+
+        /// <summary>
+        /// 公网 IP 查询地址,应答调用方的地址(可改)
+        /// </summary>
+        public static string PublicIpUrl { get; set; } = ConfigurationManager.AppSettings["PublicIpUrl"];
     }
 }

@@ -1,4 +1,4 @@
-using System;
+using EVROVEL.Common;
 
 namespace EVROVEL.Application
 {
@@ -9,7 +9,7 @@ namespace EVROVEL.Application
         /// </summary>
         public static string GetConfig(string key)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            return new MethodConstant().cz(key);
         }
     }
 }

@@ -1,5 +1,6 @@
-using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using EVROVEL.Application.Enties;
 using EVROVEL.Infrastructure.IServices;
 
@@ -12,12 +13,13 @@ namespace EVROVEL.Application
     {
         public PLATFORM_CUSTOM QueryCustomByGroupsName(string name)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            DataRowCollection rows = RowMapper.Query("SELECT * FROM PLATFORM_CUSTOM WHERE NAME = @NAME", new Dictionary<string, object> { { "@NAME", name } });
+            return rows.Count == 0 ? null : RowMapper.ToEntity<PLATFORM_CUSTOM>(rows[0], CustomService.Columns);
         }
 
         public void UpdateDBbyTable(PLATFORM_CUSTOM entity, params string[] columns)
         {
-            throw new NotImplementedException("[9] Backup and restore, chain authentication and the heartbeat (002)");
+            DBUtils.GetInstance().ExcuteNonQuery("UPDATE PLATFORM_CUSTOM SET " + RowMapper.Assignments(columns) + " WHERE ID = @ID", RowMapper.ToValues(entity, columns.Concat(new[] { "ID" })));
         }
 
         public void AddUserCustomWithfav(PLATFORM_CUSTOM entity)

@@ -2,7 +2,9 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
+using EVROVEL.Application;
 using EVROVEL.Application.Enties;
+using EVROVEL.Main.LoginForm;
 
 namespace EVROVEL.Main
 {
@@ -27,9 +29,13 @@ namespace EVROVEL.Main
         public static COMPANY_INFO gCompanyInfo;
 
         /// <summary>
-        /// Called with the user's phone number when a user has logged in.
+        /// Called with the user's phone number when a user has logged in: starts the heartbeat of the current user.
         /// </summary>
-        public static Action<string[]> userChg = users => { };
+        public static Action<string[]> userChg = users => UserHeartbeat.Instance.startHeart(new PLATFORM_USER
+        {
+            UserId = client.CurrentUserInfo.USER_ID,
+            UserInfo = new PlatformUserInfo { SYS_WORKSTATION_NAME = Environment.MachineName, SYS_MACHINE_VERSION = Environment.OSVersion.VersionString, USER_NAME = Environment.UserName }
+        });
 
         /// <summary>
         /// Called when an asynchronous message action has finished.
@@ -37,7 +43,7 @@ namespace EVROVEL.Main
         public static EventCallBack cb;
 
         /// <summary>
-        /// Shows the login window.
+        /// Shows the login window; stops the heartbeat when the program is left.
         /// </summary>
         [STAThread]
         static void Main()
@@ -48,6 +54,7 @@ namespace EVROVEL.Main
             li_status.Items.Add("记住密码");
             li_status.Items.Add("自动登录");
             System.Windows.Forms.Application.Run(new LoginFrm());
+            UserHeartbeat.Instance.closeHeart();
         }
     }
 }

@@ -90,7 +90,7 @@ namespace EVROVEL.Main.LoginForm
             HttpHelper.Post.Url = AppConfig.HeartbeatUrlAddress + "WF/API/heartbeat";
             HttpHelper.Post.Parameters.Clear();
             HttpHelper.Post.Parameters.Add("user_id", Md5Helper.GetMd5(user.UserId, 64));
-            HttpHelper.Post.Parameters.Add("datas", HttpHelper.Get.GetURL("http://ipv4.icanhazip.com/"));
+            HttpHelper.Post.Parameters.Add("datas", HttpHelper.Get.GetURL(AppConfig.PublicIpUrl));
             HttpHelper.Post.Request();
             CLogHelper.WriteLog(HttpHelper.Post.ResultsHtml, 4);
         }
