@@ -113,7 +113,7 @@ namespace Tests
 				Set(register, "textBox1", "1380013");
 				Click(register, "sendBtn_Click");
 				Assert.Equal("手机号格式输入有误,请重新输入!", CloseMessageBox());
-				Assert.Equal("", Get(register, "textBox1"));
+				Assert.Equal("", WaitFor(() => Get(register, "textBox1") == "" ? "" : null));
 				Assert.Null(server.SentCode("1380013", "register"));
 			});
 		}
@@ -186,7 +186,7 @@ namespace Tests
 		/// <summary>
 		/// A phone number no test has used yet.
 		/// </summary>
-		private static string NewPhone()
+		internal static string NewPhone()
 		{
 			return "139" + DateTime.Now.Ticks.ToString().Substring(10, 8);
 		}

@@ -182,12 +182,19 @@ namespace Server
                     {
                         return Refuse("不支持的查询类型");
                     }
-                    // An invitation code of the stand-in is an area code of the seed: its areas are that
-                    // area and the areas directly under it.
-                    return Ok(Query("SELECT AREA_CODE, AREA_NAME, AREA_PID FROM PlATFORM_ALLAREA WHERE AREA_CODE = @code OR AREA_PID = @code ORDER BY AREA_CODE <> @code, AREA_CODE",
-                        new Dictionary<string, object> { { "@code", (string)values[1] } }).Select(Qh));
+                    return Ok(InvitedAreas((string)values[1]));
             }
             return Refuse("未知的存储过程 " + p["Name"]);
+        }
+
+        /// <summary>
+        /// The areas of an invitation code as division rows: an invitation code of the stand-in is an area
+        /// code of the seed, and its areas are that area and the areas directly under it.
+        /// </summary>
+        private IEnumerable<object> InvitedAreas(string code)
+        {
+            return Query("SELECT AREA_CODE, AREA_NAME, AREA_PID FROM PlATFORM_ALLAREA WHERE AREA_CODE = @code OR AREA_PID = @code ORDER BY AREA_CODE <> @code, AREA_CODE",
+                new Dictionary<string, object> { { "@code", code } }).Select(Qh);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System;
 using EVROVEL.Application.Enties;
 
 namespace EVROVEL.Application
@@ -6,11 +5,12 @@ namespace EVROVEL.Application
     public static class CustomerInfo
     {
         /// <summary>
-        /// Builds the local customer data from the client's customer info.
+        /// Builds the local customer data from the client's customer info: this client keeps no customer
+        /// store of its own, so there is nothing to build and the message is empty.
         /// </summary>
         public static void ProcessFromClient(CLIENT_CUSTOMERINFO customer, out string message)
         {
-            throw new NotImplementedException("[11] The account and customer calls of LoginInterfaceHelper and NewLoginInterfaceHelper (002)");
+            message = string.Empty;
         }
     }
 }

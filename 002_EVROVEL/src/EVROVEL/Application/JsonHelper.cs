@@ -10,14 +10,18 @@ namespace EVROVEL.Application
     public static class JsonHelper
     {
         /// <summary>
-        /// 以 JSON 正文 POST 到 url,返回应答正文
+        /// 以 JSON 正文 POST 到 url(有 token 时附于 ACCESS_TOKEN 头),返回应答正文
         /// </summary>
-        public static string RestApi(string url, string json)
+        public static string RestApi(string url, string json, string token = null)
         {
             using (WebClient client = new WebClient())
             {
                 client.Encoding = Encoding.UTF8;
                 client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                if (token != null)
+                {
+                    client.Headers["ACCESS_TOKEN"] = token;
+                }
                 return client.UploadString(url, "POST", json);
             }
         }

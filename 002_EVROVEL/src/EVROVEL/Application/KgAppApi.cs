@@ -11,11 +11,11 @@ namespace EVROVEL.Application
     public static class KgAppApi
     {
         /// <summary>
-        /// POST 参数到 KG_APP_URL/kgapp/name,返回应答
+        /// POST 参数到 KG_APP_URL/kgapp/name(带当前登录用户的 ACCESS_TOKEN),返回应答
         /// </summary>
         internal static ReturnType<T> Post<T>(string name, object param)
         {
-            string json = JsonHelper.RestApi(PlatformCommonValues.KG_APP_URL + "/kgapp/" + name, JsonHelper.SerializeObject(param));
+            string json = JsonHelper.RestApi(PlatformCommonValues.KG_APP_URL + "/kgapp/" + name, JsonHelper.SerializeObject(param), client.CurrentUserInfo.ACCESS_TOKEN);
             return JsonHelper.DeserializeObject<ReturnType<T>>(json);
         }
 

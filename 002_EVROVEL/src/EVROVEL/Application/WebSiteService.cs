@@ -9,7 +9,7 @@ namespace EVROVEL.Application
     public class WebSiteService
     {
         /// <summary>
-        /// 从平台取方案信息,存入 PlatformCommonValues
+        /// 从平台取方案信息,存入 PlatformCommonValues 与方案信息缓存
         /// </summary>
         public void GetPlatformPlanInfoFromServer(string taxNo, string cusName)
         {
@@ -18,6 +18,7 @@ namespace EVROVEL.Application
             {
                 PlatformCommonValues.PlantUserSignContract = info.Opermode;
                 PlatformCommonValues.PlatUserInfo = info;
+                CommonHelper.PlatformPlanInfoCache = JsonHelper.SerializeObject(info);
             }
         }
 
