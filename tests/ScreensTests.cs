@@ -117,7 +117,7 @@ namespace Tests
 		/// Shows the main window on a new STA thread and clicks its menu entry there (a modal window runs its
 		/// own loop); the thread disposes of the main window and ends once the entry has done.
 		/// </summary>
-		private static MainFrm FromMenu(string item, out Thread ui)
+		internal static MainFrm FromMenu(string item, out Thread ui)
 		{
 			MainFrm main = null;
 			ui = new Thread(() =>
@@ -136,7 +136,7 @@ namespace Tests
 		/// <summary>
 		/// The first shown window of type T (and condition), looked for in the main window's thread.
 		/// </summary>
-		private static T Shown<T>(MainFrm main, Func<T, bool> condition = null) where T : Form
+		internal static T Shown<T>(MainFrm main, Func<T, bool> condition = null) where T : Form
 		{
 			return Poll(() => (T)main.Invoke((Func<T>)(() => System.Windows.Forms.Application.OpenForms.OfType<T>()
 				.FirstOrDefault(f => f != main && f.Visible && (condition == null || condition(f))))));
@@ -145,7 +145,7 @@ namespace Tests
 		/// <summary>
 		/// The first value other than null that value gives, asked every 50 ms; fails after 20 s.
 		/// </summary>
-		private static T Poll<T>(Func<T> value) where T : class
+		internal static T Poll<T>(Func<T> value) where T : class
 		{
 			DateTime end = DateTime.Now.AddSeconds(20);
 			T found;
@@ -160,7 +160,7 @@ namespace Tests
 			return found;
 		}
 
-		private static T Field<T>(object owner, string name)
+		internal static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 		}
@@ -168,7 +168,7 @@ namespace Tests
 		/// <summary>
 		/// Raises a control's event through its protected On... method, as a user's action does.
 		/// </summary>
-		private static void Raise(Control control, string method, EventArgs e)
+		internal static void Raise(Control control, string method, EventArgs e)
 		{
 			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 		}

@@ -44,6 +44,16 @@ namespace Server
         public string RemoteAddress { get; set; }
 
         /// <summary>
+        /// The access token the client sends (its ACCESS_TOKEN header); null without one.
+        /// </summary>
+        public string Token { get; set; }
+
+        /// <summary>
+        /// The parameters of the address's query string.
+        /// </summary>
+        public NameValueCollection Query { get; set; }
+
+        /// <summary>
         /// The body as JSON (KgAppApi's calls).
         /// </summary>
         public JObject Json
@@ -140,11 +150,12 @@ namespace Server
             }
             else
             {
-                Request request = new Request { RemoteAddress = context.Request.RemoteEndPoint.Address.ToString() };
+                Request request = new Request { RemoteAddress = context.Request.RemoteEndPoint.Address.ToString(), Token = context.Request.Headers["ACCESS_TOKEN"] };
                 using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 {
                     request.Body = reader.ReadToEnd();
                 }
+                request.Query = HttpUtility.ParseQueryString(context.Request.Url.Query);
                 try
                 {
                     answer = handler.Invoke(this, new object[] { request });

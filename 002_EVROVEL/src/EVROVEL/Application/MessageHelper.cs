@@ -1,5 +1,10 @@
-using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using EVROVEL.Application.DTO;
+using EVROVEL.Infrastructure.Observer;
+using EVROVEL.Main;
+using EVROVEL.Main.LoginForm;
 using Newtonsoft.Json.Linq;
 
 namespace EVROVEL.Application
@@ -29,29 +34,49 @@ namespace EVROVEL.Application
             return new UspDataResult { ReturnValue = dto.query.given.ReturnValue, Rows = dto.query.result };
         }
 
+        /// <summary>
+        /// 正在向平台取当前消息的操作:BeginInvokeMessageAction 开始,asynInvokeMessage 等其结束
+        /// </summary>
+        private static Task<ReturnType<List<CusInfoItem>>> messageAction;
+
+        /// <summary>
+        /// 开始向平台取当前用户的当前消息
+        /// </summary>
         public static void BeginInvokeMessageAction()
         {
-            throw new NotImplementedException("[8] The personal centre and its dialogs (002)");
+            messageAction = Task.Run(() => LoginInterfaceHelper.getCusNewInfo(PlatformCommonValues.PlatUserInfo.phone, PlatformCommonValues.PlatUserTaxNo));
         }
 
+        /// <summary>
+        /// 消息取回后调用 Program.cb:是否取到,出错时带其异常
+        /// </summary>
         public static void asynInvokeMessage()
         {
-            throw new NotImplementedException("[8] The personal centre and its dialogs (002)");
+            messageAction.ContinueWith(t => Program.cb(new TEventEntity(), t.Exception == null && t.Result.rettypesuccess, t.Exception?.InnerException));
         }
 
+        /// <summary>
+        /// 把当前用户的密码改为 pwd
+        /// </summary>
         public static void UpdatePwd(string pwd)
         {
-            throw new NotImplementedException("[8] The personal centre and its dialogs (002)");
+            LoginInterfaceHelper.updatePassword(PersonSingleton.GetInstance().PhoneNum, pwd);
         }
 
+        /// <summary>
+        /// 把当前用户的手机号改为 phone(以其登录时所用的密码 MD5 校验)
+        /// </summary>
         public static void UpdatePhone(string phone)
         {
-            throw new NotImplementedException("[8] The personal centre and its dialogs (002)");
+            KgAppApi.updatePhoneNum(new updatePhoneNumParams { phone = phone, uid = PartialSystemEnum.StandardizedGoods.YHID(), pwd = People.GetInstance().GetUsers().First().M_JMMC });
         }
 
+        /// <summary>
+        /// 把当前用户的邀请码改为 invitedCode
+        /// </summary>
         public static void UpdateInvitedCode(string invitedCode)
         {
-            throw new NotImplementedException("[8] The personal centre and its dialogs (002)");
+            LoginInterfaceHelper.updateInvitedCode(PersonSingleton.GetInstance().PhoneNum, PartialSystemEnum.StandardizedGoods.YHID(), invitedCode);
         }
     }
 }

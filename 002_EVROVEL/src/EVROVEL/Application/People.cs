@@ -71,23 +71,24 @@ namespace EVROVEL.Application
         }
 
         /// <summary>
-        /// Adds a login user (a new Id when it has none); it becomes the current user.
+        /// Adds a login user (when it has no Id: its platform user id C_YHID, else a new one); it becomes the current user.
         /// </summary>
         public void InsertUser(PLATFORM_USER user)
         {
             if (string.IsNullOrEmpty(user.Id))
             {
-                user.Id = Guid.NewGuid().ToString("N");
+                user.Id = user.C_YHID ?? Guid.NewGuid().ToString("N");
             }
             Execute("INSERT INTO PLATFORM_USER (" + UserColumns + ", M_XGSJ) VALUES (@ID, @C_SHBH, @C_MC, @M_JMMC, @C_ZFLX, @C_SFZH, @C_YHID, @M_KJBM, @M_QYBM, @M_QHT, @M_GLH, @M_ZFID, @M_YXQZ, @C_XGR, @M_XGSJ)", UserValues(user));
         }
 
         /// <summary>
-        /// Writes the login user over the row with its Id; it becomes the current user.
+        /// Writes the login user over the row with its Id, which becomes its platform user id C_YHID when it has
+        /// one; it becomes the current user.
         /// </summary>
         public void UpdateUser(PLATFORM_USER user)
         {
-            Execute("UPDATE PLATFORM_USER SET C_SHBH = @C_SHBH, C_MC = @C_MC, M_JMMC = @M_JMMC, C_ZFLX = @C_ZFLX, C_SFZH = @C_SFZH, C_YHID = @C_YHID, M_KJBM = @M_KJBM, M_QYBM = @M_QYBM, M_QHT = @M_QHT, M_GLH = @M_GLH, M_ZFID = @M_ZFID, M_YXQZ = @M_YXQZ, C_XGR = @C_XGR, M_XGSJ = @M_XGSJ WHERE ID = @ID", UserValues(user));
+            Execute("UPDATE PLATFORM_USER SET ID = IFNULL(@C_YHID, ID), C_SHBH = @C_SHBH, C_MC = @C_MC, M_JMMC = @M_JMMC, C_ZFLX = @C_ZFLX, C_SFZH = @C_SFZH, C_YHID = @C_YHID, M_KJBM = @M_KJBM, M_QYBM = @M_QYBM, M_QHT = @M_QHT, M_GLH = @M_GLH, M_ZFID = @M_ZFID, M_YXQZ = @M_YXQZ, C_XGR = @C_XGR, M_XGSJ = @M_XGSJ WHERE ID = @ID", UserValues(user));
         }
 
         /// <summary>

@@ -26,7 +26,13 @@ namespace EVROVEL.Application
             }
         }
 
-        public string PhoneNum { get; set; }
+        /// <summary>
+        /// The person's phone number: the one the platform last gave for it (UserInfo), else the one it logged in with.
+        /// </summary>
+        public string PhoneNum
+        {
+            get { return UserInfo?.phone ?? client.CurrentUserInfo.MOBILE; }
+        }
 
         public UserDto UserInfo { get; set; }
     }

@@ -14,26 +14,28 @@ namespace EVROVEL.Main
         }
 
         /// <summary>
-        /// Shows the signed-in user's phone number and area.
+        /// Shows the signed-in user's phone number and, once the platform has given them, the invitation
+        /// code and area.
         /// </summary>
         public void updateUI()
         {
             PersonSingleton person = PersonSingleton.GetInstance();
-            this.phoneNumLbl.Text = person.PhoneNum;
+            this.phoneNumLbl.Text = this.loginPhoneNumTxt.Text = person.PhoneNum;
             if (person.UserInfo != null)
             {
+                this.invitedCodeLbl.Text = person.UserInfo.invitedCode;
                 this.userAreaLbl.Text = person.UserInfo.M_SpAreaName;
             }
         }
 
         /// <summary>
-        /// Shows the user's details again after a dialog has changed one of them.
+        /// After a dialog has changed one of the user's details, asks the platform for them again and shows them.
         /// </summary>
         public void updateUI(UpdateInfo info)
         {
-            if (info.Changed)
+            if (info.Changed && !this.bgWorker.IsBusy)
             {
-                updateUI();
+                this.bgWorker.RunWorkerAsync(PersonSingleton.GetInstance().PhoneNum);
             }
         }
     }

@@ -7,31 +7,21 @@ namespace EVROVEL.Main
     /// <summary>
     /// 修改邀请码: the new invitation code and the account password.
     /// </summary>
-    public partial class UpdateInvitedCodeFrm : CCWin.CCSkinMain
+    public class UpdateInvitedCodeFrm : UpdateAccountFrm
     {
-        public UpdateInvitedCodeFrm()
+        private readonly TextBox codeTxt;
+        private readonly TextBox pwdTxt;
+
+        public UpdateInvitedCodeFrm() : base("修改邀请码")
         {
-            InitializeComponent();
+            codeTxt = AddField("codeTxt", "新邀请码:");
+            pwdTxt = AddField("pwdTxt", "登录密码:", password: true);
+            confirmBtn.Click += confirmBtn_Click;
         }
 
         private void confirmBtn_Click(object sender, EventArgs e)
         {
-            var ret = NewLoginInterfaceHelper.updateUserChargeCode(this.codeTxt.Text, this.pwdTxt.Text);
-            if (ret != null && ret.rettypesuccess)
-            {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show(ret?.Message ?? "邀请码修改失败", "失败");
-            }
-        }
-
-        private void closeBtn_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-            this.Close();
+            Finish(NewLoginInterfaceHelper.updateUserChargeCode(this.codeTxt.Text, this.pwdTxt.Text), "邀请码修改失败");
         }
     }
 }

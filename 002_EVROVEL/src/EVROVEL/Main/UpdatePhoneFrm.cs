@@ -7,45 +7,34 @@ namespace EVROVEL.Main
     /// <summary>
     /// 修改手机号: the new phone number, its verification code and the account password.
     /// </summary>
-    public partial class UpdatePhoneFrm : CCWin.CCSkinMain
+    public class UpdatePhoneFrm : UpdateAccountFrm
     {
         /// <summary>
         /// 验证码业务代码: 05 更新手机
         /// </summary>
         private const string ywdm = "05";
 
-        public UpdatePhoneFrm()
+        private readonly TextBox phoneTxt;
+        private readonly TextBox codeTxt;
+        private readonly TextBox pwdTxt;
+
+        public UpdatePhoneFrm() : base("修改手机号")
         {
-            InitializeComponent();
+            phoneTxt = AddField("phoneTxt", "新手机号:", 11);
+            codeTxt = AddField("codeTxt", "验证码:", 6);
+            AddSendButton(codeTxt, sendBtn_Click);
+            pwdTxt = AddField("pwdTxt", "登录密码:", password: true);
+            confirmBtn.Click += confirmBtn_Click;
         }
 
         private void sendBtn_Click(object sender, EventArgs e)
         {
-            var ret = LoginInterfaceHelper.sendVerfiCode(this.phoneTxt.Text, ywdm);
-            if (ret == null || !ret.rettypesuccess)
-            {
-                MessageBox.Show(ret?.Message ?? "验证码发送失败", "失败");
-            }
+            SendCode(this.phoneTxt.Text, ywdm);
         }
 
         private void confirmBtn_Click(object sender, EventArgs e)
         {
-            var ret = NewLoginInterfaceHelper.updateUserPhone(this.phoneTxt.Text, this.pwdTxt.Text, this.codeTxt.Text, ywdm);
-            if (ret != null && ret.rettypesuccess)
-            {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show(ret?.Message ?? "手机号修改失败", "失败");
-            }
-        }
-
-        private void closeBtn_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-            this.Close();
+            Finish(NewLoginInterfaceHelper.updateUserPhone(this.phoneTxt.Text, this.pwdTxt.Text, this.codeTxt.Text, ywdm), "手机号修改失败");
         }
     }
 }

@@ -7,45 +7,34 @@ namespace EVROVEL.Main
     /// <summary>
     /// 重置密码: phone number, verification code and the new password.
     /// </summary>
-    public partial class UpdatePwdFrm : CCWin.CCSkinMain
+    public class UpdatePwdFrm : UpdateAccountFrm
     {
         /// <summary>
         /// 验证码业务代码: 03 重置密码
         /// </summary>
         private const string ywdm = "03";
 
-        public UpdatePwdFrm()
+        private readonly TextBox phoneTxt;
+        private readonly TextBox codeTxt;
+        private readonly TextBox pwdTxt;
+
+        public UpdatePwdFrm() : base("修改密码")
         {
-            InitializeComponent();
+            phoneTxt = AddField("phoneTxt", "手机号:", 11);
+            codeTxt = AddField("codeTxt", "验证码:", 6);
+            AddSendButton(codeTxt, sendBtn_Click);
+            pwdTxt = AddField("pwdTxt", "新密码:", password: true);
+            confirmBtn.Click += confirmBtn_Click;
         }
 
         private void sendBtn_Click(object sender, EventArgs e)
         {
-            var ret = LoginInterfaceHelper.sendVerfiCode(this.phoneTxt.Text, ywdm);
-            if (ret == null || !ret.rettypesuccess)
-            {
-                MessageBox.Show(ret?.Message ?? "验证码发送失败", "失败");
-            }
+            SendCode(this.phoneTxt.Text, ywdm);
         }
 
         private void confirmBtn_Click(object sender, EventArgs e)
         {
-            var ret = NewLoginInterfaceHelper.ResetPassword(this.phoneTxt.Text, this.pwdTxt.Text, this.codeTxt.Text, ywdm);
-            if (ret != null && ret.rettypesuccess)
-            {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show(ret?.Message ?? "密码修改失败", "失败");
-            }
-        }
-
-        private void closeBtn_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-            this.Close();
+            Finish(NewLoginInterfaceHelper.ResetPassword(this.phoneTxt.Text, this.pwdTxt.Text, this.codeTxt.Text, ywdm), "密码修改失败");
         }
     }
 }

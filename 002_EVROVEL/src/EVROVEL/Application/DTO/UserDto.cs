@@ -8,6 +8,7 @@ namespace EVROVEL.Application.DTO
     public class UserDto
     {
         public string userId { get; set; }
+        public string phone { get; set; }
         public DateTime? M_XGSJ { get; set; }
         public string M_SpAreaCode { get; set; }
         public string M_SpAreaName { get; set; }

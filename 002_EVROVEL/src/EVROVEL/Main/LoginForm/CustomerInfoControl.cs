@@ -115,11 +115,11 @@ namespace EVROVEL.Main.LoginForm
         }
 
         /// <summary>
-        /// InfoType is not set here and keeps any earlier value. A null item throws at Title after
-        /// MsgItem has already been replaced.
+        /// InfoType is not set here and keeps any earlier value. A null item empties the control.
         /// </summary>
         public void setCustomerInfo(CusInfoItem infoitem)
         {
+            infoitem = infoitem ?? new CusInfoItem();
             MsgItem = infoitem;
             this.InfoTitle = infoitem.Title;
             this.InfoContent = infoitem.Message;

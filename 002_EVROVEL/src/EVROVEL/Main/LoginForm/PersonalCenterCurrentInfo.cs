@@ -29,7 +29,7 @@ namespace EVROVEL.Main.LoginForm
 
         private void PersonalCenterCurrentInfo_Load(object sender, EventArgs e)
         {
-
+            Init();
         }
 
         private void PersonalCenterCurrentInfo_VisibleChanged(object sender, EventArgs e)

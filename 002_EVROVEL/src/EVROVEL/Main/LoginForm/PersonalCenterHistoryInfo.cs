@@ -23,6 +23,10 @@ namespace EVROVEL.Main.LoginForm
         //初始化
         private void PersonalCenterHistoryInfo_Load(object sender, EventArgs e)
         {
+            // DataNum messages, 10 a page (as the page query asks): a button for each page, all in one row
+            uint pages = (uint)(pageControl1.DataNum + 9) / 10;
+            pageControl1.InitControl(pages, pages);
+            pageControl1_BtnSelectedEvent(null, new PageControlEventArgs() { BtnId = 1 });
         }
 
         private void PersonalCenterHistoryInfo_VisibleChanged(object sender, EventArgs e)

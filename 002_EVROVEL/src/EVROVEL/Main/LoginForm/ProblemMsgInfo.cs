@@ -1,24 +1,14 @@
-using System;
 using EVROVEL.Application.DTO;
 
 namespace EVROVEL.Main.LoginForm
 {
     /// <summary>
-    /// 疑难业务答复: shows the answer to a difficult-business question.
+    /// 疑难业务答复: shows the answer to a difficult-business question as CustomerInfoDetail shows a message.
     /// </summary>
-    public partial class ProblemMsgInfo : CCWin.CCSkinMain
+    public class ProblemMsgInfo : CustomerInfoDetail
     {
-        public ProblemMsgInfo(CusInfoItem item)
+        public ProblemMsgInfo(CusInfoItem item) : base(item, "疑难业务答复")
         {
-            InitializeComponent();
-            this.titleLbl.Text = item.Title;
-            this.infoLbl.Text = item.SendTime + "  " + item.Company;
-            this.contentTxt.Text = item.Message;
-        }
-
-        private void closeBtn_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
     }
 }

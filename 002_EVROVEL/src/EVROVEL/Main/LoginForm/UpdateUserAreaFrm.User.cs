@@ -6,14 +6,17 @@ namespace EVROVEL.Main.LoginForm
     public partial class UpdateUserAreaFrm
     {
         /// <summary>
-        /// The signed-in user whose area is changed.
+        /// The signed-in user whose area is changed, with its organ (company name and code).
         /// </summary>
         private LoginUserInfo userInfo
         {
             get
             {
                 UserDto user = People.GetInstance().GetCurrentUserInfo();
-                return new LoginUserInfo { UesrInfo = new SignedInUser { SYS_ID = user?.userId } };
+                return new LoginUserInfo
+                {
+                    UesrInfo = new SignedInUser { SYS_ID = user?.userId, Organ = client.CurrentUserInfo.ORG_CAPTION, OrganId = client.CurrentUserInfo.ORG_ID }
+                };
             }
         }
 

@@ -1,4 +1,5 @@
 using CCWin;
+using BriveLinComponents.BGControls.DropDown;
 using CCWin.SkinClass;
 using EVROVEL.Application;
 using EVROVEL.Application.Enties;
@@ -37,7 +38,7 @@ namespace EVROVEL.Main.LoginForm
             var provincePcodeList = GetAreaByPid("86");
             provincePcodeList.ForEach(p =>
             {
-                AreaSelection.ProvinceCtl.Items.Add(p.PCODE + "/" + p.FULLNAME);
+                AreaSelection.ProvinceCtl.Add(new DropDownItem(p));
             });
         }
 
@@ -96,6 +97,7 @@ namespace EVROVEL.Main.LoginForm
                     {
                         loading.Dispose();
                         MessageBox.Show("辖区修改完成！", "提示");
+                        DialogResult = DialogResult.OK;
                         Close();
                     }
                 }

@@ -1,6 +1,6 @@
 namespace EVROVEL.Main
 {
-    partial class UpdateInvitedCodeFrm
+    partial class DialogFrm
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -32,11 +32,6 @@ namespace EVROVEL.Main
             this.closeBtn = new CCWin.SkinControl.SkinPictureBox();
             this.label1 = new System.Windows.Forms.Label();
             this.BodyPanel = new System.Windows.Forms.Panel();
-            this.codeLbl = new System.Windows.Forms.Label();
-            this.codeTxt = new System.Windows.Forms.TextBox();
-            this.pwdLbl = new System.Windows.Forms.Label();
-            this.pwdTxt = new System.Windows.Forms.TextBox();
-            this.confirmBtn = new CCWin.SkinControl.SkinButton();
             this.headerPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.closeBtn)).BeginInit();
             this.BodyPanel.SuspendLayout();
@@ -55,6 +50,7 @@ namespace EVROVEL.Main
             // 
             // closeBtn
             // 
+            this.closeBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.closeBtn.BackColor = System.Drawing.Color.Transparent;
             this.closeBtn.Image = global::EVROVEL.Main.Properties.Resources.close;
             this.closeBtn.Location = new System.Drawing.Point(383, 13);
@@ -70,87 +66,28 @@ namespace EVROVEL.Main
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 15);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(68, 17);
             this.label1.TabIndex = 0;
-            this.label1.Text = "修改邀请码";
             // 
             // BodyPanel
             // 
             this.BodyPanel.BackColor = System.Drawing.Color.White;
-            this.BodyPanel.Controls.Add(this.codeLbl);
-            this.BodyPanel.Controls.Add(this.codeTxt);
-            this.BodyPanel.Controls.Add(this.pwdLbl);
-            this.BodyPanel.Controls.Add(this.pwdTxt);
-            this.BodyPanel.Controls.Add(this.confirmBtn);
             this.BodyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.BodyPanel.Location = new System.Drawing.Point(0, 46);
             this.BodyPanel.Name = "BodyPanel";
-            this.BodyPanel.Size = new System.Drawing.Size(413, 174);
+            this.BodyPanel.Size = new System.Drawing.Size(413, 94);
             this.BodyPanel.TabIndex = 1;
             // 
-            // codeLbl
-            // 
-            this.codeLbl.AutoSize = true;
-            this.codeLbl.Location = new System.Drawing.Point(30, 27);
-            this.codeLbl.Name = "codeLbl";
-            this.codeLbl.Size = new System.Drawing.Size(68, 17);
-            this.codeLbl.TabIndex = 0;
-            this.codeLbl.Text = "新邀请码:";
-            // 
-            // codeTxt
-            // 
-            this.codeTxt.Location = new System.Drawing.Point(110, 24);
-            this.codeTxt.Name = "codeTxt";
-            this.codeTxt.Size = new System.Drawing.Size(250, 23);
-            this.codeTxt.TabIndex = 1;
-            // 
-            // pwdLbl
-            // 
-            this.pwdLbl.AutoSize = true;
-            this.pwdLbl.Location = new System.Drawing.Point(30, 67);
-            this.pwdLbl.Name = "pwdLbl";
-            this.pwdLbl.Size = new System.Drawing.Size(68, 17);
-            this.pwdLbl.TabIndex = 2;
-            this.pwdLbl.Text = "登录密码:";
-            // 
-            // pwdTxt
-            // 
-            this.pwdTxt.Location = new System.Drawing.Point(110, 64);
-            this.pwdTxt.Name = "pwdTxt";
-            this.pwdTxt.PasswordChar = '*';
-            this.pwdTxt.Size = new System.Drawing.Size(250, 23);
-            this.pwdTxt.TabIndex = 3;
-            // 
-            // confirmBtn
-            // 
-            this.confirmBtn.BackColor = System.Drawing.Color.Transparent;
-            this.confirmBtn.BaseColor = System.Drawing.Color.LightCoral;
-            this.confirmBtn.BorderColor = System.Drawing.Color.LightCoral;
-            this.confirmBtn.ControlState = CCWin.SkinClass.ControlState.Normal;
-            this.confirmBtn.DownBack = null;
-            this.confirmBtn.Location = new System.Drawing.Point(161, 115);
-            this.confirmBtn.MouseBack = null;
-            this.confirmBtn.Name = "confirmBtn";
-            this.confirmBtn.NormlBack = null;
-            this.confirmBtn.RoundStyle = CCWin.SkinClass.RoundStyle.All;
-            this.confirmBtn.Size = new System.Drawing.Size(91, 30);
-            this.confirmBtn.TabIndex = 4;
-            this.confirmBtn.Text = "确认";
-            this.confirmBtn.Click += new System.EventHandler(this.confirmBtn_Click);
-            // 
-            // UpdateInvitedCodeFrm
+            // DialogFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(413, 220);
+            this.ClientSize = new System.Drawing.Size(413, 140);
             this.Controls.Add(this.BodyPanel);
             this.Controls.Add(this.headerPanel);
             this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.MousePositionInfoVisible = false;
-            this.Name = "UpdateInvitedCodeFrm";
             this.ShowDrawIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "修改邀请码";
             this.headerPanel.ResumeLayout(false);
             this.headerPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.closeBtn)).EndInit();
@@ -165,11 +102,6 @@ namespace EVROVEL.Main
         private System.Windows.Forms.Panel headerPanel;
         private CCWin.SkinControl.SkinPictureBox closeBtn;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Panel BodyPanel;
-        private System.Windows.Forms.Label codeLbl;
-        private System.Windows.Forms.TextBox codeTxt;
-        private System.Windows.Forms.Label pwdLbl;
-        private System.Windows.Forms.TextBox pwdTxt;
-        private CCWin.SkinControl.SkinButton confirmBtn;
+        protected System.Windows.Forms.Panel BodyPanel;
     }
 }
