@@ -8,7 +8,6 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Mono.Data.Sqlite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -66,7 +65,23 @@ namespace Server
         /// </summary>
         public NameValueCollection Form
         {
-            get { return HttpUtility.ParseQueryString(Body); }
+            get { return Parse(Body); }
+        }
+
+        /// <summary>
+        /// Parses "a=1&b=2" (after an optional "?"). Not System.Web's HttpUtility: under Mono its decoding
+        /// loads the web configuration in place of the process's own settings, which the client in a test
+        /// process still reads.
+        /// </summary>
+        public static NameValueCollection Parse(string text)
+        {
+            NameValueCollection values = new NameValueCollection();
+            foreach (string pair in text.TrimStart('?').Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = pair.Split(new[] { '=' }, 2);
+                values.Add(WebUtility.UrlDecode(parts[0]), parts.Length > 1 ? WebUtility.UrlDecode(parts[1]) : "");
+            }
+            return values;
         }
     }
 
@@ -155,7 +170,7 @@ namespace Server
                 {
                     request.Body = reader.ReadToEnd();
                 }
-                request.Query = HttpUtility.ParseQueryString(context.Request.Url.Query);
+                request.Query = Request.Parse(context.Request.Url.Query);
                 try
                 {
                     answer = handler.Invoke(this, new object[] { request });
