@@ -201,14 +201,19 @@ namespace Tests
 		}
 
 		[Fact]
-		public void The_public_updates_send_the_shown_phone_password_and_invitation_code()
+		public void The_public_updates_send_the_area_and_the_shown_phone_password_and_invitation_code()
 		{
 			SignIn("secret1");
 			string newPhone = NewPhone();
+			User user = server.Users.Single(u => u.Id == client.CurrentUserInfo.USER_ID);
+			user.Area = null;
+			string area = null;
 			WithCentre((main, centre) =>
 			{
 				centre.Invoke((Action)(() =>
 				{
+					centre.updateArea();
+					area = user.Area;
 					Field<Label>(centre, "invitedCodeLbl").Text = "440000000000";
 					centre.updateChargeCode();
 					Field<Label>(centre, "loginPhoneNumTxt").Text = newPhone;
@@ -223,8 +228,7 @@ namespace Tests
 					centre.updatePwd();
 				}));
 			});
-			User user = server.Users.Single(u => u.Id == client.CurrentUserInfo.USER_ID);
-			Assert.Equal(new[] { newPhone, "440000000000", CheckDataHelper.Md5Encrypt("secret2") }, new[] { user.Phone, user.InvitedCode, user.Pwd });
+			Assert.Equal(new[] { client.CurrentUserInfo.QYSZDJ, newPhone, "440000000000", CheckDataHelper.Md5Encrypt("secret2") }, new[] { area, user.Phone, user.InvitedCode, user.Pwd });
 		}
 
 		/// <summary>

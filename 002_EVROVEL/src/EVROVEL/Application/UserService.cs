@@ -62,7 +62,7 @@ namespace EVROVEL.Application
         /// </summary>
         public object SetSp(UpdateArea area)
         {
-            return KgAppApi.updateUserArea(new updateUserAreaParams { szqxid = area.QYSZDJ, organId = area.QYBM });
+            return KgAppApi.updateUserArea(new updateUserAreaParams { szqxid = area.QYSZDJ, organId = area.QYBM, pwd = People.GetInstance().GetUsers()[0].M_JMMC });
         }
     }
 }
