@@ -22,7 +22,7 @@ namespace Tests
 	/// 002_EVROVEL's area choice (AreaSetFrm, Area, BGAreaSelection, BGChooseAddiaion) on the local
 	/// database's area seed, and the expiry notice (EndDateFrm) against the database's date.
 	/// </summary>
-	public class AreaTests
+	public class AreaTests : IClassFixture<ServerFixture>
 	{
 		/// <summary>
 		/// The area file a backup writes when no backup folder is set.
@@ -31,12 +31,14 @@ namespace Tests
 
 		/// <summary>
 		/// Each test starts on a new local database (the program's own code creates it from data/*.sql:
-		/// the schema and the area seed) and without a backup.
+		/// the schema and the area seed) and without a backup, with a user signed in at the stand-in (the
+		/// main window is opened by a login).
 		/// </summary>
-		public AreaTests()
+		public AreaTests(ServerFixture fixture)
 		{
 			File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "evrovel.db"));
 			File.Delete(BackupAreaFile);
+			fixture.SignIn();
 		}
 
 		[Fact]

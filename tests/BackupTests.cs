@@ -18,10 +18,17 @@ namespace Tests
 	/// <summary>
 	/// 002_EVROVEL's backup and restore (BackUpManager, run by the main window's menu) over the local database.
 	/// </summary>
-	public class BackupTests
+	public class BackupTests : IClassFixture<ServerFixture>
 	{
 		private const string RegistryKey = "Software\\示例软件";
 		private static readonly string[] Files = { "BackupUser.dat", "BackupArea.dat", "BackupCustom.dat" };
+
+		private readonly ServerFixture fixture;
+
+		public BackupTests(ServerFixture fixture)
+		{
+			this.fixture = fixture;
+		}
 
 		[Fact]
 		public void Backup_writes_the_three_files_and_says_so_then_a_second_one_says_the_data_is_already_upgraded()
@@ -30,6 +37,7 @@ namespace Tests
 			try
 			{
 				Seed();
+				fixture.SignIn();
 
 				Assert.Equal(new[] { "备份成功,请更新软件到最新版本。" }, Notices(ClickBackup));
 				Assert.All(Files, name => Assert.True(File.Exists(Path.Combine(dir, name)), name));

@@ -22,10 +22,13 @@ namespace Tests
 	/// </summary>
 	public class ChainAuthHeartbeatTests : IClassFixture<ServerFixture>
 	{
+		private readonly ServerFixture fixture;
+
 		private readonly StandInServer server;
 
 		public ChainAuthHeartbeatTests(ServerFixture fixture)
 		{
+			this.fixture = fixture;
 			server = fixture.Server;
 		}
 
@@ -33,7 +36,7 @@ namespace Tests
 		public void Chain_authentication_adds_the_signed_in_user_with_the_transfer_url_then_updates_it()
 		{
 			DeleteCustoms("NAME", MESSAGES.DIS_AUTH_INFO);
-			User first = LogIn();
+			User first = fixture.SignIn();
 			ClickChainAuth();
 			PLATFORM_CUSTOM added = CustomService.AllUserCustomByType(CustomType.ITENS).Single(c => c.NAME == MESSAGES.DIS_AUTH_INFO);
 			Assert.StartsWith("USERNAME=" + first.Phone + "&ID=" + first.Id + "&", added.VALUE);
@@ -42,7 +45,7 @@ namespace Tests
 			Assert.Equal(client.CurrentTransferUrl, added.FAV.Value);
 
 			// Another user signs in: the same record takes the new user, its url stays.
-			User second = LogIn();
+			User second = fixture.SignIn();
 			ClickChainAuth();
 			PLATFORM_CUSTOM updated = CustomService.AllUserCustomByType(CustomType.ITENS).Single(c => c.NAME == MESSAGES.DIS_AUTH_INFO);
 			Assert.Equal(added.ID, updated.ID);
@@ -55,7 +58,7 @@ namespace Tests
 		public void Upload_marks_an_answered_url_uploaded_and_a_silent_one_failed_and_skips_one_without_url()
 		{
 			DeleteCustoms("TYPE", (int)CustomType.ITENS_ANWEI);
-			LogIn();
+			fixture.SignIn();
 			AddUpload("答", server.Url + "auth/upload");
 			AddUpload("默", server.Url + "auth/silent?a=1");
 			AddUpload("无", null);
@@ -69,7 +72,7 @@ namespace Tests
 		public void An_unreachable_url_ends_the_upload_and_the_later_entries_keep_their_status()
 		{
 			DeleteCustoms("TYPE", (int)CustomType.ITENS_ANWEI);
-			LogIn();
+			fixture.SignIn();
 			AddUpload("缺", server.Url + "auth/missing");
 			AddUpload("答", server.Url + "auth/upload");
 
@@ -81,7 +84,7 @@ namespace Tests
 		[Fact]
 		public void A_login_starts_the_heartbeat_which_posts_the_users_id_and_address_to_the_server()
 		{
-			User user = LogIn();
+			User user = fixture.SignIn();
 			double time = AppConfig.HeartbeatTime;
 			// The heartbeat of a newly started program, beating every 1.2 s.
 			FieldInfo instance = typeof(UserHeartbeat).GetField("heartbeat", BindingFlags.Static | BindingFlags.NonPublic);
@@ -107,17 +110,6 @@ namespace Tests
 				instance.SetValue(null, null);
 				AppConfig.HeartbeatTime = time;
 			}
-		}
-
-		/// <summary>
-		/// Signs a new user of the stand-in in through the client's login call (it fills client.CurrentUserInfo).
-		/// </summary>
-		private User LogIn()
-		{
-			User user = new User { Id = Guid.NewGuid().ToString("N"), Phone = "137" + DateTime.Now.Ticks.ToString().Substring(10, 8), Pwd = CheckDataHelper.Md5Encrypt("secret1"), EndDate = DateTime.Today.AddMonths(1) };
-			server.Users.Add(user);
-			Assert.NotEmpty(NetServiceFactory.Create<IUserService>().UserLogin(user.Phone, user.Pwd).ReturnValue);
-			return user;
 		}
 
 		/// <summary>

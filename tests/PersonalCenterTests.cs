@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -38,16 +39,20 @@ namespace Tests
 
 		private static readonly string[] HistoryControls = { "customerInfoControl1", "customerInfoControl2", "customerInfoControl3", "customerInfoControl4", "customerInfoControl5", "customerInfoControl6" };
 
+		private readonly ServerFixture fixture;
+
 		private readonly StandInServer server;
 
 		public PersonalCenterTests(ServerFixture fixture)
 		{
+			this.fixture = fixture;
 			server = fixture.Server;
 		}
 
 		[Fact]
 		public void The_licence_server_refusing_closes_the_centre_when_it_is_activated()
 		{
+			fixture.SignIn();
 			MainFrm main = OpenCentre(out Thread ui);
 			PersonalCenterFrm centre = Shown<PersonalCenterFrm>(main);
 			centre.Invoke((Action)(() => Raise(centre, "OnActivated", EventArgs.Empty)));
@@ -57,17 +62,30 @@ namespace Tests
 		[Fact]
 		public void The_account_is_loaded_from_the_platform()
 		{
-			string phone = SignIn("secret1");
+			string phone = fixture.SignIn().Phone;
 			WithCentre((main, centre) =>
 			{
 				Assert.Equal(new[] { phone, phone, InvitedCode }, Texts(centre, "phoneNumLbl", "loginPhoneNumTxt", "invitedCodeLbl"));
+				// The account page is on screen: 提现 lies whole inside the window and each control that holds it.
+				Rectangle[] withdraw = (Rectangle[])centre.Invoke((Func<Rectangle[]>)(() =>
+				{
+					Control button = Field<Control>(centre, "withdrawBtn");
+					Rectangle bounds = button.RectangleToScreen(button.ClientRectangle), shown = bounds;
+					for (Control holder = button.Parent; holder != null; holder = holder.Parent)
+					{
+						shown.Intersect(holder.RectangleToScreen(holder.ClientRectangle));
+					}
+					return new[] { bounds, shown };
+				}));
+				Assert.False(withdraw[1].IsEmpty);
+				Assert.Equal(withdraw[0], withdraw[1]);
 			});
 		}
 
 		[Fact]
 		public void The_invitation_code_dialog_changes_the_code_shown_and_keeps_open_on_a_wrong_password()
 		{
-			string phone = SignIn("secret1");
+			string phone = fixture.SignIn().Phone;
 			WithCentre((main, centre) =>
 			{
 				Click(centre, "invitedCode_Click");
@@ -88,7 +106,7 @@ namespace Tests
 		[Fact]
 		public void The_area_dialog_lists_a_provinces_cities_saves_the_district_and_the_main_window_follows()
 		{
-			SignIn("secret1");
+			fixture.SignIn();
 			WithCentre((main, centre) =>
 			{
 				// The main window's controls that need a district start disabled.
@@ -127,7 +145,7 @@ namespace Tests
 		[Fact]
 		public void The_current_view_shows_the_latest_message_of_each_category()
 		{
-			SignIn("secret1");
+			fixture.SignIn();
 			WithCentre((main, centre) =>
 			{
 				Click(centre, "btn_history_current_Click");
@@ -141,7 +159,7 @@ namespace Tests
 		[Fact]
 		public void The_history_shows_page_one_a_page_button_loads_its_page_and_a_message_opens_in_its_dialog()
 		{
-			SignIn("secret1");
+			fixture.SignIn();
 			WithCentre((main, centre) =>
 			{
 				Click(centre, "btn_history_current_Click");
@@ -166,7 +184,7 @@ namespace Tests
 		[Fact]
 		public void Withdraw_asks_again_and_shows_the_current_messages()
 		{
-			string phone = SignIn("secret1");
+			string phone = fixture.SignIn().Phone;
 			WithCentre((main, centre) =>
 			{
 				Click(centre, "withdrawBtn_Click");
@@ -184,7 +202,9 @@ namespace Tests
 		[Fact]
 		public void Messages_marked_read_leave_the_current_messages_and_an_unknown_one_marks_none()
 		{
-			string phone = SignIn("secret1");
+			string phone = fixture.SignIn().Phone;
+			// The main window the login opens fetches the user's plan info, which marking all read sends.
+			new MainFrm().Dispose();
 			Func<string[]> current = () => LoginInterfaceHelper.getCusNewInfo(phone, PlatformCommonValues.PlatUserTaxNo).retp.Select(m => m.aid).ToArray();
 			Assert.Equal(13, current().Length);
 
@@ -203,7 +223,7 @@ namespace Tests
 		[Fact]
 		public void The_public_updates_send_the_area_and_the_shown_phone_password_and_invitation_code()
 		{
-			SignIn("secret1");
+			fixture.SignIn();
 			string newPhone = NewPhone();
 			User user = server.Users.Single(u => u.Id == client.CurrentUserInfo.USER_ID);
 			user.Area = null;
@@ -229,27 +249,6 @@ namespace Tests
 				}));
 			});
 			Assert.Equal(new[] { client.CurrentUserInfo.QYSZDJ, newPhone, "440000000000", CheckDataHelper.Md5Encrypt("secret2") }, new[] { area, user.Phone, user.InvitedCode, user.Pwd });
-		}
-
-		/// <summary>
-		/// Registers a new phone at the stand-in and signs it in as the program does: the login call, the
-		/// login window's storing of the user and its company, and the user's plan info. Returns the phone.
-		/// </summary>
-		private string SignIn(string pwd)
-		{
-			string phone = NewPhone();
-			string md5 = CheckDataHelper.Md5Encrypt(pwd);
-			bool sent = false;
-			MessageHelper.SendYzmMessage(phone, "register", ref sent);
-			IUserService users = NetServiceFactory.Create<IUserService>();
-			users.UserRegister(phone, md5, InvitedCode, server.SentCode(phone, "register"));
-			UserLoginRet login = users.UserLogin(phone, md5).ReturnValue.Single();
-			using (LoginFrm window = new LoginFrm())
-			{
-				typeof(LoginFrm).GetMethod("updateUser", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { phone, md5, login });
-			}
-			new WebSiteService().GetPlatformPlanInfoFromServer(null, null);
-			return phone;
 		}
 
 		private static string NewPhone()

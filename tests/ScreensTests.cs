@@ -20,9 +20,17 @@ namespace Tests
 	/// </summary>
 	public class ScreensTests : IClassFixture<ServerFixture>
 	{
+		private readonly ServerFixture fixture;
+
+		public ScreensTests(ServerFixture fixture)
+		{
+			this.fixture = fixture;
+		}
+
 		[Fact]
 		public void The_customer_notice_tells_the_user_the_page_power_is_refused_and_its_closing_minimizes_the_main_window()
 		{
+			fixture.SignIn();
 			MainFrm main = FromMenu("tbCustomerItem", out Thread ui);
 			TbCustomerFrm notice = Shown<TbCustomerFrm>(main);
 			// Both buttons ask the server for their page's power; it refuses (nothing is bought) and says so.
@@ -56,6 +64,7 @@ namespace Tests
 		[Fact]
 		public void The_guide_opened_from_the_menu_shows_the_next_picture_on_each_click_and_closes_after_the_last()
 		{
+			fixture.SignIn();
 			MainFrm main = FromMenu("guideMapItem", out Thread ui);
 			GuideMapFrm guide = Shown<GuideMapFrm>(main);
 			PictureBox picture = Field<PictureBox>(guide, "pictureBox1");

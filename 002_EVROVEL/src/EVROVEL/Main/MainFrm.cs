@@ -18,6 +18,8 @@ namespace EVROVEL.Main
         {
             InitializeComponent();
             ShadowForm = new ShadowDraw(this);
+            // The signed-in company's plan info (PlatformCommonValues.PlatUserInfo), which the messages use.
+            LoginInterfaceHelper.SetPlanType(Program.gCompanyInfo.TAXNO, Program.gCompanyInfo.CUSNAME);
         }
 
         /// <summary>

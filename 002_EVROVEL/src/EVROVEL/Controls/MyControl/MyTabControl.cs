@@ -8,6 +8,14 @@ namespace EVROVEL.Controls.MyControl
     public class MyTabControl : TabControl
     {
         /// <summary>
+        /// It fills the panel that holds it.
+        /// </summary>
+        public MyTabControl()
+        {
+            Dock = DockStyle.Fill;
+        }
+
+        /// <summary>
         /// Whether the tabs show a badge; null keeps the default.
         /// </summary>
         public bool? BadgeVisibility { get; set; }
