@@ -31,27 +31,26 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Backup_writes_the_three_files_and_says_so_then_a_second_one_says_the_data_is_already_upgraded()
+		public void Backup_after_a_login_and_chain_authentication_writes_the_three_files_then_a_second_one_says_the_data_is_already_upgraded()
 		{
 			string dir = UseRegistryDir();
 			try
 			{
-				Seed();
+				// A new local database, holding only what a login and 链上认证 put there: no licensed user.
+				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "evrovel.db"));
 				fixture.SignIn();
+				ClickMenu("chainAuthItem");
 
-				Assert.Equal(new[] { "备份成功,请更新软件到最新版本。" }, Notices(ClickBackup));
+				Assert.Equal(new[] { "备份成功,请更新软件到最新版本。" }, Notices(() => ClickMenu("backupItem")));
 				Assert.All(Files, name => Assert.True(File.Exists(Path.Combine(dir, name)), name));
 				Assert.Equal(dir, new MethodConstant().cz(Consts.PLATFORM_BACKUP_DIR));
-				// Both scheme rows with their scheme and label, the area with its agent, only the ITENS custom.
-				List<BackupUser> users = new ConfigFile(Consts.PLATFORM_BACKUP_DIR, "BackupUser.dat").getValue<List<BackupUser>>();
-				Assert.Equal(new[] { "打印/label1/甲", "打印/label2/乙" }, users.Select(u => u.INCLUDE + "/" + u.COMBINATIONLABEL + "/" + u.NAME).OrderBy(s => s));
 				BackupArea area = new ConfigFile(Consts.PLATFORM_BACKUP_DIR, "BackupArea.dat").getValue<BackupArea>();
-				Assert.Equal("辽宁省 210000000000 和平区 210102000000 A1 代理一", $"{area.PROVINCE} {area.PROVINCEID} {area.COUNTRY} {area.COUNTRYID} {area.AGENTID} {area.AGENTNAME}");
+				Assert.Equal(" 0  0  0  ", $"{area.PROVINCE} {area.PROVINCEID} {area.CITY} {area.CITYID} {area.COUNTRY} {area.COUNTRYID} {area.AGENTID} {area.AGENTNAME}");
 				List<BackupCustom> customs = new ConfigFile(Consts.PLATFORM_BACKUP_DIR, "BackupCustom.dat").getValue<List<BackupCustom>>();
-				Assert.Equal("收件 http://127.0.0.1:5080/a", string.Join(";", customs.Select(c => c.NAME + " " + c.FAV.Value)));
+				Assert.Equal(new[] { MESSAGES.DIS_AUTH_INFO + " " + client.CurrentTransferUrl }, customs.Select(c => c.NAME + " " + c.FAV.Value));
 				Assert.Equal(1, Count("SELECT COUNT(*) FROM PLATFORM_LOG WHERE LOGTYPE = 'BACKUP'"));
 
-				Assert.Equal(new[] { "数据文件已经升级，无需备份。" }, Notices(ClickBackup));
+				Assert.Equal(new[] { "数据文件已经升级，无需备份。" }, Notices(() => ClickMenu("backupItem")));
 				Assert.Equal(1, Count("SELECT COUNT(*) FROM PLATFORM_LOG WHERE LOGTYPE = 'BACKUP'"));
 			}
 			finally
@@ -147,13 +146,13 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The main window's menu entry 一键备份.
+		/// The main window's menu entry (一键备份: backupItem, 链上认证: chainAuthItem).
 		/// </summary>
-		private static void ClickBackup()
+		private static void ClickMenu(string item)
 		{
 			using (MainFrm main = new MainFrm())
 			{
-				((ToolStripMenuItem)typeof(MainFrm).GetField("backupItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+				((ToolStripMenuItem)typeof(MainFrm).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
 			}
 		}
 

@@ -11,7 +11,7 @@ namespace EVROVEL.Application
     public static class RowMapper
     {
         /// <summary>
-        /// A new T holding the named columns of the row (DBNull as null).
+        /// A new T holding the named columns of the row (DBNull as null, or 0 in a plain number).
         /// </summary>
         public static T ToEntity<T>(DataRow row, IEnumerable<string> columns) where T : new()
         {
