@@ -148,7 +148,7 @@ namespace Tests
 		/// <summary>
 		/// The main window's menu entry (一键备份: backupItem, 链上认证: chainAuthItem).
 		/// </summary>
-		private static void ClickMenu(string item)
+		internal static void ClickMenu(string item)
 		{
 			using (MainFrm main = new MainFrm())
 			{

@@ -37,7 +37,7 @@ namespace Tests
 		{
 			DeleteCustoms("NAME", MESSAGES.DIS_AUTH_INFO);
 			User first = fixture.SignIn();
-			ClickChainAuth();
+			BackupTests.ClickMenu("chainAuthItem");
 			PLATFORM_CUSTOM added = CustomService.AllUserCustomByType(CustomType.ITENS).Single(c => c.NAME == MESSAGES.DIS_AUTH_INFO);
 			Assert.StartsWith("USERNAME=" + first.Phone + "&ID=" + first.Id + "&", added.VALUE);
 			Assert.EndsWith("&ACCESS_TOKEN=" + first.Token, added.VALUE);
@@ -46,7 +46,7 @@ namespace Tests
 
 			// Another user signs in: the same record takes the new user, its url stays.
 			User second = fixture.SignIn();
-			ClickChainAuth();
+			BackupTests.ClickMenu("chainAuthItem");
 			PLATFORM_CUSTOM updated = CustomService.AllUserCustomByType(CustomType.ITENS).Single(c => c.NAME == MESSAGES.DIS_AUTH_INFO);
 			Assert.Equal(added.ID, updated.ID);
 			Assert.StartsWith("USERNAME=" + second.Phone + "&ID=" + second.Id + "&", updated.VALUE);
@@ -109,17 +109,6 @@ namespace Tests
 				UserHeartbeat.Instance.closeHeart();
 				instance.SetValue(null, null);
 				AppConfig.HeartbeatTime = time;
-			}
-		}
-
-		/// <summary>
-		/// The main window's menu entry 链上认证.
-		/// </summary>
-		private static void ClickChainAuth()
-		{
-			using (MainFrm main = new MainFrm())
-			{
-				((ToolStripMenuItem)typeof(MainFrm).GetField("chainAuthItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
 			}
 		}
 

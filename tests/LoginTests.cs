@@ -33,10 +33,13 @@ namespace Tests
 		/// </summary>
 		private static readonly List<IAsyncResult> clicks = new List<IAsyncResult>();
 
+		private readonly ServerFixture fixture;
+
 		private readonly StandInServer server;
 
 		public LoginTests(ServerFixture fixture)
 		{
+			this.fixture = fixture;
 			server = fixture.Server;
 		}
 
@@ -90,7 +93,7 @@ namespace Tests
 		[Fact]
 		public void A_wrong_password_is_refused_and_cleared()
 		{
-			string phone = Register("secret1");
+			string phone = fixture.Register("secret1");
 			RunProgram(login =>
 			{
 				Set(login, "userlistCombox", phone);
@@ -144,7 +147,7 @@ namespace Tests
 		[Fact]
 		public void A_reset_password_logs_in_and_the_old_one_no_longer_does()
 		{
-			string phone = Register("secret1");
+			string phone = fixture.Register("secret1");
 			RunProgram(login =>
 			{
 				Click(login, "updatePwdBtn_Click");
@@ -165,7 +168,7 @@ namespace Tests
 		[Fact]
 		public void The_menu_offers_the_areas_of_the_users_invitation_code_and_keeps_the_choice()
 		{
-			string phone = Register("secret1");
+			string phone = fixture.Register("secret1");
 			RunProgram(login =>
 			{
 				MainFrm main = LogIn(login, phone, "secret1");
@@ -189,18 +192,6 @@ namespace Tests
 		internal static string NewPhone()
 		{
 			return "139" + DateTime.Now.Ticks.ToString().Substring(10, 8);
-		}
-
-		/// <summary>
-		/// Registers a new phone with the invitation code and password through the client's own calls.
-		/// </summary>
-		private string Register(string pwd)
-		{
-			string phone = NewPhone();
-			bool sent = false;
-			MessageHelper.SendYzmMessage(phone, "register", ref sent);
-			NetServiceFactory.Create<IUserService>().UserRegister(phone, CheckDataHelper.Md5Encrypt(pwd), InvitedCode, server.SentCode(phone, "register"));
-			return phone;
 		}
 
 		/// <summary>

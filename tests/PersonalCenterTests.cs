@@ -224,7 +224,7 @@ namespace Tests
 		public void The_public_updates_send_the_area_and_the_shown_phone_password_and_invitation_code()
 		{
 			fixture.SignIn();
-			string newPhone = NewPhone();
+			string newPhone = LoginTests.NewPhone();
 			User user = server.Users.Single(u => u.Id == client.CurrentUserInfo.USER_ID);
 			user.Area = null;
 			string area = null;
@@ -249,11 +249,6 @@ namespace Tests
 				}));
 			});
 			Assert.Equal(new[] { client.CurrentUserInfo.QYSZDJ, newPhone, "440000000000", CheckDataHelper.Md5Encrypt("secret2") }, new[] { area, user.Phone, user.InvitedCode, user.Pwd });
-		}
-
-		private static string NewPhone()
-		{
-			return "137" + DateTime.Now.Ticks.ToString().Substring(10, 8);
 		}
 
 		/// <summary>

@@ -33,20 +33,28 @@ namespace Tests
 		public StandInServer Server { get; }
 
 		/// <summary>
-		/// Registers a new phone at the stand-in (invitation code 四川省 of the area seed) and signs it in as
-		/// the login window does before it opens the main window: the login call, then its storing of the
-		/// user and its company. Each sign-in stands for a new start of the program, so the plan info cached
-		/// by an earlier one is dropped. Returns the stand-in's user.
+		/// Registers a new phone with the password and the invitation code 四川省 of the area seed through the
+		/// client's own calls. Returns the phone.
+		/// </summary>
+		public string Register(string pwd)
+		{
+			string phone = LoginTests.NewPhone();
+			bool sent = false;
+			MessageHelper.SendYzmMessage(phone, "register", ref sent);
+			NetServiceFactory.Create<IUserService>().UserRegister(phone, CheckDataHelper.Md5Encrypt(pwd), "510000000000", Server.SentCode(phone, "register"));
+			return phone;
+		}
+
+		/// <summary>
+		/// Registers a new phone and signs it in as the login window does before it opens the main window:
+		/// the login call, then its storing of the user and its company. Each sign-in stands for a new start
+		/// of the program, so the plan info cached by an earlier one is dropped. Returns the stand-in's user.
 		/// </summary>
 		public User SignIn(string pwd = "secret1")
 		{
-			string phone = "137" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+			string phone = Register(pwd);
 			string md5 = CheckDataHelper.Md5Encrypt(pwd);
-			bool sent = false;
-			MessageHelper.SendYzmMessage(phone, "register", ref sent);
-			IUserService users = NetServiceFactory.Create<IUserService>();
-			users.UserRegister(phone, md5, "510000000000", Server.SentCode(phone, "register"));
-			UserLoginRet login = users.UserLogin(phone, md5).ReturnValue.Single();
+			UserLoginRet login = NetServiceFactory.Create<IUserService>().UserLogin(phone, md5).ReturnValue.Single();
 			using (LoginFrm window = new LoginFrm())
 			{
 				typeof(LoginFrm).GetMethod("updateUser", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { phone, md5, login });
