@@ -46,6 +46,8 @@ namespace Tests
 			Assert.Equal(new object[] { int.MinValue }, Run(new object[] { int.MaxValue, 1 }, Op(new AddInstruction())));
 			Assert.Throws<OverflowException>(() => Run(new object[] { int.MaxValue, 1 }, Op(new AddInstruction(), null, (uint)eo.f)));
 			Assert.Equal(new object[] { 4294967289u }, Run(new object[] { 3, 10 }, Op(new SubtractInstruction(), null, (uint)eo.e)));
+			Assert.Equal(new object[] { (ushort)8 }, Run(new object[] { (short)5, 3 }, Op(new AddInstruction(), null, (uint)eo.e)));
+			Assert.Equal(new object[] { (ushort)2 }, Run(new object[] { (short)5, 3 }, Op(new SubtractInstruction(), null, (uint)(eo.e | eo.f))));
 		}
 
 		[Fact]
@@ -56,12 +58,17 @@ namespace Tests
 				Run(new object[] { "kept" }.Concat(inputs).ToArray(), Op(handler, 2), Op(new Pop()), Op(new Nop()));
 			Assert.Equal(new object[] { "kept" }, branch(new BranchIfTrue(), new object[] { true }));
 			Assert.Empty(branch(new BranchIfTrue(), new object[] { 0 }));
+			Assert.Equal(new object[] { "kept" }, branch(new BranchIfTrue(), new object[] { 0.4 }));
+			Assert.Equal(new object[] { "kept" }, branch(new BranchIfTrue(), new object[] { 5000000000L }));
+			Assert.Empty(branch(new BranchIfFalse(), new object[] { 0.4 }));
 			Assert.Equal(new object[] { "kept" }, branch(new BranchIfFalse(), new object[] { null }));
 			Assert.Empty(branch(new BranchIfFalse(), new object[] { "x" }));
 			Assert.Equal(new object[] { "kept" }, branch(new BranchIfLessThan(), new object[] { 1, 2 }));
 			Assert.Empty(branch(new BranchIfLessThan(), new object[] { 2, 2.5 }));
 			Assert.Equal(new object[] { "kept" }, branch(new BranchIfNotEqual(), new object[] { 1, 2 }));
 			Assert.Empty(branch(new BranchIfNotEqual(), new object[] { (short)5, 5 }));
+			Assert.Empty(branch(new BranchIfNotEqual(), new object[] { true, true }));
+			Assert.Empty(branch(new BranchIfNotEqual(), new object[] { "ab", new string(new[] { 'a', 'b' }) }));
 			Assert.Equal(new object[] { "kept" }, Run(new object[] { "kept" }, Op(new Jump(), 2), Op(new Pop()), Op(new Nop())));
 		}
 
@@ -70,6 +77,8 @@ namespace Tests
 		{
 			Assert.Equal(new object[] { 1 }, Run(new object[] { 3, 2 }, Op(new CompareGreaterThan())));
 			Assert.Equal(new object[] { 0 }, Run(new object[] { 3, 2 }, Op(new CompareLessThan())));
+			Assert.Equal(new object[] { 1 }, Run(new object[] { 3, 2.5 }, Op(new CompareGreaterThan())));
+			Assert.Equal(new object[] { 1 }, Run(new object[] { 2L, 3 }, Op(new CompareLessThan())));
 			Assert.Equal(new object[] { 0 }, Run(new object[] { double.NaN, 1.0 }, Op(new CompareLessThan())));
 			Assert.Equal(new object[] { 1 }, Run(new object[] { double.NaN, 1.0 }, Op(new CompareLessThan(), null, 4)));
 		}

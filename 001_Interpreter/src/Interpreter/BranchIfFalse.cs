@@ -29,9 +29,8 @@ namespace Interpreter
 				{
 					if (item.IsNumeric())
 					{
-						// Convert.ToInt32 rounds, so 0.4 becomes 0 and jumps, while a value beyond
-						// the Int32 range throws.
-						doJump = (System.Convert.ToInt32(raw_value) == 0);
+						// Only zero jumps; 0.4 and values beyond the Int32 range move on.
+						doJump = (System.Convert.ToDouble(raw_value) == 0);
 					}
 				}
 			}

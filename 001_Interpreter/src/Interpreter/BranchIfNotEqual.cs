@@ -105,9 +105,9 @@ namespace Interpreter
 														}
 														else
 														{
-															// Other types fall back to object ==, which compares
-															// the references of the boxed values.
-															isEqual = (left.GetValue() == right.GetValue());
+															// Other types, booleans and strings among them, are
+															// compared by value with object.Equals.
+															isEqual = object.Equals(left.GetValue(), right.GetValue());
 														}
 													}
 												}

@@ -22,8 +22,8 @@ namespace Interpreter
 			{
 				if (val.IsNumeric())
 				{
-					// Convert.ToInt32 rounds, so 0.4 becomes 0 and does not jump.
-					doJump = (System.Convert.ToInt32(raw_value) != 0);
+					// Any nonzero number jumps, 0.4 and values beyond the Int32 range among them.
+					doJump = (System.Convert.ToDouble(raw_value) != 0);
 				}
 				else
 				{

@@ -131,7 +131,9 @@ namespace Interpreter
 																}
 																else
 																{
-																	vmContext.Stack.Push((object)0);
+																	// Int32 or Int64 against another type: both sides are compared
+																	// as double.
+																	vmContext.Stack.Push((object)(System.Convert.ToDouble(left.GetValue()) < System.Convert.ToDouble(right.GetValue()) ? 1 : 0));
 																}
 															}
 														}

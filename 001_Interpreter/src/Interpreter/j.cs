@@ -47,7 +47,7 @@ namespace Interpreter
                     // such as a double into a char. The first true test wins, so the order of
                     // these tests decides the result if more than one could hold.
                     if ((elementLeft.IsInt16()) == true)
-                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue()))));
+                        vmContext.Stack.Push(checked((ushort)(((short)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue()))));
                     else if ((elementLeft.IsInt32()) == true)
                         vmContext.Stack.Push(checked((uint)(((int)elementLeft.GetValue()) + System.Convert.ToInt32(elementRight.GetValue()))));
                     else if ((elementLeft.IsInt64()) == true)
@@ -117,7 +117,7 @@ namespace Interpreter
                     // A left value of -1 in the aba() branch plus 0 is pushed as uint 4294967295.
                     // A left value of -1 in the aau() branch plus 0 is pushed as byte 255.
                     if ((elementLeft.IsInt16()) == true)
-                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue())));
+                        vmContext.Stack.Push((ushort)(((short)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue())));
                     else if ((elementLeft.IsInt32()) == true)
                         vmContext.Stack.Push((uint)(((int)elementLeft.GetValue()) + System.Convert.ToInt32(elementRight.GetValue())));
                     else if ((elementLeft.IsInt64()) == true)
@@ -221,7 +221,7 @@ namespace Interpreter
                     // -3 is then cast to the unsigned type of the same width, which throws
                     // OverflowException in this checked branch.
                     if ((elementLeft.IsInt16()) == true)
-                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue()))));
+                        vmContext.Stack.Push(checked((ushort)(((short)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue()))));
                     else if ((elementLeft.IsInt32()) == true)
                         vmContext.Stack.Push(checked((uint)(((int)elementLeft.GetValue()) / System.Convert.ToInt32(elementRight.GetValue()))));
                     else if ((elementLeft.IsInt64()) == true)
@@ -287,7 +287,7 @@ namespace Interpreter
                     // Without checking, a negative quotient wraps, so -7 / 2 in the aba() branch
                     // pushes uint 4294967293.
                     if ((elementLeft.IsInt16()) == true)
-                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue())));
+                        vmContext.Stack.Push((ushort)(((short)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue())));
                     else if ((elementLeft.IsInt32()) == true)
                         vmContext.Stack.Push((uint)(((int)elementLeft.GetValue()) / System.Convert.ToInt32(elementRight.GetValue())));
                     else if ((elementLeft.IsInt64()) == true)
@@ -411,7 +411,7 @@ namespace Interpreter
                     // branch throws. For example, 3 - 10 in the aba() branch throws
                     // OverflowException.
                     if ((elementLeft.IsInt16()) == true)
-                        vmContext.Stack.Push(checked((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue()))));
+                        vmContext.Stack.Push(checked((ushort)(((short)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue()))));
                     else if ((elementLeft.IsInt32()) == true)
                         vmContext.Stack.Push(checked((uint)(((int)elementLeft.GetValue()) - System.Convert.ToInt32(elementRight.GetValue()))));
                     else if ((elementLeft.IsInt64()) == true)
@@ -476,7 +476,7 @@ namespace Interpreter
                     // Without checking, the same 3 - 10 in the aba() branch wraps to uint
                     // 4294967289.
                     if ((elementLeft.IsInt16()) == true)
-                        vmContext.Stack.Push((ushort)(((ushort)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue())));
+                        vmContext.Stack.Push((ushort)(((short)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue())));
                     else if ((elementLeft.IsInt32()) == true)
                         vmContext.Stack.Push((uint)(((int)elementLeft.GetValue()) - System.Convert.ToInt32(elementRight.GetValue())));
                     else if ((elementLeft.IsInt64()) == true)
