@@ -44,6 +44,8 @@ namespace Tests
 		[Fact]
 		public void AreaSetFrm_opens_on_Heping_of_Shenyang_refills_on_a_new_province_and_confirm_caches_the_choice()
 		{
+			// A city with no districts.
+			DBUtils.GetInstance().ExcuteNonQuery("INSERT INTO PlATFORM_ALLAREA (AREA_CODE, AREA_NAME, AREA_PID) VALUES ('440500000000', '汕头市', '440000000000')", null);
 			using (MainFrm main = new MainFrm())
 			{
 				string[] opened = null, refilled = null;
@@ -63,13 +65,18 @@ namespace Tests
 				Assert.Equal(new[] { "510000000000", "510100000000", "510104000000" },
 					new[] { CacheData.AreaInfo.SF, CacheData.AreaInfo.CS, CacheData.AreaInfo.QX }.Select(a => a.AREA_CODE));
 
-				// Closing instead leaves the choice as it was.
+				// A city with no districts leaves the district list empty; closing leaves the choice as it was.
+				int districts = -1;
 				WithDialog<AreaSetFrm>(() => Field<ToolStripMenuItem>(main, "areaSetItem").PerformClick(), frm =>
 				{
-					Field<ComboBox>(frm, "comboxSF").SelectedIndex = 0;
+					ComboBox sf = Field<ComboBox>(frm, "comboxSF"), cs = Field<ComboBox>(frm, "comboxCS");
+					sf.SelectedIndex = sf.FindStringExact("广东省");
+					cs.SelectedIndex = cs.FindStringExact("汕头市");
+					districts = Field<ComboBox>(frm, "comboxQX").Items.Count;
 					Invoke(frm, "closeBtn_Click");
 					result = frm.DialogResult;
 				});
+				Assert.Equal(0, districts);
 				Assert.Equal(DialogResult.Cancel, result);
 				Assert.Equal("四川省", CacheData.AreaInfo.SF.AREA_NAME);
 			}

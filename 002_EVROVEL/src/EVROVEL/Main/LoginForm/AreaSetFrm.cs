@@ -24,9 +24,9 @@ namespace EVROVEL.Main.LoginForm
 
             // Provinces are the areas whose parent id is "-1".
             List<PlATFORM_ALLAREA> sfList = GetAreaByPid("-1");
-            comboxSF.DataSource = sfList;
             comboxSF.DisplayMember = "AREA_NAME";
             comboxSF.ValueMember = "AREA_CODE";
+            comboxSF.DataSource = sfList;
 
             // 默认初始化为辽宁
             var serchSFIndex = sfList.Select((a, b) => new { a, b }).Where(m => m.a.AREA_NAME == "辽宁省").FirstOrDefault();
@@ -39,9 +39,9 @@ namespace EVROVEL.Main.LoginForm
             // 根据code查询市，并且默认选择沈阳
             List<PlATFORM_ALLAREA> cityList = GetAreaByPid(comboxSF.SelectedValue.ToString());
 
-            comboxCS.DataSource = cityList;
             comboxCS.DisplayMember = "AREA_NAME";
             comboxCS.ValueMember = "AREA_CODE";
+            comboxCS.DataSource = cityList;
             // 默认初始化沈阳
             var serchCSIndex = cityList.Select((a, b) => new { a, b }).Where(m => m.a.AREA_NAME == "沈阳市").FirstOrDefault();
             comboxCS.SelectedIndex = serchCSIndex == null ? 0 : serchCSIndex.b;
@@ -50,12 +50,12 @@ namespace EVROVEL.Main.LoginForm
             List<PlATFORM_ALLAREA> qxList = GetAreaByPid(comboxCS.SelectedValue.ToString());
 
             // 根据代码查询 县区列表， 并且默认选择 和平区
-            comboxQX.DataSource = qxList;
             comboxQX.DisplayMember = "AREA_NAME";
             comboxQX.ValueMember = "AREA_CODE";
+            comboxQX.DataSource = qxList;
 
             var serchHPQXIndex = qxList.Select((a, b) => new { a, b }).Where(m => m.a.AREA_NAME == "和平区").FirstOrDefault();
-            comboxQX.SelectedIndex = serchHPQXIndex == null ? 0 : serchHPQXIndex.b;
+            comboxQX.SelectedIndex = serchHPQXIndex == null ? Math.Min(0, qxList.Count - 1) : serchHPQXIndex.b;
             // Centres the button in the panel, e.g. (413 - 91) / 2 = 161.
             confirmBtn.Location = new Point((BodyPanel.Width - confirmBtn.Width) / 2, confirmBtn.Location.Y);
         }
@@ -76,9 +76,9 @@ namespace EVROVEL.Main.LoginForm
                 return;
             }
             List<PlATFORM_ALLAREA> cityList = GetAreaByPid(comboxSF.SelectedValue.ToString());
-            comboxCS.DataSource = cityList;
             comboxCS.DisplayMember = "AREA_NAME";
             comboxCS.ValueMember = "AREA_CODE";
+            comboxCS.DataSource = cityList;
             // 默认初始化沈阳
             var serchCSIndex = cityList.Select((a, b) => new { a, b }).Where(m => m.a.AREA_NAME == "沈阳市").FirstOrDefault();
             comboxCS.SelectedIndex = serchCSIndex == null ? 0 : serchCSIndex.b;
@@ -93,11 +93,11 @@ namespace EVROVEL.Main.LoginForm
             }
             List<PlATFORM_ALLAREA> qxList = GetAreaByPid(comboxCS.SelectedValue.ToString());
 
-            comboxQX.DataSource = qxList;
             comboxQX.DisplayMember = "AREA_NAME";
             comboxQX.ValueMember = "AREA_CODE";
+            comboxQX.DataSource = qxList;
             var serchHPQXIndex = qxList.Select((a, b) => new { a, b }).Where(m => m.a.AREA_NAME == "和平区").FirstOrDefault();
-            comboxQX.SelectedIndex = serchHPQXIndex == null ? 0 : serchHPQXIndex.b;
+            comboxQX.SelectedIndex = serchHPQXIndex == null ? Math.Min(0, qxList.Count - 1) : serchHPQXIndex.b;
         }
 
         private void comboxQX_SelectedValueChanged(object sender, EventArgs e)
