@@ -170,6 +170,7 @@ namespace Tests
 				Assert.Empty(Texts(selection.TownCtl));
 				selection.CityCtl.SetSelect("440300000000");
 				Assert.Equal(new[] { "罗湖区", "福田区" }, Texts(selection.TownCtl));
+				Assert.Equal(Tuple.Create("210000000000", "210100000000", "210102000000"), selection.GetDefaultProvinceCityTown());
 			}
 		}
 
@@ -194,6 +195,12 @@ namespace Tests
 				Assert.Empty(raised);
 				county.SetSelect("210102000000");
 				Assert.Equal(new[] { "name 和平区 3", "id 210102000000 3" }, raised);
+				Assert.Equal("辽宁省 沈阳市 和平区 210000000000 210100000000 210102000000", $"{choose.Province} {choose.City} {choose.County} {choose.ProvinceID} {choose.CityID} {choose.CountyID}");
+
+				// Another province drops the old city's counties and the city and county chosen.
+				province.SetSelect("510000000000");
+				Assert.Empty(Texts(county));
+				Assert.Equal("四川省   510000000000  ", $"{choose.Province} {choose.City} {choose.County} {choose.ProvinceID} {choose.CityID} {choose.CountyID}");
 			}
 		}
 

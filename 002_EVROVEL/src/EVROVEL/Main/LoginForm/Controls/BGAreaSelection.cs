@@ -139,7 +139,7 @@ namespace EVROVEL.Main.LoginForm.Controls
                     {
                         foreach (var t in townList)
                         {
-                            if (defaultTown.Length == 6 && t.Key.StartsWith(t.Key.Substring(0, 4)))
+                            if (t.Key.StartsWith(c.Key.Substring(0, 4)))
                             {
                                 defaultProvince = p.Key;
                                 defaultCity = c.Key;

@@ -6,9 +6,9 @@ namespace EVROVEL.Main.LoginForm.Controls
         public delegate void NameChangeDelegate(string value,int areatype);
         public delegate void IDChangeDelegate(string value,int areatype);
         public event NameChangeDelegate AreaNameChangeEvent;
-        public string Province { get; set; }
-        public string City { get; set; }
-        public string County { get; set; }
+        public string Province { get => _province; set => _province = value; }
+        public string City { get => _city; set => _city = value; }
+        public string County { get => _county; set => _county = value; }
         private void BGChooseAddiaion_AreaChangeEvent(string value,int areatype)
         {
             if (AreaNameChangeEvent != null)
@@ -17,9 +17,9 @@ namespace EVROVEL.Main.LoginForm.Controls
 
         public event IDChangeDelegate AreaIDChangeEvent;
 
-        public string ProvinceID { get; set; }
-        public string CityID { get; set; }
-        public string CountyID { get; set; }
+        public string ProvinceID { get => _provinceid; set => _provinceid = value; }
+        public string CityID { get => _cityid; set => _cityid = value; }
+        public string CountyID { get => _countyid; set => _countyid = value; }
 
         private void BGChooseAddiaion_AreIDaChangeEvent(string value,int areatype)
         {

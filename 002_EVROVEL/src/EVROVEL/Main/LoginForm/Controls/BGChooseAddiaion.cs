@@ -110,6 +110,9 @@ namespace EVROVEL.Main.LoginForm.Controls
                 }
                 // 根据上级ID 筛选出市
                 this.ddlCity.Clear();
+                // The county list and the city and county chosen under the old province go too.
+                this.ddlCounty.Clear();
+                this._city = this._cityid = this._county = this._countyid = null;
                 // The city list is rebuilt from scratch and stays empty when no record matched the
                 // code.
                 foreach (PlATFORM_ALLAREA item in city)
@@ -141,6 +144,7 @@ namespace EVROVEL.Main.LoginForm.Controls
 
                 // 根据上级ID 筛选出区县
                 this.ddlCounty.Clear();
+                this._county = this._countyid = null;
                 this.ddlCounty.AddRange(county.Select(a => new DropDownItem(a)).ToList<DropDownItem>());
             }
         }
