@@ -168,8 +168,15 @@ namespace Tests
 			SignUp("secret1");
 			string uid = client.CurrentUserInfo.USER_ID;
 			LoginInterfaceHelper.SetPlanType("91510100TAX0001", "甲公司");
-			LoginInterfaceHelper.BindAndUpdateCustomer(uid, Customer("91510100TAX0001"));
+			PLATFORM_CUSTOM customer = Customer("91510100TAX0001");
+			customer.created_date = "2024-05-06";
+			customer.BizActiveUrl = server.Url.TrimEnd('/');
+			Global.currentCust = null;
+			LoginInterfaceHelper.BindAndUpdateCustomer(uid, customer);
 			Assert.Equal("91510100TAX0001", (string)server.Customers[uid].Single()["customerNo"]);
+			// The taxpayer read back is the current one, its initialisation info uploaded.
+			Assert.Equal("91510100TAX0001 纳税人91510100TAX0001", Global.currentCust.TaxCode + " " + PlatformCommonValues.PlatUserCusName);
+			Assert.True(server.Uploads.ContainsKey(uid));
 			Assert.True(NewLoginInterfaceHelper.SyncCusInfo("91510100TAX0001", uid).rettypesuccess);
 			Assert.True(NewLoginInterfaceHelper.SyncCustByUid(uid, "1", "10").rettypesuccess);
 			Assert.Equal("未绑定该纳税人", NewLoginInterfaceHelper.SyncCusInfo("91510100TAX0009", uid).Message);
@@ -198,6 +205,11 @@ namespace Tests
 		{
 			string phone = SignUp("secret1");
 			CommonHelper.PlatformPlanInfoCache = "{\"ResultCode\":\"10000\",\"ErrorMessage\":\"\"}";
+			LoginInterfaceHelper.SetPlanType("91510100TAX0001", "甲公司");
+			Assert.Equal(phone, PlatformCommonValues.PlatUserInfo.phone);
+
+			// Nor is a cache that isn't JSON.
+			CommonHelper.PlatformPlanInfoCache = "演示";
 			LoginInterfaceHelper.SetPlanType("91510100TAX0001", "甲公司");
 			Assert.Equal(phone, PlatformCommonValues.PlatUserInfo.phone);
 		}

@@ -1,4 +1,4 @@
-// Stand-in for the product's taxpayer (customer) calls: the taxpayers bound to each user, as the client sends them.
+// Stand-in for the product's taxpayer (customer) calls: the taxpayers bound to each user, as the client sends them, the upload of their initialisation info, and the tax-monitoring site's lookup of a bound taxpayer.
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -98,6 +98,37 @@ namespace Server
             JObject customer = Bound((string)p["uid"]).Find(c => (string)c["customerNo"] == (string)p["customerNo"]);
             return customer == null ? Refuse("未绑定该纳税人") : Ok(customer);
         }
+
+        /// <summary>
+        /// The tax-monitoring site (a bound taxpayer's BizActiveUrl): a taxpayer's info config (CustomInfoModel,
+        /// which holds no fields), answered for a taxpayer bound to any user.
+        /// </summary>
+        [Answers("sbnl/api/taxMonitoring/uploadifyNashuiRenInfo")]
+        private object uploadifyNashuiRenInfo(Request request)
+        {
+            string customerCode = (string)request.Json["customerCode"];
+            return Customers.Values.Any(list => list.Exists(c => (string)c["customerNo"] == customerCode)) ? new JObject() : null;
+        }
+
+        /// <summary>
+        /// The upload of a taxpayer's initialisation info (TBaseParameter), kept as the signed-in user's last.
+        /// </summary>
+        [Answers("kgapp/UploadifyNashuiRenInfo")]
+        private object UploadifyNashuiRenInfo(Request request)
+        {
+            User user = SignedIn(request);
+            if (user == null)
+            {
+                return Refuse("未登录");
+            }
+            Uploads[user.Id] = request.Json;
+            return Ok(null);
+        }
+
+        /// <summary>
+        /// The last initialisation info each user uploaded (by user id).
+        /// </summary>
+        public Dictionary<string, JObject> Uploads { get; } = new Dictionary<string, JObject>();
 
         /// <summary>
         /// The taxpayers bound to a user (PLATFORM_USER, by C_YHID).

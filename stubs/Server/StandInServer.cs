@@ -1,4 +1,4 @@
-// Stand-in for the remote side of 002_EVROVEL: the product's own backend and its sign-in (KgAppApi's calls), and the sxtHttp OpenAPI, heartbeat and public-IP lookup it also serves; it keeps in memory what clients send.
+// Stand-in for the remote side of 002_EVROVEL: the product's own backend and its sign-in (KgAppApi's calls), and the sxtHttp OpenAPI, tax-monitoring site, heartbeat and public-IP lookup it also serves; it keeps in memory what clients send.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

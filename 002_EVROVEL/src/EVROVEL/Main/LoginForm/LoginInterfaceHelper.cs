@@ -135,7 +135,7 @@ namespace EVROVEL.Main.LoginForm
             string platPlanInfo = CommonHelper.GetPlatformPlanInfoCache();
             if(!string.IsNullOrEmpty(platPlanInfo))
             {
-                if(!platPlanInfo.Contains("\"ResultCode\":\"10000\"") ||!platPlanInfo.Contains("{"))
+                if(!platPlanInfo.Contains("\"ResultCode\":\"10000\"") && platPlanInfo.Contains("{"))
                 {
                     _info = Newtonsoft.Json.JsonConvert.DeserializeObject<PlatFormInfo>(platPlanInfo);
                 }
@@ -211,7 +211,7 @@ namespace EVROVEL.Main.LoginForm
             //3、绑定信息
             bindCustomer(uid, customer);
             //4、查询纳税人信息
-            getCustomerByUid(uid, "1", "10");
+            SetCurrentCustomer(getCustomerByUid(uid, "1", "10"));
         }
         #endregion
         #region 设置当前客户信息
@@ -230,7 +230,7 @@ namespace EVROVEL.Main.LoginForm
             foreach (PLATFORM_CUSTOM platInfo in getBindCustomerRet.items)
             {
                 //发行量设置
-                PlatformCommonValues.cusFxl = platInfo.goods_cnt.ToString();
+                PlatformCommonValues.cusFxl = platInfo.goods_cnt?.ToString();
                 //反返控制
                 if (string.IsNullOrWhiteSpace(platInfo.is_rule))
                 {
