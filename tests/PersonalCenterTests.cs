@@ -167,18 +167,36 @@ namespace Tests
 				Poll(() => Titles(history, HistoryControls)[0] != "" ? "" : null);
 				Assert.Equal(new[] { "关于个税汇算的通知", "证书即将到期", "关于留抵退税的答复", "新功能上线", "预约已确认", "进项发票异常" }, Titles(history, HistoryControls));
 
-				// The pager has a button for each of its pages; the second holds the three oldest messages.
+				// The pager has a button for each page of six (its 30 messages); the second holds the next six.
 				PageControl pager = Field<PageControl>(history, "pageControl1");
 				SkinButton[] buttons = (SkinButton[])history.Invoke((Func<SkinButton[]>)(() => pager.Controls.OfType<SkinButton>().Where(b => b.Tag != null).ToArray()));
-				Assert.Equal(new[] { "1", "2", "3" }, buttons.Select(b => b.Text));
+				Assert.Equal(new[] { "1", "2", "3", "4", "5" }, buttons.Select(b => b.Text));
 				history.BeginInvoke((Action)buttons[1].PerformClick);
-				Poll(() => Titles(history, HistoryControls)[0] == "关于跨区迁移的答复" ? "" : null);
-				Assert.Equal(new[] { "关于跨区迁移的答复", "发票重复报销风险", "关于按期申报的提醒", "", "", "" }, Titles(history, HistoryControls));
+				Poll(() => Titles(history, HistoryControls)[0] == "申报数据校验失败" ? "" : null);
+				Assert.Equal(new[] { "申报数据校验失败", "关于发票开具的通知", "系统维护通知", "资料已收到", "关于跨区迁移的答复", "发票重复报销风险" }, Titles(history, HistoryControls));
 
 				// A difficult-business answer (03) opens in ProblemMsgInfo, any other message in CustomerInfoDetail.
-				Assert.Equal("ProblemMsgInfo 疑难业务答复 跨区迁移须先在迁出地办结清税手续,再到迁入地办理登记。", Open(main, history, "customerInfoControl1"));
-				Assert.Equal("CustomerInfoDetail 消息详情 发现两张发票号码相同的报销记录,请核实。", Open(main, history, "customerInfoControl2"));
+				Assert.Equal("ProblemMsgInfo 疑难业务答复 跨区迁移须先在迁出地办结清税手续,再到迁入地办理登记。", Open(main, history, "customerInfoControl5"));
+				Assert.Equal("CustomerInfoDetail 消息详情 发现两张发票号码相同的报销记录,请核实。", Open(main, history, "customerInfoControl6"));
 			});
+		}
+
+		[Fact]
+		public void The_pager_numbers_its_last_page_up_to_the_count_and_takes_no_buttons()
+		{
+			using (PageControl pager = new PageControl())
+			{
+				pager.InitControl(23, 10);
+				MethodInfo forward = typeof(PageControl).GetMethod("btn_forward_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+				forward.Invoke(pager, new object[] { null, EventArgs.Empty });
+				forward.Invoke(pager, new object[] { null, EventArgs.Empty });
+				Assert.Equal(new[] { "21", "22", "23" }, pager.Controls.OfType<SkinButton>().Where(b => b.Tag != null).Select(b => b.Text));
+			}
+			using (PageControl pager = new PageControl())
+			{
+				pager.InitControl(0, 0);
+				Assert.Empty(pager.Controls.OfType<SkinButton>().Where(b => b.Tag != null));
+			}
 		}
 
 		[Fact]

@@ -135,6 +135,7 @@ namespace EVROVEL.Main
         {
             this.Invoke((Action)(() =>
             {
+                foreach (System.Windows.Forms.Control shown in this.panel_body.Controls.Cast<System.Windows.Forms.Control>().ToList()) shown.Dispose();
                 this.panel_body.Controls.Clear();
                 this.historyInfo = null;
                 this.currentInfo = null;
@@ -154,8 +155,10 @@ namespace EVROVEL.Main
         {
             this.Invoke((Action)(() =>
             {
+                foreach (System.Windows.Forms.Control shown in this.panel_body.Controls.Cast<System.Windows.Forms.Control>().ToList()) shown.Dispose();
                 this.panel_body.Controls.Clear();
                 this.historyInfo = null;
+                this.loadingFrm = null;
 
                 this.currentInfo = new PersonalCenterCurrentInfo();
                 currentInfo.TopLevel = false;
@@ -170,8 +173,10 @@ namespace EVROVEL.Main
         {
             this.Invoke((Action)(() =>
             {
+                foreach (System.Windows.Forms.Control shown in this.panel_body.Controls.Cast<System.Windows.Forms.Control>().ToList()) shown.Dispose();
                 this.panel_body.Controls.Clear();
                 this.currentInfo = null;
+                this.loadingFrm = null;
 
                 this.historyInfo = new PersonalCenterHistoryInfo();
                 historyInfo.TopLevel = false;

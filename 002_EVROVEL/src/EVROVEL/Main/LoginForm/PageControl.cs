@@ -50,18 +50,23 @@ namespace EVROVEL.Main.LoginForm
         {
             this.BtnNum = btnNum;
             this.BtnPerPage = btnPerGroup;
+            // No buttons: no group to build or show.
+            if (btnNum == 0)
+            {
+                return;
+            }
             this.SuspendLayout();
 
             //计算一共要分多少组
             groupNums = btnNum % btnPerGroup > 0 ? btnNum / btnPerGroup + 1 : btnNum / btnPerGroup; ;
             const int minLength = 30;
 
-            // Every group gets a full BtnPerPage buttons, so with 23 buttons the last group is
-            // numbered 21 to 30. Calling InitControl twice throws on the duplicate key.
+            // Every group gets BtnPerPage buttons but the last, which ends at btnNum: with 23
+            // buttons it is numbered 21 to 23. Calling InitControl twice throws on the duplicate key.
             for (uint group = 1; group <= groupNums; ++group)
             {
                 List<SkinButton> group_button = new List<SkinButton>();
-                for (uint i = 1; i <= BtnPerPage; ++i)
+                for (uint i = 1; i <= BtnPerPage && (group - 1) * BtnPerPage + i <= btnNum; ++i)
                 {
                     SkinButton button = new SkinButton();
                     button.ItemSize = minLength;
@@ -91,7 +96,6 @@ namespace EVROVEL.Main.LoginForm
             }
             btn_back.Visible = false;
             this.ResumeLayout();
-            // With btnNum 0 there is no group 1, and this call throws KeyNotFoundException.
             changeByPageId(1);
         }
 
@@ -102,8 +106,8 @@ namespace EVROVEL.Main.LoginForm
 
             if (this.selectedBtn != null)
             {
-                // Restores the previous button's normal look. The new button's look is not changed
-                // here.
+                // Restores the previous button's normal look; the new button takes the pressed look
+                // below.
                 this.selectedBtn.RectBack = null;
                 this.selectedBtn.NormlBack = global::EVROVEL.Main.Properties.Resources.chat_byview_unclick;
                 this.selectedBtn.MouseBack = global::EVROVEL.Main.Properties.Resources.chat_byview_hover;
@@ -113,6 +117,8 @@ namespace EVROVEL.Main.LoginForm
 
 
             this.selectedBtn = seletedBtn;
+            this.selectedBtn.NormlBack = global::EVROVEL.Main.Properties.Resources.chat_byview_down;
+            this.selectedBtn.MouseBack = global::EVROVEL.Main.Properties.Resources.chat_byview_down;
 
 
             PageControlEventArgs e2 = new PageControlEventArgs();

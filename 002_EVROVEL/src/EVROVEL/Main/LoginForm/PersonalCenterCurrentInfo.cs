@@ -46,6 +46,7 @@ namespace EVROVEL.Main.LoginForm
         {
             PersonalCenterHistoryInfo perInfo = new PersonalCenterHistoryInfo();
             perInfo.ShowDialog();
+            perInfo.Dispose();
         }
 
 

@@ -23,8 +23,8 @@ namespace EVROVEL.Main.LoginForm
         //初始化
         private void PersonalCenterHistoryInfo_Load(object sender, EventArgs e)
         {
-            // DataNum messages, 10 a page (as the page query asks): a button for each page, all in one row
-            uint pages = (uint)(pageControl1.DataNum + 9) / 10;
+            // DataNum messages, 6 a page (one for each message control, as the page query asks): a button for each page, all in one row
+            uint pages = (uint)(pageControl1.DataNum + 5) / 6;
             pageControl1.InitControl(pages, pages);
             pageControl1_BtnSelectedEvent(null, new PageControlEventArgs() { BtnId = 1 });
         }
@@ -40,11 +40,13 @@ namespace EVROVEL.Main.LoginForm
             {
                 ProblemMsgInfo pbmInfo = new ProblemMsgInfo(e.infoItem);
                 pbmInfo.ShowDialog();
+                pbmInfo.Dispose();
             }
             else
             {
                 CustomerInfoDetail cid = new CustomerInfoDetail(e.infoItem);
                 cid.ShowDialog();
+                cid.Dispose();
             }
             
         }
@@ -69,11 +71,12 @@ namespace EVROVEL.Main.LoginForm
             PersonalCenterHistoryInfo hinst = this;
             loadingFrm = new LoadingFrm();
             loadingFrm.Location = Global.LOC_CENTER;
+            loadingFrm.Show();
 
             //非同期代理 获取税局/发票风险/平台的消息
             Func<ReturnType<CusHistoryInfoRet>> asyncMethod = delegate
             {
-                return LoginInterfaceHelper.getCusHistoryInfo(PlatformCommonValues.PlatUserInfo.phone,   PlatformCommonValues.PlatUserTaxNo,e.BtnId.ToString(), "10");
+                return LoginInterfaceHelper.getCusHistoryInfo(PlatformCommonValues.PlatUserInfo.phone,   PlatformCommonValues.PlatUserTaxNo,e.BtnId.ToString(), "6");
             };
             AsyncCallback asyncCallback = delegate (IAsyncResult ir)
             {
@@ -93,8 +96,9 @@ namespace EVROVEL.Main.LoginForm
                                 InitList(items);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, "提示");
                         }
                         finally
                         {
