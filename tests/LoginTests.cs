@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -47,36 +48,45 @@ namespace Tests
 		public void Register_then_log_in_stores_the_user_and_opens_the_main_window()
 		{
 			string phone = NewPhone();
-			RunProgram(login =>
+			// The windows are touched from their own threads only.
+			Control.CheckForIllegalCrossThreadCalls = true;
+			try
 			{
-				// Register from the login window's link: the code arrives and the button counts down.
-				RegisterFrm register = OpenRegister(login);
-				Set(register, "textBox1", phone);
-				Click(register, "sendBtn_Click");
-				string code = WaitFor(() => server.SentCode(phone, "register"));
-				WaitFor(() => Get(register, "sendBtn").EndsWith("秒后重新发送") ? register : null);
-				Set(register, "textBox2", "secret1");
-				Set(register, "textBox3", InvitedCode);
-				Set(register, "textBox4", code);
-				Click(register, "confirmBtn_Click");
-				Assert.Equal("注册成功!", CloseMessageBox());
+				RunProgram(login =>
+				{
+					// Register from the login window's link: the code arrives and the button counts down.
+					RegisterFrm register = OpenRegister(login);
+					Set(register, "textBox1", phone);
+					Click(register, "sendBtn_Click");
+					string code = WaitFor(() => server.SentCode(phone, "register"));
+					WaitFor(() => Get(register, "sendBtn").EndsWith("秒后重新发送") ? register : null);
+					Set(register, "textBox2", "secret1");
+					Set(register, "textBox3", InvitedCode);
+					Set(register, "textBox4", code);
+					Click(register, "confirmBtn_Click");
+					Assert.Equal("注册成功!", CloseMessageBox());
 
-				// The login window it shows; a first login types the phone into the user list.
-				LoginFrm again = Shown<LoginFrm>(f => f != login);
-				FieldInfo userChg = ProgramField("userChg");
-				object before = userChg.GetValue(null);
-				string[] changed = null;
-				userChg.SetValue(null, (Action<string[]>)(users => changed = users));
-				try
-				{
-					LogIn(again, phone, "secret1");
-					Assert.Equal(new[] { phone }, WaitFor(() => changed));
-				}
-				finally
-				{
-					userChg.SetValue(null, before);
-				}
-			});
+					// The login window it shows; a first login types the phone into the user list.
+					LoginFrm again = Shown<LoginFrm>(f => f != login);
+					FieldInfo userChg = ProgramField("userChg");
+					object before = userChg.GetValue(null);
+					string[] changed = null;
+					userChg.SetValue(null, (Action<string[]>)(users => changed = users));
+					try
+					{
+						LogIn(again, phone, "secret1");
+						Assert.Equal(new[] { phone }, WaitFor(() => changed));
+					}
+					finally
+					{
+						userChg.SetValue(null, before);
+					}
+				});
+			}
+			finally
+			{
+				Control.CheckForIllegalCrossThreadCalls = false;
+			}
 
 			// The local user, its company with the answer's end date, and the province are stored.
 			User user = server.Users.Single(u => u.Phone == phone);
@@ -103,6 +113,21 @@ namespace Tests
 				Assert.Equal("", WaitFor(() => Get(login, "skintb_pwd") == "" ? "" : null));
 				Assert.Null(Open<MainFrm>());
 			});
+		}
+
+		[Fact]
+		public void With_the_default_password_set_a_phone_logs_in_with_the_default_password()
+		{
+			string phone = fixture.Register("000000");
+			SetDefaultPwd("True");
+			try
+			{
+				RunProgram(login => LogIn(login, phone, ""));
+			}
+			finally
+			{
+				SetDefaultPwd("False");
+			}
 		}
 
 		[Fact]
@@ -234,6 +259,17 @@ namespace Tests
 			Set(login, "skintb_pwd", pwd);
 			Click(login, "loginBtn_Click");
 			return Shown<MainFrm>();
+		}
+
+		/// <summary>
+		/// Sets the DefaultPwd setting in the configuration the process has read (App.config's copy; Mono's
+		/// configuration system keeps it in its field cfg).
+		/// </summary>
+		private static void SetDefaultPwd(string value)
+		{
+			object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			Configuration config = (Configuration)system.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
+			config.AppSettings.Settings["DefaultPwd"].Value = value;
 		}
 
 		private static FieldInfo ProgramField(string name)

@@ -105,37 +105,39 @@ namespace EVROVEL.Main
             {
                 if (ConfigurationManager.AppSettings["DefaultPwd"] == "True")
                 {
-                    phoneNum = "000000";
+                    password = "000000";
                 }
             }
             catch (Exception e1)
             {
                 phoneNum = this.userlistCombox.SelectedValue.ToString();
             }
-            string pwd = CheckDataHelper.Md5Encrypt(this.skintb_pwd.Text);
+            string pwd = CheckDataHelper.Md5Encrypt(password ?? this.skintb_pwd.Text);
             
             UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
             {
                 loading.Controls["label1"].Text = "正在登陆...";
+                // The task tells its steps through the loading window's own thread.
+                Action<string> tell = text => loading.Invoke((Action)(() => loading.Controls["label1"].Text = text));
 
                 var task = Task.Factory.StartNew(() =>
                 {
-                    loading.Controls["label1"].Text = "正在获取认证服务...";
+                    tell("正在获取认证服务...");
                     // 取得认证服务
                     var result = NetServiceFactory.Create<IUserService>().UserLogin(phoneNum, pwd);
-                    loading.Controls["label1"].Text = "获取认证服务成功";
+                    tell("获取认证服务成功");
                     bool flag = result != null && result.ReturnValue != null && result.ReturnValue.Any();
 
-                    loading.Controls["label1"].Text = "正在进行认证...";
+                    tell("正在进行认证...");
                     if (flag)
                     {
-                        loading.Controls["label1"].Text = "正在更新用户信息...";
+                        tell("正在更新用户信息...");
                         this.updateUser(phoneNum, pwd, result.ReturnValue[0]);
 
-                        loading.Controls["label1"].Text = "正在设置省份信息...";
+                        tell("正在设置省份信息...");
                         this.updateArea(result.ReturnValue[0]);
                     }
-                    loading.Controls["label1"].Text = "认证完成,正在打开订单系统";
+                    tell("认证完成,正在打开订单系统");
                     return flag;
                 });
 
@@ -155,6 +157,10 @@ namespace EVROVEL.Main
                     }
                     else
                     {
+                        if (t.Exception != null)
+                        {
+                            Framework.LogHelper.CLogHelper.WriteLog(t.Exception.ToString());
+                        }
                         this.Invoke((Action)(() =>
                         {
                             MessageDxMini.Show("操作失败,请检查您的用户名或密码是否输入有误!", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -82,13 +82,16 @@ namespace EVROVEL.Main
                         }
                     });
 
+                    string phoneNum = this.textBox1.Text;
                     UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
                     {
+                        // The task tells its steps through the loading window's own thread.
+                        Action<string> tell = text => loading.Invoke((Action)(() => loading.Controls["label1"].Text = text));
                         var task = Task.Factory.StartNew(() =>
                         {
-                            loading.Controls["label1"].Text = "正在获取验证码...";
-                            var result = MessageHelper.SendYzmMessage(this.textBox1.Text, ywdm, ref isOk);
-                            loading.Controls["label1"].Text = "验证码获取完成,请留意手机短信";
+                            tell("正在获取验证码...");
+                            var result = MessageHelper.SendYzmMessage(phoneNum, ywdm, ref isOk);
+                            tell("验证码获取完成,请留意手机短信");
                         });
 
                         task.ContinueWith((t) =>
@@ -156,15 +159,17 @@ namespace EVROVEL.Main
                 this.flag = true;
                 UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
                 {
+                    // The task tells its steps through the loading window's own thread.
+                    Action<string> tell = text => loading.Invoke((Action)(() => loading.Controls["label1"].Text = text));
                     var task = Task.Factory.StartNew(() =>
                     {
-                        loading.Controls["label1"].Text = "正在进行注册...";
+                        tell("正在进行注册...");
                         var result = MessageInvoker.Run<string>(LogCategories.USER_REGISTER, () =>
                         {
                             return NetServiceFactory.Create<IUserService>().UserRegister(phoneNum, pwd, invitedCode, verfication);
                         });
 
-                        loading.Controls["label1"].Text = "注册结果已反馈";
+                        tell("注册结果已反馈");
                         this.flag = false;
                         return result;
                     });

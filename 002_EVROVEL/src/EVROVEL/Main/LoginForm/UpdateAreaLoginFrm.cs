@@ -39,7 +39,7 @@ namespace EVROVEL.Main.LoginForm
                 this.DialogResult = DialogResult.OK;
                 Dispose();
             }
-            else
+            else if (returnStatus.Message != null || returnStatus.Exception != null)
                 MessageBox.Show(returnStatus.Message ?? Framework.ExceptionDeal.GetExceptionMessage(returnStatus.Exception));
 
         }
@@ -76,6 +76,7 @@ namespace EVROVEL.Main.LoginForm
                     if (_rst.IsSuccess && _rst.InteractData > 0)
                     {  
                         UpdateAreaLoginFrmLoginFrm.Close();
+                        UpdateAreaLoginFrmLoginFrm.Dispose();
                         loading.Dispose();
                         rst.IsSuccess = true;
                     }
@@ -130,21 +131,32 @@ namespace EVROVEL.Main.LoginForm
             System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(path);
             request.Timeout = 1000;//1秒超时
             request.KeepAlive = false;
-            System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
-            Stream stream = response.GetResponseStream();
-            StreamReader reader = new StreamReader(stream);
-            string json = reader.ReadToEnd();
-            SXT_OBJECT result = JsonConvert.DeserializeObject<SXT_OBJECT>(json);
-            if (result.data != null && result.data.Count > 0)
+            System.Net.HttpWebResponse response = null;
+            try
             {
-                isSuccess = true;
-                organ = result.data[0].CURRENTORGNAME;
-                organId = result.data[0].CURRENTAGENTCODE;
+                response = (System.Net.HttpWebResponse)request.GetResponse();
+                Stream stream = response.GetResponseStream();
+                StreamReader reader = new StreamReader(stream);
+                string json = reader.ReadToEnd();
+                SXT_OBJECT result = JsonConvert.DeserializeObject<SXT_OBJECT>(json);
+                if (result.data != null && result.data.Count > 0)
+                {
+                    isSuccess = true;
+                    organ = result.data[0].CURRENTORGNAME;
+                    organId = result.data[0].CURRENTAGENTCODE;
+                }
             }
-            if (response != null)
-                response.Close();
-            if (request != null)
-                request.Abort();
+            catch (System.Net.WebException)
+            {
+                // A service too slow, unreachable or answering an error finds no organisation.
+            }
+            finally
+            {
+                if (response != null)
+                    response.Close();
+                if (request != null)
+                    request.Abort();
+            }
             #endregion
 
             return isSuccess;
