@@ -103,6 +103,18 @@ namespace Tests
 				}
 				Assert.NotNull(beat);
 				Assert.Equal("127.0.0.1", beat["datas"]);
+
+				// Stopped as the program ends it and started by a login again, it beats again.
+				UserHeartbeat.Instance.closeHeart();
+				Thread.Sleep(500);
+				int beats = server.Heartbeats.Count;
+				userChg(new[] { user.Phone });
+				end = DateTime.Now.AddSeconds(20);
+				while (server.Heartbeats.Count == beats && DateTime.Now < end)
+				{
+					Thread.Sleep(50);
+				}
+				Assert.True(server.Heartbeats.Count > beats);
 			}
 			finally
 			{

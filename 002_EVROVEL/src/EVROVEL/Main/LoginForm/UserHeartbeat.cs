@@ -17,6 +17,7 @@ namespace EVROVEL.Main.LoginForm
             get { return (heartbeat == null ? heartbeat = new UserHeartbeat() : heartbeat); }
         }
         System.Timers.Timer timer;
+        System.Timers.Timer TimerLoginLog;
 
         /// <summary>
         /// 开始心跳
@@ -31,7 +32,7 @@ namespace EVROVEL.Main.LoginForm
                 timer.Elapsed += Timer_Elapsed;
 
                 var loginMsg = string.Format("登录机器名：{0}，操作系统版本：{1}，登录用户名：{2}", user.UserInfo.SYS_WORKSTATION_NAME, user.UserInfo.SYS_MACHINE_VERSION, user.UserInfo.USER_NAME);
-                System.Timers.Timer TimerLoginLog = new System.Timers.Timer(AppConfig.HeartbeatTime * 1000 * 60);
+                TimerLoginLog = new System.Timers.Timer(AppConfig.HeartbeatTime * 1000 * 60);
                 TimerLoginLog.Elapsed += (sender, value) =>
                 {
                     CLogHelper.WriteLog("***" + loginMsg, 4);
@@ -59,6 +60,10 @@ namespace EVROVEL.Main.LoginForm
             {
                 timer.Close();
                 timer.Dispose();
+                // The next startHeart starts both timers anew.
+                timer = null;
+                TimerLoginLog.Close();
+                TimerLoginLog.Dispose();
             }
         }
 

@@ -245,7 +245,7 @@ namespace EVROVEL.Main.ptjf
                 // The rectangle is cached on the item at each paint. x is rounded up, so gap 5 and
                 // j 2 give 230.
                 btnItems[j].ItemRectangle = new Rectangle((int)Math.Ceiling((itemsize.Width + intervalWidth) * j), 50, itemsize.Width, itemsize.Height);
-                btnItems[j].ItemSize = g.MeasureString(btnItems[j].ItemName, Font);
+                btnItems[j].ItemSize = g.MeasureString(btnItems[j].ItemName, FontEx.受票方统一社会信用代码);
                 // Centers text in the 110-wide tile: text 40 wide gives 55 - 20 = 35. y 74 is 50 +
                 // 2 + 22.
                 float centerPos = ((float)itemsize.Width / 2) - ((float)btnItems[j].ItemSize.Width / 2);
@@ -256,6 +256,7 @@ namespace EVROVEL.Main.ptjf
                 {
                     LinearGradientBrush brush2 = new LinearGradientBrush(btnItems[j].ItemRectangle, Color.FromArgb(248, 165, 62), Color.FromArgb(255, 230, 200), 90);
                     g.FillRectangle(brush2, btnItems[j].ItemRectangle);
+                    brush2.Dispose();
                     g.DrawString(btnItems[j].ItemName, FontEx.受票方统一社会信用代码, Brushes.Black, btnItems[j].ItemPos);
                 }
                 else
@@ -264,6 +265,7 @@ namespace EVROVEL.Main.ptjf
                     {
                         LinearGradientBrush brush2 = new LinearGradientBrush(btnItems[j].ItemRectangle, Color.FromArgb(248, 165, 62), Color.FromArgb(255, 230, 200), 90);
                         g.FillRectangle(brush2, btnItems[j].ItemRectangle);
+                        brush2.Dispose();
                         g.DrawString(btnItems[j].ItemName, FontEx.受票方统一社会信用代码, Brushes.White, btnItems[j].ItemPos);
                     }
                     else
