@@ -143,6 +143,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void The_area_dialog_tells_of_a_district_not_saved_and_stays_open()
+		{
+			fixture.SignIn();
+			WithCentre((main, centre) =>
+			{
+				Click(centre, "userAreaBtn_Click");
+				UpdateUserAreaFrm dialog = Shown<UpdateUserAreaFrm>(main);
+				BGAreaSelection selection = Field<BGAreaSelection>(dialog, "AreaSelection");
+				dialog.Invoke((Action)(() =>
+				{
+					selection.ProvinceCtl.SetSelect("510000000000");
+					selection.CityCtl.SetSelect("510100000000");
+					selection.TownCtl.SetSelect("510104000000");
+				}));
+				// No local user to keep the district.
+				DBUtils.GetInstance().ExcuteNonQuery("DELETE FROM PLATFORM_USER WHERE C_SHBH IS NOT NULL", null);
+				Click(dialog, "confirmBtn_Click");
+				Assert.Equal("没有找到该用户", Told(main));
+				Assert.True((bool)dialog.Invoke((Func<bool>)(() => dialog.Visible && !System.Windows.Forms.Application.OpenForms.OfType<LoadingFrm>().Any(f => f.Visible))));
+			});
+		}
+
+		[Fact]
 		public void The_current_view_shows_the_latest_message_of_each_category()
 		{
 			fixture.SignIn();

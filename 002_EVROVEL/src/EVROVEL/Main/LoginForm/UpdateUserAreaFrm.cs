@@ -101,6 +101,12 @@ namespace EVROVEL.Main.LoginForm
                         Close();
                     }
                 }
+                // Not saved, or not found after: the user is told and the dialog stays.
+                if (!loading.IsDisposed)
+                {
+                    loading.Dispose();
+                    MessageBox.Show(_rst.Message ?? "辖区修改失败！", "提示");
+                }
             }
             else
             {
