@@ -111,6 +111,24 @@ namespace Tests
 			Assert.Equal(2, CustomService.AllUserCustomByType(CustomType.ITENS).Count);
 		}
 
+		[Fact]
+		public void A_restore_that_fails_tells_so_and_not_of_success()
+		{
+			Registry.CurrentUser.DeleteSubKeyTree(RegistryKey, false);
+			Seed();
+			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt, "BackupCustom.dat");
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			File.WriteAllText(file, "not a backup");
+			try
+			{
+				Assert.StartsWith("还原失败：", Assert.Single(Notices(BackUpManager.Instance.RestoreBackup)));
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
 		/// <summary>
 		/// A new folder named as the backup folder by the registry value the backup reads.
 		/// </summary>

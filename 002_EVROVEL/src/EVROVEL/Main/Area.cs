@@ -137,7 +137,7 @@ namespace EVROVEL.Main
             foreach (DataRow dr in dt.Rows)
             {
                 ent = new PlATFORM_ALLAREA();
-                if (dr["ID"] != null && dr["PARENTID"] != null)
+                if (dr["ID"] != null && dr["PARENTID"] != null && dr["PARENTID"].ToString() == pid)
                 {                    
                     ent.ID = dr["ID"].ToString();
                     ent.PARENTID = dr["PARENTID"].ToString();
@@ -155,7 +155,7 @@ namespace EVROVEL.Main
             foreach (DataRow dr in dt.Rows)
             {
                 ent = new PlATFORM_ALLAREA();
-                if (dr["ID"] != null && dr["PARENTID"] != null)
+                if (dr["ID"] != null && dr["PARENTID"] != null && dr["ID"].ToString() == id)
                 {
                     ent.ID = dr["ID"].ToString();
                     ent.PARENTID = dr["PARENTID"].ToString();

@@ -75,6 +75,7 @@ namespace EVROVEL.Main
                 {
                     result = value.ToString();
                 }
+                registryKey.Close();
             }
             return result;
         }
@@ -112,7 +113,7 @@ namespace EVROVEL.Main
             limit1.SHOW_TIME = 1000;
             limit1.ShowMessageForm(null, "备份成功,请更新软件到最新版本。");
             by.AddIMSimpleLogInfo("一键备份", 2);
-            by.AddSimpleLogInfo(new DateTime(), LOG_TYPE.BACKUP);
+            by.AddSimpleLogInfo(DateTime.Now, LOG_TYPE.BACKUP);
         }
         /// <summary>
         /// 备份用户数据
@@ -177,9 +178,9 @@ namespace EVROVEL.Main
         /// </summary>
         public void RestoreBackup()
         {
-            // The order is user preferences, then area, then mc.et(), then the success notice,
-            // then customs. Logs are written before the restart because nothing after Restart and
-            // Exit runs.
+            // The order is user preferences, then area, then mc.et(), then customs, then the success
+            // notice. Logs are written before the restart because nothing after Restart and Exit
+            // runs.
             try
             {
                 //修改业务系统数据加载方式
@@ -187,18 +188,22 @@ namespace EVROVEL.Main
                 onRestoreUser();
                 onRestoreArea();
                 mc.et();
+                onRestoreCustom();
                 Success_BackUp limit1 = new Success_BackUp();
                 limit1.SHOW_TIME = 1000;
                 limit1.ShowMessageForm(null, "还原成功。");
-                onRestoreCustom();
                 by.AddIMSimpleLogInfo("一键还原", 2);
-                by.AddSimpleLogInfo(new DateTime(), LOG_TYPE.RESTORE);
+                by.AddSimpleLogInfo(DateTime.Now, LOG_TYPE.RESTORE);
                 // Restart launches a new instance, and Exit(0) then ends this process at once.
                 System.Windows.Forms.Application.Restart();
                 Environment.Exit(0);
             }
             catch (Exception exc)
             {
+                // A step that fails is told, and the program goes on without a restart.
+                Success_BackUp limit2 = new Success_BackUp();
+                limit2.SHOW_TIME = 1000;
+                limit2.ShowMessageForm(null, "还原失败：" + exc.Message);
             }
         }
         /// <summary>

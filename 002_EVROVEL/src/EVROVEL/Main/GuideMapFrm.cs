@@ -46,6 +46,8 @@ namespace EVROVEL.Main
             if (count == maxCount)
             {
                 this.pictureBox1.Enabled = false;
+                // Painted now, so the last picture shows for the second before closing.
+                this.pictureBox1.Refresh();
                 System.Threading.Thread.Sleep(1000);
                 this.Close();
             }
