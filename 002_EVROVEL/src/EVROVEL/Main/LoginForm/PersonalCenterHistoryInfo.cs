@@ -71,7 +71,6 @@ namespace EVROVEL.Main.LoginForm
             PersonalCenterHistoryInfo hinst = this;
             loadingFrm = new LoadingFrm();
             loadingFrm.Location = Global.LOC_CENTER;
-            loadingFrm.Show();
 
             //非同期代理 获取税局/发票风险/平台的消息
             Func<ReturnType<CusHistoryInfoRet>> asyncMethod = delegate
