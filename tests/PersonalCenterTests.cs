@@ -159,9 +159,12 @@ namespace Tests
 				}));
 				// No local user to keep the district.
 				DBUtils.GetInstance().ExcuteNonQuery("DELETE FROM PLATFORM_USER WHERE C_SHBH IS NOT NULL", null);
+				Func<LoadingFrm[]> loading = () => System.Windows.Forms.Application.OpenForms.OfType<LoadingFrm>().Where(f => f.Visible).ToArray();
+				LoadingFrm[] before = (LoadingFrm[])dialog.Invoke(loading);
 				Click(dialog, "confirmBtn_Click");
 				Assert.Equal("没有找到该用户", Told(main));
-				Assert.True((bool)dialog.Invoke((Func<bool>)(() => dialog.Visible && !System.Windows.Forms.Application.OpenForms.OfType<LoadingFrm>().Any(f => f.Visible))));
+				Assert.Equal(before, (LoadingFrm[])dialog.Invoke(loading));
+				Assert.True((bool)dialog.Invoke((Func<bool>)(() => dialog.Visible)));
 			});
 		}
 

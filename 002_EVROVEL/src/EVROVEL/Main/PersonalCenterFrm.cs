@@ -135,7 +135,6 @@ namespace EVROVEL.Main
         {
             this.Invoke((Action)(() =>
             {
-                foreach (System.Windows.Forms.Control shown in this.panel_body.Controls.Cast<System.Windows.Forms.Control>().ToList()) shown.Dispose();
                 this.panel_body.Controls.Clear();
                 this.historyInfo = null;
                 this.currentInfo = null;
@@ -155,7 +154,6 @@ namespace EVROVEL.Main
         {
             this.Invoke((Action)(() =>
             {
-                foreach (System.Windows.Forms.Control shown in this.panel_body.Controls.Cast<System.Windows.Forms.Control>().ToList()) shown.Dispose();
                 this.panel_body.Controls.Clear();
                 this.historyInfo = null;
                 this.loadingFrm = null;
@@ -173,7 +171,6 @@ namespace EVROVEL.Main
         {
             this.Invoke((Action)(() =>
             {
-                foreach (System.Windows.Forms.Control shown in this.panel_body.Controls.Cast<System.Windows.Forms.Control>().ToList()) shown.Dispose();
                 this.panel_body.Controls.Clear();
                 this.currentInfo = null;
                 this.loadingFrm = null;
