@@ -77,7 +77,7 @@ namespace EVROVEL.Main.LoginForm
             this.tbBtn.NormlBack = null;
             this.tbBtn.Size = new System.Drawing.Size(107, 28);
             this.tbBtn.TabIndex = 436;
-            this.tbBtn.Text = "挂靠纳税人辅导";
+            this.tbBtn.Text = "企业自身找票";
             this.tbBtn.UseVisualStyleBackColor = false;
             this.tbBtn.Click += new System.EventHandler(this.tbBtn_Click);
             // 
@@ -108,7 +108,7 @@ namespace EVROVEL.Main.LoginForm
             this.btbBtn.NormlBack = null;
             this.btbBtn.Size = new System.Drawing.Size(97, 28);
             this.btbBtn.TabIndex = 437;
-            this.btbBtn.Text = "企业自身找票";
+            this.btbBtn.Text = "挂靠纳税人辅导";
             this.btbBtn.UseVisualStyleBackColor = false;
             this.btbBtn.Click += new System.EventHandler(this.btbBtn_Click);
             // 

@@ -16,7 +16,7 @@ namespace EVROVEL.Main.LoginForm
         }
 
         /// <summary>
-        /// 挂靠纳税人辅导
+        /// 企业自身找票
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -26,10 +26,10 @@ namespace EVROVEL.Main.LoginForm
             {
                 System.Threading.Thread.Sleep(200);
             }));
-            CommonPowerCheck.GetPowerInPage("skcs", null, "tqnsrxx");//挂靠
+            CommonPowerCheck.GetPowerInPage("skcs", null, "wbkzpcs");//无备开开票量查看
         }
         /// <summary>
-        /// 企业自身找票
+        /// 挂靠纳税人辅导
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -39,7 +39,7 @@ namespace EVROVEL.Main.LoginForm
             {
                 System.Threading.Thread.Sleep(200);
             }));
-            CommonPowerCheck.GetPowerInPage("skcs", null, "wbkzpcs");//无备开开票量查看
+            CommonPowerCheck.GetPowerInPage("skcs", null, "tqnsrxx");//挂靠
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
