@@ -221,7 +221,7 @@ namespace Tests
 			using (PageControl pager = new PageControl())
 			{
 				pager.InitControl(0, 0);
-				Assert.Empty(pager.Controls.OfType<SkinButton>().Where(b => b.Tag != null));
+				Assert.DoesNotContain(pager.Controls.OfType<SkinButton>(), b => b.Tag != null);
 			}
 		}
 
