@@ -10,6 +10,14 @@ namespace EVROVEL.Main
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Shows the text of a step; callable from any thread, as it is set on the window's own.
+        /// </summary>
+        public void Tell(string text)
+        {
+            Invoke((MethodInvoker)(() => label1.Text = text));
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

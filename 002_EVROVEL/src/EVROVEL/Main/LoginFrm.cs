@@ -117,27 +117,25 @@ namespace EVROVEL.Main
             UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
             {
                 loading.Controls["label1"].Text = "正在登陆...";
-                // The task tells its steps through the loading window's own thread.
-                Action<string> tell = text => loading.Invoke((Action)(() => loading.Controls["label1"].Text = text));
 
                 var task = Task.Factory.StartNew(() =>
                 {
-                    tell("正在获取认证服务...");
+                    loading.Tell("正在获取认证服务...");
                     // 取得认证服务
                     var result = NetServiceFactory.Create<IUserService>().UserLogin(phoneNum, pwd);
-                    tell("获取认证服务成功");
+                    loading.Tell("获取认证服务成功");
                     bool flag = result != null && result.ReturnValue != null && result.ReturnValue.Any();
 
-                    tell("正在进行认证...");
+                    loading.Tell("正在进行认证...");
                     if (flag)
                     {
-                        tell("正在更新用户信息...");
+                        loading.Tell("正在更新用户信息...");
                         this.updateUser(phoneNum, pwd, result.ReturnValue[0]);
 
-                        tell("正在设置省份信息...");
+                        loading.Tell("正在设置省份信息...");
                         this.updateArea(result.ReturnValue[0]);
                     }
-                    tell("认证完成,正在打开订单系统");
+                    loading.Tell("认证完成,正在打开订单系统");
                     return flag;
                 });
 

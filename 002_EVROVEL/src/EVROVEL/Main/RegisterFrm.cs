@@ -85,13 +85,11 @@ namespace EVROVEL.Main
                     string phoneNum = this.textBox1.Text;
                     UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
                     {
-                        // The task tells its steps through the loading window's own thread.
-                        Action<string> tell = text => loading.Invoke((Action)(() => loading.Controls["label1"].Text = text));
                         var task = Task.Factory.StartNew(() =>
                         {
-                            tell("正在获取验证码...");
+                            loading.Tell("正在获取验证码...");
                             var result = MessageHelper.SendYzmMessage(phoneNum, ywdm, ref isOk);
-                            tell("验证码获取完成,请留意手机短信");
+                            loading.Tell("验证码获取完成,请留意手机短信");
                         });
 
                         task.ContinueWith((t) =>
@@ -159,17 +157,15 @@ namespace EVROVEL.Main
                 this.flag = true;
                 UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
                 {
-                    // The task tells its steps through the loading window's own thread.
-                    Action<string> tell = text => loading.Invoke((Action)(() => loading.Controls["label1"].Text = text));
                     var task = Task.Factory.StartNew(() =>
                     {
-                        tell("正在进行注册...");
+                        loading.Tell("正在进行注册...");
                         var result = MessageInvoker.Run<string>(LogCategories.USER_REGISTER, () =>
                         {
                             return NetServiceFactory.Create<IUserService>().UserRegister(phoneNum, pwd, invitedCode, verfication);
                         });
 
-                        tell("注册结果已反馈");
+                        loading.Tell("注册结果已反馈");
                         this.flag = false;
                         return result;
                     });
