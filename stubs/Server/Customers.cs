@@ -13,6 +13,11 @@ namespace Server
         public Dictionary<string, List<JObject>> Customers { get; } = new Dictionary<string, List<JObject>>();
 
         /// <summary>
+        /// The last initialisation info each user uploaded (by user id).
+        /// </summary>
+        public Dictionary<string, JObject> Uploads { get; } = new Dictionary<string, JObject>();
+
+        /// <summary>
         /// The taxpayers bound to the user uid (an empty list kept for a user with none).
         /// </summary>
         private List<JObject> Bound(string uid)
@@ -124,11 +129,6 @@ namespace Server
             Uploads[user.Id] = request.Json;
             return Ok(null);
         }
-
-        /// <summary>
-        /// The last initialisation info each user uploaded (by user id).
-        /// </summary>
-        public Dictionary<string, JObject> Uploads { get; } = new Dictionary<string, JObject>();
 
         /// <summary>
         /// The taxpayers bound to a user (PLATFORM_USER, by C_YHID).
