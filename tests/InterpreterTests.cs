@@ -44,10 +44,10 @@ namespace Tests
 			Assert.Equal(new object[] { 7 }, Run(new object[] { 10, 3 }, Op(new SubtractInstruction())));
 			Assert.Equal(new object[] { 3 }, Run(new object[] { 7, 2 }, Op(new DivideInstruction())));
 			Assert.Equal(new object[] { int.MinValue }, Run(new object[] { int.MaxValue, 1 }, Op(new AddInstruction())));
-			Assert.Throws<OverflowException>(() => Run(new object[] { int.MaxValue, 1 }, Op(new AddInstruction(), null, (uint)eo.f)));
-			Assert.Equal(new object[] { 4294967289u }, Run(new object[] { 3, 10 }, Op(new SubtractInstruction(), null, (uint)eo.e)));
-			Assert.Equal(new object[] { (ushort)8 }, Run(new object[] { (short)5, 3 }, Op(new AddInstruction(), null, (uint)eo.e)));
-			Assert.Equal(new object[] { (ushort)2 }, Run(new object[] { (short)5, 3 }, Op(new SubtractInstruction(), null, (uint)(eo.e | eo.f))));
+			Assert.Throws<OverflowException>(() => Run(new object[] { int.MaxValue, 1 }, Op(new AddInstruction(), null, (uint)InstructionFlags.CheckOverflow)));
+			Assert.Equal(new object[] { 4294967289u }, Run(new object[] { 3, 10 }, Op(new SubtractInstruction(), null, (uint)InstructionFlags.Unsigned)));
+			Assert.Equal(new object[] { (ushort)8 }, Run(new object[] { (short)5, 3 }, Op(new AddInstruction(), null, (uint)InstructionFlags.Unsigned)));
+			Assert.Equal(new object[] { (ushort)2 }, Run(new object[] { (short)5, 3 }, Op(new SubtractInstruction(), null, (uint)(InstructionFlags.Unsigned | InstructionFlags.CheckOverflow))));
 		}
 
 		[Fact]

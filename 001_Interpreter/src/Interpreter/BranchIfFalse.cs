@@ -40,9 +40,7 @@ namespace Interpreter
 			}
 			else
 			{
-				int num2 = (int)instruction.Operand.GetValue();
-				int counterToJump = vmContext.ResolveJumpTarget(num2);
-				vmContext.ProgramCounter = counterToJump;
+				vmContext.ProgramCounter = vmContext.ResolveJumpTarget((int)instruction.Operand.GetValue());
 			}
 			state = ExecutionState.Continue;
 		}

@@ -127,9 +127,7 @@ namespace Interpreter
 			if (isLess)
 			{
 				// The operand must box an int, or the unboxing cast throws InvalidCastException.
-				int num = (int)instruction.Operand.GetValue();
-				int counterToJump = vmContext.ResolveJumpTarget(num);
-				vmContext.ProgramCounter = counterToJump;
+				vmContext.ProgramCounter = vmContext.ResolveJumpTarget((int)instruction.Operand.GetValue());
 			}
 			else
 			{

@@ -124,9 +124,7 @@ namespace Interpreter
 			{
 				// The operand must box an int; it is passed through ResolveJumpTarget before
 				// becoming the counter.
-				int counterToJump = (int)instruction.Operand.GetValue();
-				int counterToJump2 = vmContext.ResolveJumpTarget(counterToJump);
-				vmContext.ProgramCounter = counterToJump2;
+				vmContext.ProgramCounter = vmContext.ResolveJumpTarget((int)instruction.Operand.GetValue());
 			}
 			else
 			{

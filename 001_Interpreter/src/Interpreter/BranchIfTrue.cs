@@ -35,9 +35,7 @@ namespace Interpreter
 			}
 			if (doJump)
 			{
-				int num = (int)instruction.Operand.GetValue();
-				int counterToJump = vmContext.ResolveJumpTarget(num);
-				vmContext.ProgramCounter = counterToJump;
+				vmContext.ProgramCounter = vmContext.ResolveJumpTarget((int)instruction.Operand.GetValue());
 			}
 			else
 			{

@@ -22,38 +22,38 @@ namespace Interpreter
 				// OverflowException when right does not fit.
 				if (left.IsInt16())
 				{
-					vmContext.Stack.Push((object)((short)left.GetValue() > System.Convert.ToInt16(right.GetValue()) ? 1 : 0));
+					vmContext.Stack.Push((short)left.GetValue() > System.Convert.ToInt16(right.GetValue()) ? 1 : 0);
 				}
 				else
 				{
 					// Both sides must be Int32 here, so the direct unboxing casts cannot throw.
 					if (left.IsInt32() && right.IsInt32())
 					{
-						vmContext.Stack.Push((object)((int)left.GetValue() > (int)right.GetValue() ? 1 : 0));
+						vmContext.Stack.Push((int)left.GetValue() > (int)right.GetValue() ? 1 : 0);
 					}
 					else
 					{
 						if (left.IsInt64() && right.IsInt64())
 						{
-							vmContext.Stack.Push((object)((long)left.GetValue() > (long)right.GetValue() ? 1 : 0));
+							vmContext.Stack.Push((long)left.GetValue() > (long)right.GetValue() ? 1 : 0);
 						}
 						else
 						{
 							if (left.IsUInt16())
 							{
-								vmContext.Stack.Push((object)((ushort)left.GetValue() > System.Convert.ToUInt16(right.GetValue()) ? 1 : 0));
+								vmContext.Stack.Push((ushort)left.GetValue() > System.Convert.ToUInt16(right.GetValue()) ? 1 : 0);
 							}
 							else
 							{
 								if (left.IsUInt32())
 								{
-									vmContext.Stack.Push((object)((uint)left.GetValue() > System.Convert.ToUInt32(right.GetValue()) ? 1 : 0));
+									vmContext.Stack.Push((uint)left.GetValue() > System.Convert.ToUInt32(right.GetValue()) ? 1 : 0);
 								}
 								else
 								{
 									if (left.IsUInt64())
 									{
-										vmContext.Stack.Push((object)((ulong)left.GetValue() > System.Convert.ToUInt64(right.GetValue()) ? 1 : 0));
+										vmContext.Stack.Push((ulong)left.GetValue() > System.Convert.ToUInt64(right.GetValue()) ? 1 : 0);
 									}
 									else
 									{
@@ -61,39 +61,39 @@ namespace Interpreter
 										{
 											if (double.IsNaN((double)left.GetValue()) || double.IsNaN(System.Convert.ToDouble(right.GetValue())))
 											{
-												// When the 4 bit of Flags is set, a NaN on either
+												// When the Unsigned flag is set, a NaN on either
 												// side pushes 1; otherwise it pushes 0.
-												if ((instruction.Flags & 4u) != 0u)
+												if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
 												{
-													vmContext.Stack.Push((object)1);
+													vmContext.Stack.Push(1);
 												}
 												else
 												{
-													vmContext.Stack.Push((object)0);
+													vmContext.Stack.Push(0);
 												}
 											}
 											else
 											{
-												vmContext.Stack.Push((object)((double)left.GetValue() > System.Convert.ToDouble(right.GetValue()) ? 1 : 0));
+												vmContext.Stack.Push((double)left.GetValue() > System.Convert.ToDouble(right.GetValue()) ? 1 : 0);
 											}
 										}
 										else
 										{
 											if (left.IsByte())
 											{
-												vmContext.Stack.Push((object)((byte)left.GetValue() > System.Convert.ToByte(right.GetValue()) ? 1 : 0));
+												vmContext.Stack.Push((byte)left.GetValue() > System.Convert.ToByte(right.GetValue()) ? 1 : 0);
 											}
 											else
 											{
 												if (left.IsDecimal())
 												{
-													vmContext.Stack.Push((object)((decimal)left.GetValue() > System.Convert.ToDecimal(right.GetValue()) ? 1 : 0));
+													vmContext.Stack.Push((decimal)left.GetValue() > System.Convert.ToDecimal(right.GetValue()) ? 1 : 0);
 												}
 												else
 												{
 													if (left.IsSByte())
 													{
-														vmContext.Stack.Push((object)((sbyte)left.GetValue() > System.Convert.ToSByte(right.GetValue()) ? 1 : 0));
+														vmContext.Stack.Push((sbyte)left.GetValue() > System.Convert.ToSByte(right.GetValue()) ? 1 : 0);
 													}
 													else
 													{
@@ -101,25 +101,25 @@ namespace Interpreter
 														{
 															if (float.IsNaN((float)left.GetValue()) || float.IsNaN(System.Convert.ToSingle(right.GetValue())))
 															{
-																if ((instruction.Flags & 4u) != 0u)
+																if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
 																{
-																	vmContext.Stack.Push((object)1);
+																	vmContext.Stack.Push(1);
 																}
 																else
 																{
-																	vmContext.Stack.Push((object)0);
+																	vmContext.Stack.Push(0);
 																}
 															}
 															else
 															{
-																vmContext.Stack.Push((object)((float)left.GetValue() > System.Convert.ToSingle(right.GetValue()) ? 1 : 0));
+																vmContext.Stack.Push((float)left.GetValue() > System.Convert.ToSingle(right.GetValue()) ? 1 : 0);
 															}
 														}
 														else
 														{
 															if (left.IsChar())
 															{
-																vmContext.Stack.Push((object)((char)left.GetValue() > System.Convert.ToChar(right.GetValue()) ? 1 : 0));
+																vmContext.Stack.Push((char)left.GetValue() > System.Convert.ToChar(right.GetValue()) ? 1 : 0);
 															}
 															else
 															{
@@ -127,13 +127,13 @@ namespace Interpreter
 																{
 																	// Convert.ToByte maps true to 1 and false to 0, so
 																	// true > false pushes 1.
-																	vmContext.Stack.Push((object)(System.Convert.ToByte(left.GetValue()) > System.Convert.ToByte(right.GetValue()) ? 1 : 0));
+																	vmContext.Stack.Push(System.Convert.ToByte(left.GetValue()) > System.Convert.ToByte(right.GetValue()) ? 1 : 0);
 																}
 																else
 																{
 																	// Int32 or Int64 against another type: both sides are compared
 																	// as double.
-																	vmContext.Stack.Push((object)(System.Convert.ToDouble(left.GetValue()) > System.Convert.ToDouble(right.GetValue()) ? 1 : 0));
+																	vmContext.Stack.Push(System.Convert.ToDouble(left.GetValue()) > System.Convert.ToDouble(right.GetValue()) ? 1 : 0);
 																}
 															}
 														}
@@ -154,17 +154,17 @@ namespace Interpreter
 				// objects, push 0.
 				if (left.GetValue() != null && right.GetValue() == null)
 				{
-					vmContext.Stack.Push((object)1);
+					vmContext.Stack.Push(1);
 				}
 				else
 				{
 					if (left.GetValue() == null && right.GetValue() != null)
 					{
-						vmContext.Stack.Push((object)0);
+						vmContext.Stack.Push(0);
 					}
 					else
 					{
-						vmContext.Stack.Push((object)0);
+						vmContext.Stack.Push(0);
 					}
 				}
 			}

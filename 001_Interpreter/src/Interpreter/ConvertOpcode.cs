@@ -1,10 +1,9 @@
 using System;
-using System.Reflection.Emit;
 namespace Interpreter
 {
     /// <summary>
     /// Handler for one conversion step. It reads the top operand and a target code from the
-    /// instruction, then pushes the converted value. Bit 0x4 of aaa picks the unsigned mapping for
+    /// instruction, then pushes the converted value. The Unsigned flag picks the unsigned mapping for
     /// targets 1 to 4.
     /// </summary>
     public class ConvertOpcode: InstructionHandler
@@ -19,15 +18,14 @@ namespace Interpreter
         }
         /// <summary>
         /// The operand's type tests run in a fixed order and only the first match converts. If no
-        /// test matches, nothing is pushed, but state is still set and ut still advances.
+        /// test matches, nothing is pushed, but state is still set and ProgramCounter still advances.
         /// </summary>
         public override void Execute(VmContext vmContext, Instruction instruction, out ExecutionState state)
         {
-            Instruction current = instruction;
             // Only codes 0 to 11 have a case. Any other value, including a negative one, matches
             // no case and pushes nothing.
-            int target = (int)current.Operand.GetValue();
-            // This value is never passed back to aah as it is. On every path that pushes nothing
+            int target = (int)instruction.Operand.GetValue();
+            // This value is never pushed back as it is. On every path that pushes nothing
             // (target 0, an unknown target, an unmatched type), no result stands in for it.
             StackItem operand = vmContext.Stack.Pop();
             if(operand.IsInt16())
@@ -38,7 +36,7 @@ namespace Interpreter
                 short value = (short)operand.GetValue();
                 // The flag changes only targets 1 to 4. Targets 5 to 8 and 9 to 11 give the same
                 // types whether the bit is set or not.
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -138,7 +136,7 @@ namespace Interpreter
                 // The int source sign-extends into ulong and long. For example, -1 becomes
                 // 18446744073709551615 as ulong, while 70000 becomes ushort 4464.
                 int value = (int)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -228,7 +226,7 @@ namespace Interpreter
                 // The long source is cut to its low 32 bits for int and uint. For example,
                 // 4294967296 gives 0 and 4294967297 gives 1.
                 long value = (long)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -318,7 +316,7 @@ namespace Interpreter
                 // A ushort zero-extends into every wider target. For example, 65535 stays 65535 as
                 // uint but becomes -1 as short.
                 ushort value = (ushort)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -409,7 +407,7 @@ namespace Interpreter
                 // A uint zero-extends into ulong and long. For example, 4294967295 stays
                 // 4294967295 as long but becomes -1 as int.
                 uint value = (uint)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -502,7 +500,7 @@ namespace Interpreter
                 // 18446744073709551615 becomes -1 and 9223372036854775808 becomes
                 // -9223372036854775808.
                 ulong value = (ulong)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -595,7 +593,7 @@ namespace Interpreter
                 // 2.9 gives 2 and -2.9 gives -2. In an unchecked context, NaN, infinities and
                 // values outside the target range give a result the language leaves unspecified.
                 double value = (double)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -688,7 +686,7 @@ namespace Interpreter
                 // A byte zero-extends into every wider target. Only sbyte can change its sign: for
                 // example, 200 becomes -56.
                 byte value = (byte)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -779,10 +777,10 @@ namespace Interpreter
             {
                 // Turning a decimal into an integer type drops the fraction: 2.7 gives 2. A value
                 // outside the target's range always throws OverflowException, even in an unchecked
-                // context. The exception leaves the method before state is set and before ut
-                // advances.
+                // context. The exception leaves the method before state is set and before
+                // ProgramCounter advances.
                 decimal value = (decimal)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -878,7 +876,7 @@ namespace Interpreter
                 // An sbyte sign-extends even into unsigned targets. For example, -1 becomes 255 as
                 // byte, 65535 as ushort and 18446744073709551615 as ulong.
                 sbyte value = (sbyte)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -971,7 +969,7 @@ namespace Interpreter
                 // NaN or values outside the target range give a result the language leaves
                 // unspecified when unchecked.
                 float value = (float)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {
@@ -1062,7 +1060,7 @@ namespace Interpreter
             else if(operand.IsChar())
             {
                 char value = (char)operand.GetValue();
-                if((instruction.Flags & 0x4) != 0)
+                if((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     switch (target)
                     {

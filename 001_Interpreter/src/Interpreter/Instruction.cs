@@ -1,7 +1,7 @@
 namespace Interpreter
 {
 	/// <summary>
-	/// One step of a program: the handler that runs it, its operand and its flags (see eo).
+	/// One step of a program: the handler that runs it, its operand and its flags (see InstructionFlags).
 	/// </summary>
 	public class Instruction
 	{
@@ -16,12 +16,12 @@ namespace Interpreter
 	}
 
 	/// <summary>
-	/// Instruction flags: e casts an arithmetic result to the unsigned type of its width (the 4 bit
-	/// that ConvertOpcode and the compares test), f checks for overflow.
+	/// Instruction flags: Unsigned casts an arithmetic result to the unsigned type of its width
+	/// (ConvertOpcode and the compares test it too), CheckOverflow checks for overflow.
 	/// </summary>
-	public enum eo : uint
+	public enum InstructionFlags : uint
 	{
-		e = 4,
-		f = 8
+		Unsigned = 4,
+		CheckOverflow = 8
 	}
 }

@@ -12,24 +12,21 @@ namespace Interpreter
 		}
 		public override void Execute(VmContext vmContext, Instruction instruction, out ExecutionState state)
 		{
-			StackItem operand = instruction.Operand;
-			object raw_value = operand.GetValue();
-			int index = (int)raw_value;
-			StackItem item = vmContext.Stack.Pop();
-			raw_value = item.GetValue();
+			int index = (int)instruction.Operand.GetValue();
+			object raw_value = vmContext.Stack.Pop().GetValue();
 			// A null value pushes null without resolving any type.
 			if (raw_value == null)
 			{
-				vmContext.Stack.Push(new StackItem((object)null));
+				vmContext.Stack.Push(new StackItem(null));
 			}
 			else
 			{
 				System.Type type = raw_value.GetType();
-				System.Type type2 = ResolveType(index);
-				if (type2.IsAssignableFrom(type))
+				System.Type targetType = ResolveType(index);
+				if (targetType.IsAssignableFrom(type))
 				{
 					// By-ref and plain types are handled alike: both push the value.
-					if (!type2.IsByRef)
+					if (!targetType.IsByRef)
 					{
 						vmContext.Stack.Push(raw_value);
 					}
@@ -40,7 +37,7 @@ namespace Interpreter
 				}
 				else
 				{
-					vmContext.Stack.Push(new StackItem((object)null));
+					vmContext.Stack.Push(new StackItem(null));
 				}
 			}
 			state = ExecutionState.Continue;

@@ -12,10 +12,7 @@ namespace Interpreter
 		}
 		public override void Execute(VmContext vmContext, Instruction instruction, out ExecutionState state)
 		{
-			StackItem operand = instruction.Operand;
-			int counterToJump = (int)operand.GetValue();
-			int num = vmContext.ResolveJumpTarget(counterToJump);
-			vmContext.ProgramCounter = num;
+			vmContext.ProgramCounter = vmContext.ResolveJumpTarget((int)instruction.Operand.GetValue());
 			state = ExecutionState.Continue;
 		}
 	}

@@ -13,18 +13,14 @@ namespace Interpreter
 		}
 		public override void Execute(VmContext vmContext, Instruction instruction, out ExecutionState state)
 		{
-			Dictionary<int, StackItem> dictionary = (Dictionary<int, StackItem>)instruction.Operand.GetValue();
+			Dictionary<int, StackItem> table = (Dictionary<int, StackItem>)instruction.Operand.GetValue();
 			// A null popped value converts to 0 and so takes case 0.
-			int num = System.Convert.ToInt32(vmContext.Stack.Pop().GetValue());
+			int index = System.Convert.ToInt32(vmContext.Stack.Pop().GetValue());
 			// Count bounds the index, so keys are expected to run from 0 to Count-1. With 3
 			// entries, 3 or -1 falls through to the next instruction.
-			if (num >= 0 && num < dictionary.Count)
+			if (index >= 0 && index < table.Count)
 			{
-				StackItem target = dictionary[num];
-				object raw_value = target.GetValue();
-				int num3 = (int)raw_value;
-				int counterToJump = vmContext.ResolveJumpTarget(num3);
-				vmContext.ProgramCounter = counterToJump;
+				vmContext.ProgramCounter = vmContext.ResolveJumpTarget((int)table[index].GetValue());
 				state = ExecutionState.Continue;
 			}
 			else

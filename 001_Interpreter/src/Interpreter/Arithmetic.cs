@@ -18,9 +18,10 @@ namespace Interpreter
 
         /// <summary>
         /// Takes two values, combines them according to the left operand's kind and pushes one
-        /// result. Bit eo.f of aaa turns on overflow checking, and bit eo.e casts signed results to
-        /// the unsigned type of the same width. No other bits of aaa are read here. If any step
-        /// throws, both values have already been taken and ut is not advanced.
+        /// result. The CheckOverflow bit of Flags turns on overflow checking, and the Unsigned bit
+        /// casts signed results to the unsigned type of the same width. No other bits of Flags are
+        /// read here. If any step throws, both values have already been taken and ProgramCounter
+        /// is not advanced.
         /// </summary>
         public override void Execute(VmContext vmContext, Instruction instruction, out ExecutionState state)
         {
@@ -33,12 +34,12 @@ namespace Interpreter
             // In the checked branch, an integer result that leaves the range of its target type
             // throws OverflowException instead of wrapping. For example, checked((byte)(200 +
             // 100)) throws, while the unchecked branch pushes 44.
-            if ((instruction.Flags & (uint)eo.f) != 0)
+            if ((instruction.Flags & (uint)InstructionFlags.CheckOverflow) != 0)
             {
-                // With eo.e set, the sum is formed in at least int width and then cast to the
+                // With Unsigned set, the sum is formed in at least int width and then cast to the
                 // unsigned type of the same width. In this checked branch a negative result
-                // throws, so -1 + 0 in the aba() branch fails instead of yielding 4294967295.
-                if ((instruction.Flags & (uint)eo.e) != 0)
+                // throws, so -1 + 0 in the IsInt32() branch fails instead of yielding 4294967295.
+                if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
                     // Only the left operand's kind picks the branch. The right operand is
                     // converted with System.Convert to the matching type. That conversion throws
@@ -112,10 +113,10 @@ namespace Interpreter
             {
                 // In the unchecked branches integer results wrap silently, reduced modulo the
                 // width of the target type.
-                if ((instruction.Flags & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
-                    // A left value of -1 in the aba() branch plus 0 is pushed as uint 4294967295.
-                    // A left value of -1 in the aau() branch plus 0 is pushed as byte 255.
+                    // A left value of -1 in the IsInt32() branch plus 0 is pushed as uint 4294967295.
+                    // A left value of -1 in the IsSByte() branch plus 0 is pushed as byte 255.
                     if ((elementLeft.IsInt16()) == true)
                         vmContext.Stack.Push((ushort)(((short)elementLeft.GetValue()) + System.Convert.ToInt16(elementRight.GetValue())));
                     else if ((elementLeft.IsInt32()) == true)
@@ -179,10 +180,10 @@ namespace Interpreter
 
             {
                 // This point is reached only after a result has been pushed, so every throwing
-                // path above leaves ut untouched.
+                // path above leaves ProgramCounter untouched.
                 state = ExecutionState.Continue;
-                // ut is incremented exactly once per successful execution; this handler never
-                // changes it by any other amount.
+                // ProgramCounter is incremented exactly once per successful execution; this handler
+                // never changes it by any other amount.
                 vmContext.ProgramCounter++;
                 return;
             }
@@ -211,13 +212,13 @@ namespace Interpreter
             var elementRight = vmContext.Stack.Pop();
             var elementLeft = vmContext.Stack.Pop();
 
-            // As with addition, eo.f only affects integer results. Float and double behave the
-            // same either way, and decimal throws on overflow in both branches.
-            if ((instruction.Flags & (uint)eo.f) != 0)
+            // As with addition, CheckOverflow only affects integer results. Float and double behave
+            // the same either way, and decimal throws on overflow in both branches.
+            if ((instruction.Flags & (uint)InstructionFlags.CheckOverflow) != 0)
             {
-                if ((instruction.Flags & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
-                    // Integer division truncates toward zero, so -7 / 2 gives -3. With eo.e that
+                    // Integer division truncates toward zero, so -7 / 2 gives -3. With Unsigned that
                     // -3 is then cast to the unsigned type of the same width, which throws
                     // OverflowException in this checked branch.
                     if ((elementLeft.IsInt16()) == true)
@@ -282,9 +283,9 @@ namespace Interpreter
             }
             else
             {
-                if ((instruction.Flags & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
-                    // Without checking, a negative quotient wraps, so -7 / 2 in the aba() branch
+                    // Without checking, a negative quotient wraps, so -7 / 2 in the IsInt32() branch
                     // pushes uint 4294967293.
                     if ((elementLeft.IsInt16()) == true)
                         vmContext.Stack.Push((ushort)(((short)elementLeft.GetValue()) / System.Convert.ToInt16(elementRight.GetValue())));
@@ -403,12 +404,12 @@ namespace Interpreter
             var elementRight = vmContext.Stack.Pop();
             var elementLeft = vmContext.Stack.Pop();
 
-            if ((instruction.Flags & (uint)eo.f) != 0)
+            if ((instruction.Flags & (uint)InstructionFlags.CheckOverflow) != 0)
             {
-                if ((instruction.Flags & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
-                    // With eo.e a negative difference cannot be represented, so this checked
-                    // branch throws. For example, 3 - 10 in the aba() branch throws
+                    // With Unsigned a negative difference cannot be represented, so this checked
+                    // branch throws. For example, 3 - 10 in the IsInt32() branch throws
                     // OverflowException.
                     if ((elementLeft.IsInt16()) == true)
                         vmContext.Stack.Push(checked((ushort)(((short)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue()))));
@@ -440,7 +441,7 @@ namespace Interpreter
                 else
                 {
                     // For unsigned operands any result below zero throws here. For example, byte 3
-                    // - 10 in the aat() branch throws; without eo.f it wraps to 249.
+                    // - 10 in the IsByte() branch throws; without CheckOverflow it wraps to 249.
                     if ((elementLeft.IsInt16()) == true)
                         vmContext.Stack.Push(checked((short)(((short)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue()))));
                     else if ((elementLeft.IsInt32()) == true)
@@ -471,9 +472,9 @@ namespace Interpreter
             }
             else
             {
-                if ((instruction.Flags & (uint)eo.e) != 0)
+                if ((instruction.Flags & (uint)InstructionFlags.Unsigned) != 0)
                 {
-                    // Without checking, the same 3 - 10 in the aba() branch wraps to uint
+                    // Without checking, the same 3 - 10 in the IsInt32() branch wraps to uint
                     // 4294967289.
                     if ((elementLeft.IsInt16()) == true)
                         vmContext.Stack.Push((ushort)(((short)elementLeft.GetValue()) - System.Convert.ToInt16(elementRight.GetValue())));
@@ -537,7 +538,7 @@ namespace Interpreter
 
             {
                 // This point is reached only after a result has been pushed, so a throwing
-                // subtraction leaves ut unchanged.
+                // subtraction leaves ProgramCounter unchanged.
                 state = ExecutionState.Continue;
                 vmContext.ProgramCounter++;
                 return;
