@@ -2,6 +2,7 @@ using System;
 using App.Vm;
 using BriveLin.Universal.Kits;
 using Interpreter;
+using Instruction = Interpreter.Instruction;
 
 namespace Example
 {
@@ -37,9 +38,9 @@ namespace Example
 			frame.stack.Push(2.7);
 			frame.Run(new[]
 			{
-				new Instruction2 { Handler = new ConstantLoadHandler(), Operand = new StackValue(3) },
-				new Instruction2 { Handler = new CompareGreater() },
-				new Instruction2 { Handler = new ConstantLoadHandler(), Operand = new StackValue(9) },
+				new App.Vm.Instruction { Handler = new ConvertHandler(), Operand = new StackValue(3) },
+				new App.Vm.Instruction { Handler = new CompareGreater() },
+				new App.Vm.Instruction { Handler = new ConvertHandler(), Operand = new StackValue(9) },
 			});
 			result = frame.stack.Pop().GetValue();
 			Console.WriteLine("App.Vm: {0} ({1})", result, result.GetType().Name);

@@ -10,7 +10,7 @@ namespace Tests
 		/// <summary>
 		/// Pushes the inputs, runs the program through the run loop and returns the stack, top first.
 		/// </summary>
-		private static object[] Run(object[] inputs, params Instruction2[] program)
+		private static object[] Run(object[] inputs, params Instruction[] program)
 		{
 			InterpreterFrame frame = new InterpreterFrame();
 			foreach (object input in inputs)
@@ -26,9 +26,9 @@ namespace Tests
 			}
 		}
 
-		private static Instruction2 Op(InstructionHandler handler, object operand = null, uint flags = 0)
+		private static Instruction Op(InstructionHandler handler, object operand = null, uint flags = 0)
 		{
-			return new Instruction2 { Handler = handler, Operand = new StackValue(operand), Flags = flags };
+			return new Instruction { Handler = handler, Operand = new StackValue(operand), Flags = flags };
 		}
 
 		[Fact]
@@ -69,23 +69,23 @@ namespace Tests
 		[Fact]
 		public void Switch_jumps_in_range_and_moves_on_out_of_range()
 		{
-			// Code 0 of ConstantLoadHandler pops a value and pushes nothing.
+			// Code 0 of ConvertHandler pops a value and pushes nothing.
 			Dictionary<int, StackValue> table = new Dictionary<int, StackValue> { { 0, new StackValue(2) }, { 1, new StackValue(3) } };
 			Func<int, object[]> run = index => Run(new object[] { "a", "b", index },
-				Op(new Switch(), table), Op(new ConstantLoadHandler(), 0), Op(new ConstantLoadHandler(), 0));
+				Op(new Switch(), table), Op(new ConvertHandler(), 0), Op(new ConvertHandler(), 0));
 			Assert.Equal(new object[] { "a" }, run(0));
 			Assert.Equal(new object[] { "b", "a" }, run(1));
 			Assert.Empty(run(2));
 		}
 
 		[Fact]
-		public void ConstantLoadHandler_to_signed_and_unsigned_targets_and_null()
+		public void ConvertHandler_to_signed_and_unsigned_targets_and_null()
 		{
-			Assert.Equal(new object[] { (sbyte)-1 }, Run(new object[] { -1 }, Op(new ConstantLoadHandler(), 1)));
-			Assert.Equal(new object[] { (byte)255 }, Run(new object[] { -1 }, Op(new ConstantLoadHandler(), 1, 4)));
-			Assert.Equal(new object[] { (byte)44 }, Run(new object[] { (short)300 }, Op(new ConstantLoadHandler(), 5)));
-			Assert.Equal(new object[] { 3 }, Run(new object[] { 3.7 }, Op(new ConstantLoadHandler(), 3)));
-			Assert.Equal(new object[] { null }, Run(new object[] { 'A' }, Op(new ConstantLoadHandler(), 11)));
+			Assert.Equal(new object[] { (sbyte)-1 }, Run(new object[] { -1 }, Op(new ConvertHandler(), 1)));
+			Assert.Equal(new object[] { (byte)255 }, Run(new object[] { -1 }, Op(new ConvertHandler(), 1, 4)));
+			Assert.Equal(new object[] { (byte)44 }, Run(new object[] { (short)300 }, Op(new ConvertHandler(), 5)));
+			Assert.Equal(new object[] { 3 }, Run(new object[] { 3.7 }, Op(new ConvertHandler(), 3)));
+			Assert.Equal(new object[] { null }, Run(new object[] { 'A' }, Op(new ConvertHandler(), 11)));
 		}
 	}
 }

@@ -12,14 +12,14 @@ namespace App.Vm
             return base.GetType().Name;
         }
 
-        public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
+        public override void Execute(InterpreterFrame frame, Instruction instruction, out ExecutionState state)
         {
-            // The first atg() result is taken as the right operand. Swapping these two lines swaps
+            // The first Pop() result is taken as the right operand. Swapping these two lines swaps
             // the operands in every typed branch below.
             StackValue right = frame.stack.Pop();
             StackValue left = frame.stack.Pop();
-            // If either side passes neither auf() nor aub(), only a pair of nulls counts as equal.
-            // Any pair with a non-null value gives 0.
+            // If either side passes neither IsNumeric() nor IsBoolean(), only a pair of nulls
+            // counts as equal. Any pair with a non-null value gives 0.
             if ((!left.IsNumeric() && !left.IsBoolean()) || (!right.IsNumeric() && !right.IsBoolean()))
             {
                 if (left.GetValue() == null && right.GetValue() == null)
@@ -39,7 +39,7 @@ namespace App.Vm
             }
             else if (left.IsInt32() && right.IsInt32())
             {
-                // Unboxing casts need the exact boxed type, so both sides must pass atw().
+                // Unboxing casts need the exact boxed type, so both sides must pass IsInt32().
                 frame.stack.Push((int)left.GetValue() == (int)right.GetValue() ? 1 : 0);
             }
             else if (left.IsInt64() && right.IsInt64())

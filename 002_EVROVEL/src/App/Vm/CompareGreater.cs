@@ -13,9 +13,9 @@ namespace App.Vm
             return base.GetType().Name;
         }
 
-        public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
+        public override void Execute(InterpreterFrame frame, Instruction instruction, out ExecutionState state)
         {
-            // The first atg() result is taken as right. Because > is not symmetric, swapping these
+            // The first Pop() result is taken as right. Because > is not symmetric, swapping these
             // lines changes results.
             StackValue right = frame.stack.Pop();
             StackValue left = frame.stack.Pop();

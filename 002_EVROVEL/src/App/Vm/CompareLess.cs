@@ -12,9 +12,9 @@ namespace App.Vm
             return base.GetType().Name;
         }
 
-        public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
+        public override void Execute(InterpreterFrame frame, Instruction instruction, out ExecutionState state)
         {
-            // The first atg() result is taken as right. Swapping these lines would turn this into
+            // The first Pop() result is taken as right. Swapping these lines would turn this into
             // a greater-than test.
             StackValue right = frame.stack.Pop();
             StackValue left = frame.stack.Pop();

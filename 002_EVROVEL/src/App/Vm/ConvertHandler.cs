@@ -1,8 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Runtime.CompilerServices;
-
-#pragma warning disable 1591
 
 namespace App.Vm
 {
@@ -11,7 +7,7 @@ namespace App.Vm
 	/// the operand. There is one branch per source type, each with its own typed local, so every
 	/// cast follows C#'s rule for that exact pair of types.
 	/// </summary>
-	public class ConstantLoadHandler : InstructionHandler
+	public class ConvertHandler : InstructionHandler
 	{
 		/// <summary>
 		/// Reports the runtime type, so a derived handler returns its own class name.
@@ -26,7 +22,7 @@ namespace App.Vm
 		/// Pushes at most one value, so the stack depth stays the same or drops by one. The result
 		/// always replaces the popped value at the top.
 		/// </summary>
-		public override void Execute(InterpreterFrame vmContext, Instruction2 instruction, out ExecutionState state)
+		public override void Execute(InterpreterFrame vmContext, Instruction instruction, out ExecutionState state)
 		{
 			// Target codes: 1 to 4 are the 8, 16, 32 and 64 bit integers, signed unless flag bit 4
 			// is set. 5 to 8 are always the unsigned ones, 9 is double, 10 is float and 11 pushes

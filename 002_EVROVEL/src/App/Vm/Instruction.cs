@@ -2,9 +2,9 @@ namespace App.Vm
 {
 	/// <summary>
 	/// One step of a program: the handler that runs it, its operand and its flags (the 4 bit makes
-	/// ConstantLoadHandler's targets unsigned and a NaN compare push 1).
+	/// ConvertHandler's targets unsigned and a NaN compare push 1).
 	/// </summary>
-	public class Instruction2
+	public class Instruction
 	{
 		public InstructionHandler Handler;
 		public StackValue Operand;

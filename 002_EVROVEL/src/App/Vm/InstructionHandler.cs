@@ -9,7 +9,7 @@ namespace App.Vm
 	{
 		public abstract string GetTypeName();
 
-		public abstract void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state);
+		public abstract void Execute(InterpreterFrame frame, Instruction instruction, out ExecutionState state);
 
 		/// <summary>
 		/// The type operand is a metadata token, resolved in the module that holds the handlers, as

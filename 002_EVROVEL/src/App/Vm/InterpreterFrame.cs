@@ -21,12 +21,12 @@ namespace App.Vm
 		/// <summary>
 		/// Runs the program from programCounter until the counter leaves it or a handler stops.
 		/// </summary>
-		public ExecutionState Run(IList<Instruction2> program)
+		public ExecutionState Run(IList<Instruction> program)
 		{
 			ExecutionState state = ExecutionState.Next;
 			while (state == ExecutionState.Next && programCounter >= 0 && programCounter < program.Count)
 			{
-				Instruction2 instruction = program[programCounter];
+				Instruction instruction = program[programCounter];
 				instruction.Handler.Execute(this, instruction, out state);
 			}
 			return state;

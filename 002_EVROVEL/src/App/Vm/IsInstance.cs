@@ -13,7 +13,7 @@ namespace App.Vm
         /// Pushes the object itself when its runtime type is assignable to the token's type,
         /// otherwise a null StackValue.
         /// </summary>
-        public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
+        public override void Execute(InterpreterFrame frame, Instruction instruction, out ExecutionState state)
         {
             int typeToken = (int)instruction.Operand.GetValue();
             object obj = frame.stack.Pop().GetValue();

@@ -10,12 +10,11 @@ namespace App.Vm
             return base.GetType().Name;
         }
 
-        public override void Execute(InterpreterFrame frame, Instruction2 instruction, out ExecutionState state)
+        public override void Execute(InterpreterFrame frame, Instruction instruction, out ExecutionState state)
         {
             Dictionary<int, StackValue> table = (Dictionary<int, StackValue>)instruction.Operand.GetValue();
-            EvalStack stack = frame.stack;
             // Convert.ToInt32 rounds halves to even, so 2.5 selects entry 2.
-            int index = Convert.ToInt32(stack.Pop().GetValue());
+            int index = Convert.ToInt32(frame.stack.Pop().GetValue());
             // Out-of-range indexes fall through to the next instruction. Keys must cover
             // 0..Count-1, or table[index] throws.
             if (index >= 0 && index < table.Count)
