@@ -43,7 +43,7 @@ namespace Tests
 
 				Assert.Equal(new[] { "备份成功,请更新软件到最新版本。" }, Notices(() => ClickMenu("backupItem")));
 				Assert.All(Files, name => Assert.True(File.Exists(Path.Combine(dir, name)), name));
-				Assert.Equal(dir, new MethodConstant().cz(Consts.PLATFORM_BACKUP_DIR));
+				Assert.Equal(dir, new MethodConstant().GetConfig(Consts.PLATFORM_BACKUP_DIR));
 				BackupArea area = new ConfigFile(Consts.PLATFORM_BACKUP_DIR, "BackupArea.dat").getValue<BackupArea>();
 				Assert.Equal(" 0  0  0  ", $"{area.PROVINCE} {area.PROVINCEID} {area.CITY} {area.CITYID} {area.COUNTRY} {area.COUNTRYID} {area.AGENTID} {area.AGENTNAME}");
 				List<BackupCustom> customs = new ConfigFile(Consts.PLATFORM_BACKUP_DIR, "BackupCustom.dat").getValue<List<BackupCustom>>();
@@ -83,7 +83,7 @@ namespace Tests
 				Assert.Equal("收件 http://127.0.0.1:5080/a", string.Join(";", CustomService.AllUserCustomByType(CustomType.ITENS).Select(c => c.NAME + " " + c.FAV.Value)));
 				Assert.Empty(CustomService.AllUserCustomByType(CustomType.ITENS_ANWEI));
 				Assert.All(Files, name => Assert.False(File.Exists(Path.Combine(dir, name)), name));
-				Assert.False(new MethodConstant().de());
+				Assert.False(new MethodConstant().IsOldLoadMode());
 			}
 			finally
 			{
@@ -183,7 +183,7 @@ namespace Tests
 			{
 				typeof(BackUpManager).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(BackUpManager.Instance, null);
 			}
-			new MethodConstant().et();
+			new MethodConstant().SetNewLoadMode();
 		}
 
 		/// <summary>

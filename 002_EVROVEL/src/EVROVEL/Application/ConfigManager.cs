@@ -9,7 +9,7 @@ namespace EVROVEL.Application
         /// </summary>
         public static string GetConfig(string key)
         {
-            return new MethodConstant().cz(key);
+            return new MethodConstant().GetConfig(key);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace EVROVEL.Application
         public const string PLATFORM_BACKUP_DIR = "PLATFORM_BACKUP_DIR";
 
         /// <summary>
-        /// How the business data is loaded (MethodConstant.de/et): a backup is due while it is the old way.
+        /// How the business data is loaded (MethodConstant.IsOldLoadMode/SetNewLoadMode): a backup is due while it is the old way.
         /// </summary>
         public const string DATA_LOAD_MODE = "DATA_LOAD_MODE";
 

@@ -56,7 +56,7 @@ namespace EVROVEL.Common
         /// </summary>
         private string FilePath()
         {
-            string dir = new MethodConstant().cz(dirKey);
+            string dir = new MethodConstant().GetConfig(dirKey);
             if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
             {
                 dir = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;

@@ -17,23 +17,23 @@ namespace EVROVEL.Common
         /// <summary>
         /// Whether the data still uses the old loading mode (then a backup is due).
         /// </summary>
-        public bool de()
+        public bool IsOldLoadMode()
         {
-            return cz(Consts.DATA_LOAD_MODE) != NewLoadMode;
+            return GetConfig(Consts.DATA_LOAD_MODE) != NewLoadMode;
         }
 
         /// <summary>
         /// Switches the data to the new loading mode.
         /// </summary>
-        public void et()
+        public void SetNewLoadMode()
         {
-            by.SaveConfig(Consts.DATA_LOAD_MODE, NewLoadMode);
+            ConfigLogWriter.SaveConfig(Consts.DATA_LOAD_MODE, NewLoadMode);
         }
 
         /// <summary>
         /// The setting's value; null when it is not set.
         /// </summary>
-        public string cz(string key)
+        public string GetConfig(string key)
         {
             DataRowCollection rows = RowMapper.Query("SELECT VALUE FROM PLATFORM_CONFIG WHERE KEYS = @KEYS", new Dictionary<string, object> { { "@KEYS", key } });
             return rows.Count == 0 ? null : rows[0]["VALUE"] as string;

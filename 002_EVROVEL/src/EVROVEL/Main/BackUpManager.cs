@@ -87,33 +87,33 @@ namespace EVROVEL.Main
         {
             //修改业务系统数据加载方式 若以已经是新的加载方式则跳过
             EVROVEL.Common.MethodConstant mc = new Common.MethodConstant();
-            // When mc.de() returns false, nothing is written and mc.et() is not called; the user
-            // only sees the notice.
-            if (!mc.de())
+            // When mc.IsOldLoadMode() returns false, nothing is written and mc.SetNewLoadMode() is
+            // not called; the user only sees the notice.
+            if (!mc.IsOldLoadMode())
             {
-                Success_BackUp limit = new Success_BackUp();
-                limit.SHOW_TIME = 1000;
-                limit.ShowMessageForm(null, "数据文件已经升级，无需备份。");
+                Success_BackUp upToDateNotice = new Success_BackUp();
+                upToDateNotice.SHOW_TIME = 1000;
+                upToDateNotice.ShowMessageForm(null, "数据文件已经升级，无需备份。");
                 return;
             }
-            else mc.et();
+            else mc.SetNewLoadMode();
             // The registry directory is saved under PLATFORM_BACKUP_DIR before any file is
-            // written, because every ConfigFile below is keyed by that setting.
+            // written, because every ConfigFile below is keyed ConfigLogWriter that setting.
             string dir = getDirFromReg();
             if (dir != string.Empty)
             {
-                by.SaveConfig(Consts.PLATFORM_BACKUP_DIR, dir);
+                ConfigLogWriter.SaveConfig(Consts.PLATFORM_BACKUP_DIR, dir);
             }
             // Each step writes its own file. An exception in one step is not caught here, so the
             // files after it are not written.
             onBackupArea();
             onBackupUser();
             onBackupCustom();
-            Success_BackUp limit1 = new Success_BackUp();
-            limit1.SHOW_TIME = 1000;
-            limit1.ShowMessageForm(null, "备份成功,请更新软件到最新版本。");
-            by.AddIMSimpleLogInfo("一键备份", 2);
-            by.AddSimpleLogInfo(DateTime.Now, LOG_TYPE.BACKUP);
+            Success_BackUp successNotice = new Success_BackUp();
+            successNotice.SHOW_TIME = 1000;
+            successNotice.ShowMessageForm(null, "备份成功,请更新软件到最新版本。");
+            ConfigLogWriter.AddIMSimpleLogInfo("一键备份", 2);
+            ConfigLogWriter.AddSimpleLogInfo(DateTime.Now, LOG_TYPE.BACKUP);
         }
         /// <summary>
         /// 备份用户数据
@@ -178,22 +178,22 @@ namespace EVROVEL.Main
         /// </summary>
         public void RestoreBackup()
         {
-            // The order is user preferences, then area, then mc.et(), then customs, then the success
-            // notice. Logs are written before the restart because nothing after Restart and Exit
-            // runs.
+            // The order is user preferences, then area, then mc.SetNewLoadMode(), then customs, then
+            // the success notice. Logs are written before the restart because nothing after Restart
+            // and Exit runs.
             try
             {
                 //修改业务系统数据加载方式
                 EVROVEL.Common.MethodConstant mc = new Common.MethodConstant();
                 onRestoreUser();
                 onRestoreArea();
-                mc.et();
+                mc.SetNewLoadMode();
                 onRestoreCustom();
-                Success_BackUp limit1 = new Success_BackUp();
-                limit1.SHOW_TIME = 1000;
-                limit1.ShowMessageForm(null, "还原成功。");
-                by.AddIMSimpleLogInfo("一键还原", 2);
-                by.AddSimpleLogInfo(DateTime.Now, LOG_TYPE.RESTORE);
+                Success_BackUp successNotice = new Success_BackUp();
+                successNotice.SHOW_TIME = 1000;
+                successNotice.ShowMessageForm(null, "还原成功。");
+                ConfigLogWriter.AddIMSimpleLogInfo("一键还原", 2);
+                ConfigLogWriter.AddSimpleLogInfo(DateTime.Now, LOG_TYPE.RESTORE);
                 // Restart launches a new instance, and Exit(0) then ends this process at once.
                 System.Windows.Forms.Application.Restart();
                 Environment.Exit(0);
@@ -201,9 +201,9 @@ namespace EVROVEL.Main
             catch (Exception exc)
             {
                 // A step that fails is told, and the program goes on without a restart.
-                Success_BackUp limit2 = new Success_BackUp();
-                limit2.SHOW_TIME = 1000;
-                limit2.ShowMessageForm(null, "还原失败：" + exc.Message);
+                Success_BackUp failureNotice = new Success_BackUp();
+                failureNotice.SHOW_TIME = 1000;
+                failureNotice.ShowMessageForm(null, "还原失败：" + exc.Message);
             }
         }
         /// <summary>
@@ -218,12 +218,12 @@ namespace EVROVEL.Main
             // Falls back to the base directory plus KFilePath.Txt when the PLATFORM_BACKUP_DIR
             // value is empty or not an existing directory. This path is used only for the delete;
             // reading goes through ConfigFile.
-            string saveConfig = mc.cz(Consts.PLATFORM_BACKUP_DIR);
-            if (string.IsNullOrEmpty(saveConfig) || !Directory.Exists(saveConfig))
+            string backupDir = mc.GetConfig(Consts.PLATFORM_BACKUP_DIR);
+            if (string.IsNullOrEmpty(backupDir) || !Directory.Exists(backupDir))
             {
-                saveConfig = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;
+                backupDir = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;
             }
-            string file = Path.Combine(saveConfig, AreaFileName);
+            string file = Path.Combine(backupDir, AreaFileName);
             EVROVEL.Common.ConfigFile cf = new EVROVEL.Common.ConfigFile(Consts.PLATFORM_BACKUP_DIR, AreaFileName);
             BackupArea back = cf.getValue<BackupArea>();
             // With no stored area the file is still removed, so it is not read again.
@@ -252,18 +252,18 @@ namespace EVROVEL.Main
             EVROVEL.Common.MethodConstant mc = new Common.MethodConstant();
             // Same directory fallback as onRestoreArea, and again the path only serves the final
             // delete.
-            string saveConfig = mc.cz(Consts.PLATFORM_BACKUP_DIR);
-            if (string.IsNullOrEmpty(saveConfig) || !Directory.Exists(saveConfig))
+            string backupDir = mc.GetConfig(Consts.PLATFORM_BACKUP_DIR);
+            if (string.IsNullOrEmpty(backupDir) || !Directory.Exists(backupDir))
             {
-                saveConfig = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;
+                backupDir = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;
             }
-            string file = Path.Combine(saveConfig, UserFileName);
+            string file = Path.Combine(backupDir, UserFileName);
             EVROVEL.Common.ConfigFile cf = new EVROVEL.Common.ConfigFile(Consts.PLATFORM_BACKUP_DIR, UserFileName);
             var backupUsers = new List<BackupUser>();
             // A file that cannot be read is treated as holding no users.
             try
             {
-                backupUsers = cf.getValue<List<BackupUser>>() as List<BackupUser>;
+                backupUsers = cf.getValue<List<BackupUser>>();
             }
             catch
             {
@@ -294,14 +294,14 @@ namespace EVROVEL.Main
         private void onRestoreCustom()
         {
             EVROVEL.Common.MethodConstant mc = new Common.MethodConstant();
-            string saveConfig = mc.cz(Consts.PLATFORM_BACKUP_DIR);
-            if (string.IsNullOrEmpty(saveConfig) || !Directory.Exists(saveConfig))
+            string backupDir = mc.GetConfig(Consts.PLATFORM_BACKUP_DIR);
+            if (string.IsNullOrEmpty(backupDir) || !Directory.Exists(backupDir))
             {
-                saveConfig = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;
+                backupDir = AppDomain.CurrentDomain.BaseDirectory + KFilePath.Txt;
             }
-            string file = Path.Combine(saveConfig, CustomFileName);
+            string file = Path.Combine(backupDir, CustomFileName);
             EVROVEL.Common.ConfigFile cf = new EVROVEL.Common.ConfigFile(Consts.PLATFORM_BACKUP_DIR, CustomFileName);
-            List<BackupCustom> backupCustoms = cf.getValue<List<BackupCustom>>() as List<BackupCustom>;
+            List<BackupCustom> backupCustoms = cf.getValue<List<BackupCustom>>();
             // A null or empty list only removes the file.
             if (backupCustoms == null || backupCustoms.Count < 1)
             {
@@ -324,7 +324,7 @@ namespace EVROVEL.Main
         /// <returns></returns>
         private PLATFORM_CUSTOM backupCustomToPlatformCustom(BackupCustom back)
         {
-            // This field-by-field copy must mirror PlatformCustomToBackupCustom. A field added on
+            // This field-ConfigLogWriter-field copy must mirror PlatformCustomToBackupCustom. A field added on
             // one side only is lost across backup and restore.
             PLATFORM_CUSTOM entity = new PLATFORM_CUSTOM();
             entity.AGENTID = back.AGENTID;
@@ -494,12 +494,11 @@ namespace EVROVEL.Main
         {
             BackupArea back = new BackupArea();
             back.PROVINCE = entity.PROVINCE;
-            // Explicit long casts convert the area ids into BackupArea's Int64 properties.
-            back.PROVINCEID = (long)entity.PROVINCEID;
+            back.PROVINCEID = entity.PROVINCEID;
             back.CITY = entity.CITY;
-            back.CITYID = (long)entity.CITYID;
+            back.CITYID = entity.CITYID;
             back.COUNTRY = entity.COUNTRY;
-            back.COUNTRYID = (long)entity.COUNTRYID;
+            back.COUNTRYID = entity.COUNTRYID;
             return back;
         }
 
@@ -519,9 +518,7 @@ namespace EVROVEL.Main
             for (int i = 0; i < 16; i++)
             {
                 rng.GetBytes(oneByte);
-                byte toWrite = oneByte[0];
-
-                memStream.WriteByte(toWrite);
+                memStream.WriteByte(oneByte[0]);
             }
             fStream.Seek(0, SeekOrigin.Begin);
             fStream.Write(memStream.ToArray(), 0, (int)memStream.Length);
@@ -540,9 +537,9 @@ namespace EVROVEL.Main
             int rb = b.Max();
 
             int count = 0;
-            foreach (byte index in b)
+            foreach (byte value in b)
             {
-                if (index > rb)
+                if (value > rb)
                     count++;
             }
 

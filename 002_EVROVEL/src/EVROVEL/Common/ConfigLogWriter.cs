@@ -7,7 +7,7 @@ namespace EVROVEL.Common
     /// <summary>
     /// Writes the own settings (PLATFORM_CONFIG) and the simple operation log (PLATFORM_LOG).
     /// </summary>
-    public static class by
+    public static class ConfigLogWriter
     {
         /// <summary>
         /// Stores the setting's value, over the one stored before.
