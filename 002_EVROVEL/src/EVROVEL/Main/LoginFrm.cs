@@ -114,7 +114,7 @@ namespace EVROVEL.Main
             }
             string pwd = CheckDataHelper.Md5Encrypt(password ?? this.skintb_pwd.Text);
             
-            UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
+            UIManager.GetInstance().LoadForm(new LoadingFrm(), (loading) =>
             {
                 loading.Controls["label1"].Text = "正在登陆...";
 
@@ -124,10 +124,10 @@ namespace EVROVEL.Main
                     // 取得认证服务
                     var result = NetServiceFactory.Create<IUserService>().UserLogin(phoneNum, pwd);
                     loading.Tell("获取认证服务成功");
-                    bool flag = result != null && result.ReturnValue != null && result.ReturnValue.Any();
+                    bool loggedIn = result != null && result.ReturnValue != null && result.ReturnValue.Any();
 
                     loading.Tell("正在进行认证...");
-                    if (flag)
+                    if (loggedIn)
                     {
                         loading.Tell("正在更新用户信息...");
                         this.updateUser(phoneNum, pwd, result.ReturnValue[0]);
@@ -136,7 +136,7 @@ namespace EVROVEL.Main
                         this.updateArea(result.ReturnValue[0]);
                     }
                     loading.Tell("认证完成,正在打开订单系统");
-                    return flag;
+                    return loggedIn;
                 });
 
                 task.ContinueWith((t) =>
@@ -151,7 +151,7 @@ namespace EVROVEL.Main
                             frm.Show();
 
                             Program.userChg(new string[] { phoneNum });
-                        }), new object[0]);
+                        }));
                     }
                     else
                     {
@@ -163,12 +163,12 @@ namespace EVROVEL.Main
                         {
                             MessageDxMini.Show("操作失败,请检查您的用户名或密码是否输入有误!", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             this.skintb_pwd.Clear();
-                        }), new object[0]);
+                        }));
                     }
                 });
 
                 return true;
-            }));
+            });
             #endregion
         }
 
@@ -200,10 +200,10 @@ namespace EVROVEL.Main
             this.skintb_pwd.Focus();
         }
 
-        private void updateUser(string phone, string pwd, UserLoginRet obj)
+        private void updateUser(string phone, string pwd, UserLoginRet loginRet)
         {
             // 证书账户
-            string accountNo = string.Concat(obj.M_QYBM, obj.M_GLH);
+            string accountNo = string.Concat(loginRet.M_QYBM, loginRet.M_GLH);
             // 企业表更新
             var message = People.GetInstance().GetCompanyInfoByAccountNo(accountNo);
             COMPANY_INFO entity = null;
@@ -213,9 +213,9 @@ namespace EVROVEL.Main
                 {
                     INTERNALID = GuidHelper.CreateGuidString(), 
                     TAXNO = accountNo, 
-                    CHARGECODE = obj.M_YHMC, 
+                    CHARGECODE = loginRet.M_YHMC, 
                     CHARGE_LOGON_ID = "φ(゜▽゜*)♪", 
-                    CUSNAME = obj.M_QYMC, 
+                    CUSNAME = loginRet.M_QYMC, 
                     CHARGE_PASSWORD = CheckDataHelper.Md5Encrypt("<DEFAULT_CHARGE_PASSWORD>"), 
                     CUSCODE = phone
                 };
@@ -223,7 +223,7 @@ namespace EVROVEL.Main
             }
             else{
                 entity = message.ReturnValue.First();
-                entity.CHARGECODE = obj.M_YHMC;
+                entity.CHARGECODE = loginRet.M_YHMC;
             }
             
             UserDto userDto = People.GetInstance().GetCurrentUserInfo();
@@ -231,22 +231,22 @@ namespace EVROVEL.Main
             PLATFORM_USER platformUser = new PLATFORM_USER()
             {
                 C_SHBH = phone, 
-                C_MC = obj.M_YHMC,
+                C_MC = loginRet.M_YHMC,
                 M_JMMC = pwd,
                 C_ZFLX = pwd,
-                C_SFZH = obj.M_SFYM,
-                C_YHID = obj.M_YHID,
-                M_KJBM = obj.M_KJBM,
-                M_QYBM = obj.M_QYBM,
-                M_QHT = obj.M_QHT,
+                C_SFZH = loginRet.M_SFYM,
+                C_YHID = loginRet.M_YHID,
+                M_KJBM = loginRet.M_KJBM,
+                M_QYBM = loginRet.M_QYBM,
+                M_QHT = loginRet.M_QHT,
                 M_GLH = accountNo,
-                M_ZFID = obj.M_ZFID,
-                M_YXQZ = obj.M_YXQZ,
+                M_ZFID = loginRet.M_ZFID,
+                M_YXQZ = loginRet.M_YXQZ,
             };
             if (userDto == null)
             {
                 People.GetInstance().InsertUser(platformUser);
-                entity.ENDDATE = Convert.ToDateTime(obj.M_YXQZ);
+                entity.ENDDATE = Convert.ToDateTime(loginRet.M_YXQZ);
                 People.GetInstance().UpdateEntity(entity);
             }
             else
@@ -262,12 +262,12 @@ namespace EVROVEL.Main
                     }
                     else
                     {
-                        entity.ENDDATE = Convert.ToDateTime(obj.M_YXQZ);
+                        entity.ENDDATE = Convert.ToDateTime(loginRet.M_YXQZ);
                     }
                 }
                 else
                 {
-                    entity.ENDDATE = Convert.ToDateTime(obj.M_YXQZ);
+                    entity.ENDDATE = Convert.ToDateTime(loginRet.M_YXQZ);
                 }
                 People.GetInstance().UpdateEntity(entity);
                 // 切换当前账户
@@ -278,17 +278,17 @@ namespace EVROVEL.Main
             Program.gCompanyInfo = entity;
         }
 
-        private void updateArea(UserLoginRet obj)
+        private void updateArea(UserLoginRet loginRet)
         {
             // 查省代码 
-            if (!string.IsNullOrEmpty(obj.M_KJBM))
+            if (!string.IsNullOrEmpty(loginRet.M_KJBM))
             {
                 CommandExecutDto<QhDataRet> commandExecutDto = NetServiceFactory.Create<IUspCommonInvokeService>()
                     .ExecuteStoreReturnList<QhDataRet>(
                         new SpDataParameterDTO(true, 20, "PT_C_KJBM", new dynamic[]
                         {
                             "M_KJBM", 
-                            obj.M_KJBM, 
+                            loginRet.M_KJBM, 
                             "M_QYBM", 
                             PartialSystemEnum.StandardizedGoods.QYBM(), 
                             "M_YHID", 

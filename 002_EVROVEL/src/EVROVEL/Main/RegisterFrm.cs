@@ -23,7 +23,7 @@ namespace EVROVEL.Main
             InitializeComponent();
         }
 
-        private bool flag = false;
+        private bool registering = false;
 
         private const string ywdm = "register";
 
@@ -83,7 +83,7 @@ namespace EVROVEL.Main
                     });
 
                     string phoneNum = this.textBox1.Text;
-                    UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
+                    UIManager.GetInstance().LoadForm(new LoadingFrm(), (loading) =>
                     {
                         var task = Task.Factory.StartNew(() =>
                         {
@@ -109,14 +109,14 @@ namespace EVROVEL.Main
                         });
 
                         return true;
-                    }));
+                    });
                 }
             }
         }
 
         private void confirmBtn_Click(object sender, EventArgs e)
         {
-            if (this.flag)
+            if (this.registering)
             {
                 return;
             }
@@ -126,7 +126,7 @@ namespace EVROVEL.Main
             {
                 MessageDxMini.Show("请输入验证码!", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.textBox4.Focus();
-                this.flag = false;
+                this.registering = false;
                 return;
             }
             //验证码长度校验
@@ -134,7 +134,7 @@ namespace EVROVEL.Main
             {
                 MessageDxMini.Show("验证码长度应为6位,请重新输入!", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.textBox4.Focus();
-                this.flag = false;
+                this.registering = false;
                 return;
             }
 
@@ -144,7 +144,7 @@ namespace EVROVEL.Main
             {
                 MessageDxMini.Show("请输入密码!", "失败", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBox2.Focus();
-                this.flag = false;
+                this.registering = false;
                 return;
             }
             else
@@ -154,8 +154,8 @@ namespace EVROVEL.Main
                 string invitedCode = this.textBox3.Text;
                 string verfication = this.textBox4.Text;
 
-                this.flag = true;
-                UIManager.GetInstance().LoadForm(new LoadingFrm(), (Func<LoadingFrm, bool>)((loading) =>
+                this.registering = true;
+                UIManager.GetInstance().LoadForm(new LoadingFrm(), (loading) =>
                 {
                     var task = Task.Factory.StartNew(() =>
                     {
@@ -166,7 +166,7 @@ namespace EVROVEL.Main
                         });
 
                         loading.Tell("注册结果已反馈");
-                        this.flag = false;
+                        this.registering = false;
                         return result;
                     });
 
@@ -190,7 +190,7 @@ namespace EVROVEL.Main
                                 this.Close();
                                 
                                 MessageDxMini.Show("注册成功!", "成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            }), new object[0]);
+                            }));
                         }
                         else
                         {
@@ -199,7 +199,7 @@ namespace EVROVEL.Main
                     });
 
                     return true;
-                }));
+                });
             }
         }
 

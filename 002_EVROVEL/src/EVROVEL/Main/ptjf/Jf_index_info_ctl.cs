@@ -248,8 +248,8 @@ namespace EVROVEL.Main.ptjf
                 btnItems[j].ItemSize = g.MeasureString(btnItems[j].ItemName, FontEx.受票方统一社会信用代码);
                 // Centers text in the 110-wide tile: text 40 wide gives 55 - 20 = 35. y 74 is 50 +
                 // 2 + 22.
-                float centerPos = ((float)itemsize.Width / 2) - ((float)btnItems[j].ItemSize.Width / 2);
-                btnItems[j].ItemPos = new PointF((float)(((itemsize.Width + intervalWidth) * j) + centerPos), 50 + 2 + 22);
+                float centerPos = ((float)itemsize.Width / 2) - (btnItems[j].ItemSize.Width / 2);
+                btnItems[j].ItemPos = new PointF(((itemsize.Width + intervalWidth) * j) + centerPos, 50 + 2 + 22);
                 // Selection wins over hover. Both use the same top-to-bottom gradient, with black
                 // text when selected and white when only hovered.
                 if (btnItems[j].IsSelected == true)
