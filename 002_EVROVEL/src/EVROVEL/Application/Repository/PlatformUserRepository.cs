@@ -39,9 +39,9 @@ namespace EVROVEL.Application.Repository
         /// <summary>
         /// The stored user (its id and area) with this id; null when there is none.
         /// </summary>
-        public object FindSkinUserOrdersBySkinId(string skinId)
+        public object FindSkinUserOrdersBySkinId(string userId)
         {
-            DataRowCollection rows = RowMapper.Query("SELECT ID, M_SPAREACODE, M_SPAREANAME FROM PLATFORM_USER WHERE ID = @ID", new Dictionary<string, object> { { "@ID", skinId } });
+            DataRowCollection rows = RowMapper.Query("SELECT ID, M_SPAREACODE, M_SPAREANAME FROM PLATFORM_USER WHERE ID = @ID", new Dictionary<string, object> { { "@ID", userId } });
             return rows.Count == 0 ? null : rows[0];
         }
     }

@@ -230,7 +230,7 @@ namespace EVROVEL.Main.LoginForm
             foreach (PLATFORM_CUSTOM platInfo in getBindCustomerRet.items)
             {
                 //发行量设置
-                PlatformCommonValues.cusFxl = platInfo.goods_cnt?.ToString();
+                PlatformCommonValues.cusFxl = platInfo.goods_cnt;
                 //反返控制
                 if (string.IsNullOrWhiteSpace(platInfo.is_rule))
                 {
@@ -304,11 +304,11 @@ namespace EVROVEL.Main.LoginForm
                 #region
                 string postUrl = string.Format("{0}/sbnl/api/taxMonitoring/uploadifyNashuiRenInfo", platInfo.BizActiveUrl);
                 var baseParameter = new TBaseParameter();
-                CustomerParams params1 = new CustomerParams();
-                params1.customerCode = platInfo.customerNo;
-                params1.customerName = platInfo.customerName;
-                var client = EVROVEL.Application.JsonHelper.RestApi(postUrl, EVROVEL.Application.JsonHelper.SerializeObject(params1));
-                baseParameter.infoconfig = EVROVEL.Application.JsonHelper.DeserializeObject<CustomInfoModel>(client);
+                CustomerParams customerParams = new CustomerParams();
+                customerParams.customerCode = platInfo.customerNo;
+                customerParams.customerName = platInfo.customerName;
+                var json = EVROVEL.Application.JsonHelper.RestApi(postUrl, EVROVEL.Application.JsonHelper.SerializeObject(customerParams));
+                baseParameter.infoconfig = EVROVEL.Application.JsonHelper.DeserializeObject<CustomInfoModel>(json);
 
                 new WebSiteService().UploadifyNashuiRenInfo(baseParameter);
                 #endregion
@@ -344,8 +344,8 @@ namespace EVROVEL.Main.LoginForm
         {
             var baseUrl = PlatformCommonValues.KG_APP_URL;
             string postUrl = string.Format("{0}/sbnl/api/taxMonitoring/uploadifyNashuiRenInfo", baseUrl);
-            var client = EVROVEL.Application.JsonHelper.RestApi(postUrl, EVROVEL.Application.JsonHelper.SerializeObject(baseParameter));
-            var models = EVROVEL.Application.JsonHelper.DeserializeObject<CustomInfoModel>(client);
+            var json = EVROVEL.Application.JsonHelper.RestApi(postUrl, EVROVEL.Application.JsonHelper.SerializeObject(baseParameter));
+            var models = EVROVEL.Application.JsonHelper.DeserializeObject<CustomInfoModel>(json);
             return models;
         }
         #endregion 
@@ -379,11 +379,11 @@ namespace EVROVEL.Main.LoginForm
         /// <returns>CusInfoItem</returns>
         public static ReturnType<List<CusInfoItem>> getCusNewInfo(string regPhone, string taxcode)
         {
-            ClientInfo aa = new ClientInfo();
-            aa.phone = regPhone;
-            aa.customerNo = taxcode;
+            ClientInfo clientInfo = new ClientInfo();
+            clientInfo.phone = regPhone;
+            clientInfo.customerNo = taxcode;
 
-            ReturnType<List<CusInfoItem>> ret = KgAppApi.GetMsgList(aa);
+            ReturnType<List<CusInfoItem>> ret = KgAppApi.GetMsgList(clientInfo);
             return ret;
         }
 
@@ -429,14 +429,14 @@ namespace EVROVEL.Main.LoginForm
         public static ReturnType<string> uploadInfoClick(string regPhone, string taxcode, string msgId, string msgType, string msgPtType, string msgTo)
         {
 
-            ReqMsgOper aa = new ReqMsgOper();
-            aa.phone = regPhone;
-            aa.customerNo = taxcode;
-            aa.msgId = msgId;
-            aa.msgType = msgType;
-            aa.msgPtType = msgPtType;
-            aa.msgTo = msgTo;
-            ReturnType<string> ret = KgAppApi.UploadMsgInfo(aa);
+            ReqMsgOper reqMsgOper = new ReqMsgOper();
+            reqMsgOper.phone = regPhone;
+            reqMsgOper.customerNo = taxcode;
+            reqMsgOper.msgId = msgId;
+            reqMsgOper.msgType = msgType;
+            reqMsgOper.msgPtType = msgPtType;
+            reqMsgOper.msgTo = msgTo;
+            ReturnType<string> ret = KgAppApi.UploadMsgInfo(reqMsgOper);
             return ret;
 
 
@@ -456,21 +456,21 @@ namespace EVROVEL.Main.LoginForm
         {
 
 
-            ReqMsgAllOper aa = new ReqMsgAllOper();
-            aa.phone = PlatformCommonValues.PlatUserInfo.phone;
-            aa.customerNo = PlatformCommonValues.PlatUserTaxNo;
-            List<MessageItem> bbb = new List<MessageItem>();
+            ReqMsgAllOper reqMsgAllOper = new ReqMsgAllOper();
+            reqMsgAllOper.phone = PlatformCommonValues.PlatUserInfo.phone;
+            reqMsgAllOper.customerNo = PlatformCommonValues.PlatUserTaxNo;
+            List<MessageItem> messageItems = new List<MessageItem>();
             for (int i = 0; i < tempMsg.Count; i++)
             {
-                MessageItem cc = new MessageItem();
-                cc.msgId = tempMsg[i].aid;
-                cc.msgType = tempMsg[i].msg_type;
-                cc.msgPtType = tempMsg[i].msg_pt_type;
-                cc.msgTo = tempMsg[i].msg_to;
-                bbb.Add(cc);
+                MessageItem messageItem = new MessageItem();
+                messageItem.msgId = tempMsg[i].aid;
+                messageItem.msgType = tempMsg[i].msg_type;
+                messageItem.msgPtType = tempMsg[i].msg_pt_type;
+                messageItem.msgTo = tempMsg[i].msg_to;
+                messageItems.Add(messageItem);
             }
-            aa.items = bbb;
-            ReturnType<string> ret = KgAppApi.UploadMsgInfoAll(aa);
+            reqMsgAllOper.items = messageItems;
+            ReturnType<string> ret = KgAppApi.UploadMsgInfoAll(reqMsgAllOper);
             return ret;
 
         }

@@ -15,7 +15,7 @@ namespace EVROVEL.Main.LoginForm
         public event EventHandler<System.EventArgs> changeGroupEvent;
 
         /// <summary>
-        /// Groups are keyed from 1 upward. Each group holds BtnPerPage buttons.
+        /// Groups are keyed from 1 upward. Each group holds BtnPerPage buttons, the last up to BtnNum.
         /// </summary>
         private Dictionary<uint, List<SkinButton>> groups = new Dictionary<uint, List<SkinButton>>();
         /// <summary>
@@ -83,7 +83,7 @@ namespace EVROVEL.Main.LoginForm
                     button.NormlBack = global::EVROVEL.Main.Properties.Resources.chat_byview_unclick;
                     button.DownBack = global::EVROVEL.Main.Properties.Resources.chat_byview_down;
                     // This position is overwritten when the group is shown.
-                    button.Location = new Point((int)(this.btn_back.Width + i * minLength), (int)((btn_back.Height - minLength) / 2));
+                    button.Location = new Point((int)(this.btn_back.Width + i * minLength), (btn_back.Height - minLength) / 2);
                     button.BaseColor = System.Drawing.Color.White;
                     button.BackColor = System.Drawing.Color.Transparent;
                     button.DrawType = CCWin.SkinClass.DrawStyle.Img;
@@ -121,11 +121,11 @@ namespace EVROVEL.Main.LoginForm
             this.selectedBtn.MouseBack = global::EVROVEL.Main.Properties.Resources.chat_byview_down;
 
 
-            PageControlEventArgs e2 = new PageControlEventArgs();
-            e2.BtnId = (uint)seletedBtn.Tag;
+            PageControlEventArgs args = new PageControlEventArgs();
+            args.BtnId = (uint)seletedBtn.Tag;
             // Tag holds a boxed uint, so the unboxing cast matches it. The event is raised without
             // a null check.
-            BtnSelectedEvent(this, e2);
+            BtnSelectedEvent(this, args);
         }
 
         private void changeByPageId(uint pageId)
@@ -159,7 +159,7 @@ namespace EVROVEL.Main.LoginForm
                 {
                     if (control is SkinButton && control != btn_back && control != btn_forward)
                     {
-                        this.Controls.Remove(control as Control);
+                        this.Controls.Remove(control);
                     }
                 }
 
@@ -169,8 +169,8 @@ namespace EVROVEL.Main.LoginForm
                 {
                     // x = back button width + position × ItemSize, e.g. 30 + 1 × 30 = 60 for the
                     // first button.
-                    button.Location = new System.Drawing.Point((int)(this.btn_back.Width + btnId * button.ItemSize),
-                        (int)((btn_back.Height - button.ItemSize) / 2));
+                    button.Location = new System.Drawing.Point(this.btn_back.Width + btnId * button.ItemSize,
+                        (btn_back.Height - button.ItemSize) / 2);
                     ++btnId;
                     this.Controls.Add(button);
                 }

@@ -157,7 +157,7 @@ namespace EVROVEL.Main.LoginForm
             this.SkinFlag = CCWin.SkinClass.SkinForm.SkinFlags.CCWin;
             this.SmartBounds = true;
             this.Text = "辖区设置";
-            this.Load += new System.EventHandler(this.AreaSetFrm_Load);
+            this.Load += new System.EventHandler(this.UpdateUserAreaFrm_Load);
             this.headerPanel.ResumeLayout(false);
             this.headerPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.closeBtn)).EndInit();

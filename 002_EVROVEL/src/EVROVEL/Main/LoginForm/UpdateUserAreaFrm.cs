@@ -29,7 +29,7 @@ namespace EVROVEL.Main.LoginForm
             userRepo = new PlatformUserRepository();
         }
 
-        private void AreaSetFrm_Load(object sender, EventArgs e)
+        private void UpdateUserAreaFrm_Load(object sender, EventArgs e)
         {
             PlatformGroupRepository.LoadGroupInfo();
             userRepo.LoadMenus();
@@ -89,7 +89,7 @@ namespace EVROVEL.Main.LoginForm
                     main.skinButton2.Enabled = false;
                     main.skinComboBox1.Enabled = false;
                 }
-                var _rst = _userRepo.updateUserAreaInfo(userId, AreaSelection.ProvinceCtl.Text, AreaSelection.ProvinceCtl.SelectValue, AreaSelection.CityCtl.Text, AreaSelection.CityCtl.SelectValue, AreaSelection.TownCtl.Text, AreaSelection.TownCtl.SelectValue, AreaSelection.TownCtl.Text, AreaSelection.TownCtl.SelectValue.ToString());
+                var _rst = _userRepo.updateUserAreaInfo(userId, AreaSelection.ProvinceCtl.Text, AreaSelection.ProvinceCtl.SelectValue, AreaSelection.CityCtl.Text, AreaSelection.CityCtl.SelectValue, AreaSelection.TownCtl.Text, AreaSelection.TownCtl.SelectValue, AreaSelection.TownCtl.Text, AreaSelection.TownCtl.SelectValue);
                 if (_rst.IsSuccess && _rst.InteractData > 0)
                 {
                     var modoels = _userRepo.FindSkinUserOrdersBySkinId(userInfo.UesrInfo.SYS_ID);

@@ -57,21 +57,21 @@ namespace EVROVEL.Main.LoginForm.Controls
             var city = CityCtl.SelectValue;
             var town = TownCtl.SelectValue;
             InitProvinceCityArea(null, null, null); //重新加载
-            var data = GetProvinceList("86");
-            var province1 = data.Find(p => p.Key == province).Key;
-            if (!string.IsNullOrEmpty(province1))
+            var provinceList = GetProvinceList("86");
+            var provinceId = provinceList.Find(p => p.Key == province).Key;
+            if (!string.IsNullOrEmpty(provinceId))
             {
-                ProvinceCtl.SetSelect(province1);
+                ProvinceCtl.SetSelect(provinceId);
                 InitProvinceCityArea(province, null, null); //这个地方需要重新加载在设置值，否则会出现SelectValue无法获取到值
-                var data2 = GetCityList(province);
-                var city1 = data2.Find(p => p.Key == city).Key;
-                if (!string.IsNullOrEmpty(city1))
+                var cityList = GetCityList(province);
+                var cityId = cityList.Find(p => p.Key == city).Key;
+                if (!string.IsNullOrEmpty(cityId))
                 {
-                    CityCtl.SetSelect(city1);
+                    CityCtl.SetSelect(cityId);
                     InitProvinceCityArea(province, city, null);
-                    var data3 = GetTownList(city).Find(p => p.Key == town).Key;
-                    if (!string.IsNullOrEmpty(data3))
-                        TownCtl.SetSelect(data3);
+                    var townId = GetTownList(city).Find(p => p.Key == town).Key;
+                    if (!string.IsNullOrEmpty(townId))
+                        TownCtl.SetSelect(townId);
                 }
             }
         }
@@ -251,9 +251,9 @@ namespace EVROVEL.Main.LoginForm.Controls
         private void ddProvince_OnSelectedValueChanged(object sender, BGDropDown.DropDownEventArgs e)
         {
             ProvinceSelectedValueChanged?.Invoke(sender, e);
-            var DropDownEventArgs1 = new BGDropDown.DropDownEventArgs(string.Empty, string.Empty);
-            ddCity_OnSelectedValueChanged(null, DropDownEventArgs1);
-            ddTown_OnSelectedValueChanged(null, DropDownEventArgs1);
+            var emptyArgs = new BGDropDown.DropDownEventArgs(string.Empty, string.Empty);
+            ddCity_OnSelectedValueChanged(null, emptyArgs);
+            ddTown_OnSelectedValueChanged(null, emptyArgs);
             if (ddProvince.SelectIndex > -1)
             {
                 var provinceId = ddProvince.SelectValue;

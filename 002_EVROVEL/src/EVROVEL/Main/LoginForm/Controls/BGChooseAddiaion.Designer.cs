@@ -21,7 +21,7 @@ namespace EVROVEL.Main.LoginForm.Controls
         public string CityID { get => _cityid; set => _cityid = value; }
         public string CountyID { get => _countyid; set => _countyid = value; }
 
-        private void BGChooseAddiaion_AreIDaChangeEvent(string value,int areatype)
+        private void BGChooseAddiaion_AreaIDChangeEvent(string value,int areatype)
         {
             if (AreaIDChangeEvent != null)
                 AreaIDChangeEvent(value,areatype);

@@ -54,26 +54,21 @@ namespace EVROVEL.Main.LoginForm.Controls
         /// </summary>
         private List<PlATFORM_ALLAREA> getAreaByPid(string pid)
         {
-            List<PlATFORM_ALLAREA> result = new List<PlATFORM_ALLAREA>();
-
-            PlatformAllareaBLL bll = new PlatformAllareaBLL();
-            result = bll.GetAreaByPid(pid);
-
-            return result;
+            return new PlatformAllareaBLL().GetAreaByPid(pid);
         }
 
         /// <summary>
         /// 根据id获取区域
         /// </summary>
-        private PlATFORM_ALLAREA getAreaByid(string pid)
+        private PlATFORM_ALLAREA getAreaByid(string code)
         {
             PlATFORM_ALLAREA result = null;
             // A null or empty code returns null without querying, and the caller's child list then
             // stays empty.
-            if (!string.IsNullOrEmpty(pid))
+            if (!string.IsNullOrEmpty(code))
             {
                 PlatformAllareaBLL bll = new PlatformAllareaBLL();
-                result = bll.GetAreaByCode(pid);
+                result = bll.GetAreaByCode(code);
             }
 
             return result;
@@ -88,7 +83,7 @@ namespace EVROVEL.Main.LoginForm.Controls
                 this._county = this.ddlCounty.SelectedItem.ToString();
                 BGChooseAddiaion_AreaChangeEvent(this._county, 3);
                 this._countyid = (this.ddlCounty.SelectedItem as DropDownItem).Tag.ToString();
-                BGChooseAddiaion_AreIDaChangeEvent(this._countyid, 3);
+                BGChooseAddiaion_AreaIDChangeEvent(this._countyid, 3);
             }
         }
 
@@ -105,8 +100,7 @@ namespace EVROVEL.Main.LoginForm.Controls
                  PlATFORM_ALLAREA model = getAreaByid(this._provinceid);
                 if (model != null)
                 {
-                    string pid = model.AREA_ID;
-                    city = getAreaByPid(pid);
+                    city = getAreaByPid(model.AREA_ID);
                 }
                 // 根据上级ID 筛选出市
                 this.ddlCity.Clear();
@@ -138,8 +132,7 @@ namespace EVROVEL.Main.LoginForm.Controls
                 PlATFORM_ALLAREA model = getAreaByid(this._cityid);
                 if (model != null)
                 {
-                    string pid = model.AREA_ID;
-                    county = getAreaByPid(pid);
+                    county = getAreaByPid(model.AREA_ID);
                 }
 
                 // 根据上级ID 筛选出区县
