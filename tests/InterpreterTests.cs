@@ -80,7 +80,7 @@ namespace Tests
 			Assert.Equal(new object[] { 1 }, Run(new object[] { 3, 2.5 }, Op(new CompareGreaterThan())));
 			Assert.Equal(new object[] { 1 }, Run(new object[] { 2L, 3 }, Op(new CompareLessThan())));
 			Assert.Equal(new object[] { 0 }, Run(new object[] { double.NaN, 1.0 }, Op(new CompareLessThan())));
-			Assert.Equal(new object[] { 1 }, Run(new object[] { double.NaN, 1.0 }, Op(new CompareLessThan(), null, 4)));
+			Assert.Equal(new object[] { 1 }, Run(new object[] { double.NaN, 1.0 }, Op(new CompareLessThan(), null, (uint)InstructionFlags.Unsigned)));
 		}
 
 		[Fact]
@@ -107,7 +107,7 @@ namespace Tests
 		public void ConvertOpcode_to_signed_and_unsigned_targets()
 		{
 			Assert.Equal(new object[] { (sbyte)-1 }, Run(new object[] { -1 }, Op(new ConvertOpcode(), 1)));
-			Assert.Equal(new object[] { (byte)255 }, Run(new object[] { -1 }, Op(new ConvertOpcode(), 1, 4)));
+			Assert.Equal(new object[] { (byte)255 }, Run(new object[] { -1 }, Op(new ConvertOpcode(), 1, (uint)InstructionFlags.Unsigned)));
 			Assert.Empty(Run(new object[] { -1 }, Op(new ConvertOpcode(), 0)));
 		}
 

@@ -109,7 +109,7 @@ namespace Server
         /// which holds no fields), answered for a taxpayer bound to any user.
         /// </summary>
         [Answers("sbnl/api/taxMonitoring/uploadifyNashuiRenInfo")]
-        private object uploadifyNashuiRenInfo(Request request)
+        private object TaxMonitoringLookup(Request request)
         {
             string customerCode = (string)request.Json["customerCode"];
             return Customers.Values.Any(list => list.Exists(c => (string)c["customerNo"] == customerCode)) ? new JObject() : null;
